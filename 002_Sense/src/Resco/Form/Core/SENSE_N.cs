@@ -1,0 +1,133 @@
+#region Namespaces.
+
+using System;
+using System.Data.SqlServerCe;
+using System.Windows.Forms;
+
+
+#endregion 
+#region ENumerator
+
+namespace Sense
+{
+	#region Enumerates all of the bit wise integer values of each field option possible for fields in interfaces, and interface layout sources
+	public enum FieldsFlags : int
+	{
+		f_none = 0,
+		f_index = 1,
+		f_prefnull = 2,
+		f_shownull = 4,
+		f_nospaces = 8,
+	}
+	#endregion
+
+	#region Enumerates all bit wise layout options for keys on the console
+	public enum KeyFlags : int
+	{
+		FontSmall = 1,
+		FontMedium = 2,
+		FontNormal = 4,
+		FontLarge = 8,
+		FontWidthRegular = 16,
+		AlignLeft = 32,
+		AlignRight = 64,
+		AlignTop = 128,
+		AlignBottom = 256,
+		NoFrame = 512,
+		CenterImage = 8192,
+		StretchImage = 16384,
+		NoWrap = 32768,
+		CenterImage2 = 65536,
+		Frame = 131072,
+		FontLarge1 = 262144,
+	}
+	#endregion
+
+	#region Thirty-two ulong bit wise values to aid in locating controls in each plane not any specific plane.
+    public enum Plane : uint
+    {
+        #region Planes.
+        Plane_1 = 1u,
+        Plane_2 = 1u << 1,
+        Plane_3 = 1u << 2,
+        Plane_4 = 1u << 3,
+        Plane_5 = 1u << 4,
+        Plane_6 = 1u << 5,
+        Plane_7 = 1u << 6,
+        Plane_8 = 1u << 7,
+        Plane_9 = 1u << 8,
+        Plane_10 = 1u << 9,
+        Plane_11 = 1u << 10,
+        Plane_12 = 1u << 11,
+        Plane_13 = 1u << 12,
+        Plane_14 = 1u << 13,
+        Plane_15 = 1u << 14,
+        Plane_16 = 1u << 15,
+
+
+
+        AltPlane_1 = 1u << 16,
+        AltPlane_2 = 1u << 17,
+        AltPlane_3 = 1u << 18,
+        AltPlane_4 = 1u << 19,
+        AltPlane_5 = 1u << 20,
+        AltPlane_6 = 1u << 21,
+        AltPlane_7 = 1u << 22,
+        AltPlane_8 = 1u << 23,
+        AltPlane_9 = 1u << 24,
+        AltPlane_10 = 1u << 25,
+        AltPlane_11 = 1u << 26,
+        AltPlane_12 = 1u << 27,
+        AltPlane_13 = 1u << 28,
+        AltPlane_14 = 1u << 29,
+        AltPlane_15 = 1u << 30,
+        AltPlane_16 = 1u << 31,
+        #endregion
+    }
+	#endregion
+
+	#region Set the number of Hexadecimal characters in a given serial number.
+	public enum SNKeyLength : int
+	{
+		SN16 = 16,
+		SN20 = 20,
+		SN24 = 24,
+		SN28 = 28,
+		SN32 = 32,
+	}
+	#endregion
+
+	#region Set the number of Hexadecimal characters in the numeric portion of a serial number.
+	public enum SNKeyNumLength : int
+	{
+		SN4 = 4,
+		SN8 = 8,
+		SN12 = 12,
+	}
+	#endregion
+
+	#region Set the validation type of the command.
+	public enum ValidationType : int
+	{
+		Text = 0,
+		Numeric = 1,
+		DateTime = 2,
+	}
+	#endregion
+
+	#region Enumerates the test options of a field value.
+	public enum TestFlags : int
+	{
+		f_none = 0,
+		f_fix = 1,
+		f_free = 2,
+		f_once = 3,
+		f_length = 4,
+		f_123 = 5,
+		f_abc = 6,
+		f_abc0 = 7,
+		f_frage = 8,
+	}
+	#endregion
+}
+#endregion

@@ -1,0 +1,7 @@
+internal enum _BT_SIZE
+{
+	BT_ADDRESS_SIZE = 14,
+	BT_NAME_SIZE = 256,
+	BT_PORT_SIZE = 7,
+	BT_PIN_SIZE = 16
+}

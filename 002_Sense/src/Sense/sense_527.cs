@@ -1,0 +1,5 @@
+internal enum _KEYBD_SIZE
+{
+	KEYBD_KEYNAME_SIZE = 20,
+	KEYBD_ASSIGNED_SIZE = 20
+}

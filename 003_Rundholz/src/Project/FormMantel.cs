@@ -1,0 +1,109 @@
+using global::Sense;
+using global::System;
+using global::System.Collections.Generic;
+using global::System.ComponentModel;
+using global::System.Diagnostics;
+using global::System.Drawing;
+using global::System.IO;
+using global::System.Reflection;
+using global::System.Runtime.CompilerServices;
+using global::System.Runtime.Serialization;
+using global::System.Runtime.Serialization.Json;
+using global::System.Text;
+using global::System.Threading;
+using global::System.Windows.Forms;
+using global::System.Xml;
+using Resco.Controls.CommonControls;
+using Resco.Controls.ScrollableControlEx;
+using Resco.Controls.SmartGrid;
+using Resco.Controls.SmartGrid.Filters;
+using Resco.Controls.SmartGrid.Providers;
+using Resco.Controls.Tabs;
+using Resco.ImportExport;
+
+namespace Rundholz
+{
+	public partial class FormMantel : FormDb
+	{
+		private void ChangeHSGruppe()
+		{
+			this.m_HA_Offset = Globals.theApp.TextOffset(Globals.tcHA, base.Field("HA").strVal);
+			if (this.m_HA_Offset == -1)
+			{
+				this.m_HA_Offset = 0L;
+			}
+			this.m_ENTR_Offset = Globals.theApp.TextOffset(Globals.tcENTR, base.Field("ENTR").strVal);
+			if (this.m_ENTR_Offset == -1)
+			{
+				this.m_ENTR_Offset = 0;
+			}
+			int num = 0;
+			for (int i = 0; i < Globals.tcHS.Length; i++)
+			{
+				if (Globals.tcHS[i].Trim() == base.Field("HS_HAUPT").GetNoSpacesValue() && Globals.iHS_Type[i] == 1)
+				{
+					num = i;
+				}
+			}
+			byte b = Globals.iHS_Gruppe[num];
+			if (b == this.m_bGruppe)
+			{
+				return;
+			}
+			this.m_bGruppe = b;
+			int num2 = 0;
+			for (int j = 0; j < Globals.tcGKL.Length; j++)
+			{
+				if (j < Globals.tcGKL_Haupt.Length - 1)
+				{
+					Globals.tcGKL_Haupt[j] = "   ";
+				}
+				Globals.tcGKL_KB[j] = "   ";
+				if (b == 7 && Globals.iGKL_IL[j] == 1)
+				{
+					if (num2 < Globals.tcGKL_Haupt.Length)
+					{
+						Globals.tcGKL_Haupt[num2] = Globals.tcGKL[j];
+					}
+					Globals.tcGKL_KB[num2++] = Globals.tcGKL[j];
+				}
+				if (b != 7 && Globals.iGKL_R[j] == 1)
+				{
+					if (num2 < Globals.tcGKL_Haupt.Length)
+					{
+						Globals.tcGKL_Haupt[num2] = Globals.tcGKL[j];
+					}
+					Globals.tcGKL_KB[num2++] = Globals.tcGKL[j];
+				}
+			}
+			Globals.theApp.FillFav(3, Keyboards.keyb_mantelfav, this);
+			Globals.theApp.FillHauptKb("tbGKL", Globals.tcGKL_Haupt, Keyboards.keyb_mantel, this);
+			if (b == 4)
+			{
+				for (int k = 0; k < Globals.tcSTKL.Length; k++)
+				{
+					Globals.tcSTKL_KB[k] = Globals.tcSTKL_H[k];
+				}
+				if (Globals.theApp.TextOffset(Globals.tcSTKL_H, base.Field("STKL").strVal) == -1)
+				{
+					this.tbSTKL.SetValue("");
+				}
+			}
+			else
+			{
+				num2 = 0;
+				for (int l = 0; l < Globals.tcSTKL.Length; l++)
+				{
+					if (Globals.bSTKL_Gruppe[l] == 1)
+					{
+						Globals.tcSTKL_KB[num2++] = Globals.tcSTKL[l];
+					}
+				}
+				for (int m = num2; m < Globals.tcSTKL.Length; m++)
+				{
+					Globals.tcSTKL_KB[m] = "";
+				}
+			}
+		}
+	}
+}

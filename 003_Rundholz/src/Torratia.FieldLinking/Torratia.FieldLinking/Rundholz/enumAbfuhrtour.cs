@@ -1,0 +1,7 @@
+namespace Rundholz
+{
+    public enum PositionMsg
+    {
+        POSITION, NOPOSITION, ALLPOSITION, ABFUHRKARTE
+    }
+}
