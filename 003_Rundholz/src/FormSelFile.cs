@@ -5,10 +5,10 @@ using Resco.Controls.SmartGrid;
 using System.IO;
 using System.Drawing;
 using Sense;
+using ValidationType = Sense.ValidationType;
 using System.Drawing.Imaging;
 using System.Threading;
 using GeoFramework.Gps;
-using OpenNETCF.Net;
 using OpenNETCF.Net.Ftp;
 
 namespace Rundholz

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using Resco.Controls.SmartGrid;
 using Resco.Controls.CommonControls;
-using Convert;
 
 using System.Data;
 

@@ -6,13 +6,9 @@ using Sense;
 using OpenNETCF.Net.Ftp;
 using System.Drawing;
 using Resco.Controls.OutlookControls;
-using Rundholz.forms;
 using System.Collections.Generic;
 using System.Xml;
-using OpenNETCF.WindowsCE;
-using OpenNETCF;
 using Microsoft.Win32;
-using OpenNETCF.WindowsCE.Notification;
 
 namespace Rundholz
 {

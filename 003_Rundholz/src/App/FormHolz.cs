@@ -1,16 +1,12 @@
 namespace Rundholz {
 	using System;
-	using StsSdkDevice;
 	using Sense;
 	using Resco.Controls.CommonControls;
-	using SResco_Controls;
 	using System.Runtime.InteropServices;
 	using System.Windows.Forms;
 	using System.Data;
 	using OpenNETCF.Net.Ftp;
 	using Rundholz;
-	using Convert;
-	using OpenNETCF;
 	public partial class FormHolz : Sense.FormDb {
 		override protected TextBoxDb Test() {
 			ClassAppBase theApp = Globals.theApp;

@@ -2,8 +2,6 @@ using System;
 using Sense;
 using System.Windows.Forms;
 using System.Text;
-using gfw;
-using gpswrapper;
 using System.IO;
 using System.Threading;
 using System.Reflection;

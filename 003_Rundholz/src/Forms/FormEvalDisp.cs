@@ -3,6 +3,8 @@ using System.Windows.Forms;
 using System.Drawing;
 using Resco.Controls.OutlookControls;
 using Sense;
+using ValidationType = Sense.ValidationType;
+using Alignment = Resco.Controls.OutlookControls.Alignment;
 
 using Resco.Controls.SmartGrid;
 

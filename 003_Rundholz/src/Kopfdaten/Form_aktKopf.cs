@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Convert;
-using Resco.Forms;
 using Resco.Controls.SmartGrid;
 using Resco.Controls.OutlookControls;
 using Sense;
@@ -139,7 +137,6 @@ namespace Rundholz
 
 		bool bGpsEingabe = false;
 
-		private System.ComponentModel.IContainer components;
 
 		public FormKopf(Sense.ClassAppBase app, int theme)
 		: base(app, theme)

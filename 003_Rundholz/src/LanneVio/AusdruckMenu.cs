@@ -6,9 +6,6 @@ using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 
 using Sense;
-using Sense.DB;
-using Sense.Tools;
-using Sense.App.ActiveSync;
 
 namespace Rundholz
 {

@@ -83,7 +83,7 @@ namespace Rundholz
                 this.GpsDevice.PositionReceived += new PositionEventHandler(this.GpsDevice_PositionReceived);
 
                 Devices.DetectionTimeout = TimeSpan.FromSeconds(60.0);
-                Devices.DeviceDetected += new GeoFramework.IO.DeviceEventHandler(this.Devices_DeviceDetected);
+                Devices.DeviceDetected += new GeoFramework.IO.DeviceEventHandler(Devices_DeviceDetected);
                 Devices.Detect();
             }
         }

@@ -14,12 +14,7 @@ using global::System.Threading;
 using global::System.Windows.Forms;
 using global::System.Xml;
 using Resco.Controls.CommonControls;
-using Resco.Controls.ScrollableControlEx;
 using Resco.Controls.SmartGrid;
-using Resco.Controls.SmartGrid.Filters;
-using Resco.Controls.SmartGrid.Providers;
-using Resco.Controls.Tabs;
-using Resco.ImportExport;
 
 namespace Rundholz
 {

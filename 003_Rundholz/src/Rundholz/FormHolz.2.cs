@@ -24,7 +24,7 @@ namespace Rundholz
                 long? dbNF = 0;
                 while (Globals.theApp.dsPolterdaten.Eof == false)
                 {
-                    long nId = Globals.theApp.dsPolterdaten.Identity;
+                    long nId = (long)Globals.theApp.dsPolterdaten.Identity;
                     dbNF = Globals.theApp.dsPolterdaten.Load("POLTER").lVal;
                     if (lPolter == dbNF)
                     {
@@ -138,7 +138,7 @@ namespace Rundholz
                 long? db = 0;
                 while (Globals.theApp.dsNFdaten.Eof == false)
                 {
-                    long nId = Globals.theApp.dsNFdaten.Identity;
+                    long nId = (long)Globals.theApp.dsNFdaten.Identity;
                     db = Globals.theApp.dsNFdaten.Load("NF").lVal;
                     if (lNummernfolge == db)
                     {

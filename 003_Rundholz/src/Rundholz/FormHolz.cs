@@ -6,9 +6,7 @@ using System.Xml;
 using Resco.Controls.OutlookControls;
 using System.Drawing;
 using System.Data;
-using gfw;
 using GeoViewer;
-using OpenNETCF.DynNET;
 
 namespace Rundholz
 {

@@ -10,7 +10,6 @@ namespace Rundholz
 {   
 	public partial class FormSelFile : FormKeyb
 	{
-		private IContainer components;  
 
         public bool FtpTest()
         {

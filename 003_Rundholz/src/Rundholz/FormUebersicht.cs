@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Resco.Controls.SmartGrid;
 using Sense;
+using ValidationType = Sense.ValidationType;
 using System.Collections;
 using System.Xml;
 

@@ -1,6 +1,8 @@
 using Resco.Controls.OutlookControls;
 using Resco.Controls.SmartGrid;
 using Sense;
+using ValidationType = Sense.ValidationType;
+using Alignment = Resco.Controls.SmartGrid.Alignment;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,6 +1,3 @@
-using Convert;
-using gns.base2.sw.sol;
-using gns.base2.sw.prd.api;
 using System;
 using System.Xml;
 using System.Drawing;

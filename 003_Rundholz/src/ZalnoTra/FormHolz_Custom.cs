@@ -7,7 +7,6 @@ using Sense;
 using GeoViewer;
 using Resco.Controls.OutlookControls;
 
-using Convert = Rundholz.Convert;
 
 namespace Rundholz
 {
@@ -104,9 +103,9 @@ namespace Rundholz
                                         for (int k = 0; k < nodesEingabezeile.Count; k++)
                                         {
                                             string field = nodesEingabezeile[k].SelectSingleNode("Feldname").InnerText;
-                                            MyLabel label;
-                                            TextBoxDb textbox;
-                                            GetField(out label, out textbox, field);
+                                            MyLabel label = null;
+                                            TextBoxDb textbox = null;
+                                            GetField(ref label, ref textbox, field);
 
                                             bool bAnzeigen = false;
                                             if (keyb != null && textbox.Bottom <= (keyb.Top) * Globals.theApp.fFactorY)

@@ -17,7 +17,6 @@ using System.Net;                   // FTP
 using Sense;
 
 using System.Linq;
-using OpenNETCF.Net;
 using OpenNETCF.Windows.Forms;
 using OpenNETCF.Net.Ftp;
 

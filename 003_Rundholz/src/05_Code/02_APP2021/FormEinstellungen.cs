@@ -9,7 +9,6 @@ using System.Resources;
 #endif
 
 using Sense;
-using Sense.Grid;
 
 #pragma warning disable 1591
 

@@ -6,11 +6,11 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Timers;
 using Sense;
+using ValidationType = Sense.ValidationType;
 using Resco.Controls.CommonControls;
 
 using System.Xml.Linq;
 
-using Convert;
 
 namespace Rundholz
 {

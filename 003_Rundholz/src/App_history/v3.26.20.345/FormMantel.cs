@@ -8,6 +8,7 @@ using Resco.Controls.SmartGrid;
 using System.Xml;
 
 using Sense;
+using ValidationType = Sense.ValidationType;
 
 namespace Rundholz
 {

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Data;
 using System.Xml;
 using Sense;
-using Sense.Convert;
+using ValidationType = Sense.ValidationType;
 
 namespace Rundholz
 {

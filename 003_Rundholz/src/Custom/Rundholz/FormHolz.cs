@@ -4,10 +4,9 @@ using System.Windows.Forms;
 using Resco.Controls.CommonControls;
 using Resco.Controls.OutlookControls;
 using OpenNETCF.Windows.Forms;
-using OpenNETCF.Net;
 using OpenNETCF.Net.Ftp;
-using gfw;
 using Resco.Controls.SmartGrid;
+using Sense;
 
 
 using Convert = System.Convert; // Override der VB Convert Klasse

@@ -13,7 +13,6 @@ using OpenNETCF.Windows.Forms;
 using GeoFramework;
 using GeoFramework.IO;
 using Resco.Controls.OutlookControls;
-using OpenNETCF.ComponentModel;
 using OpenNETCF.Win32;
 using GeoFramework.Gps.Nmea;
 using GeoFramework.Gps;

@@ -6,8 +6,6 @@ using OpenNETCF.Windows.Forms;
 using Microsoft.Win32;
 using System.Data;
 using Resco.Controls.SmartGrid;
-using Resco.Controls.SmartThemeSupport;
-using WinCEUtils;
 namespace Rundholz
 {
     public partial class FormMantel : FormDb

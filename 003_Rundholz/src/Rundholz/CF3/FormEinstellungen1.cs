@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Xml;
 using Sense;
+using ValidationType = Sense.ValidationType;
 
 namespace Rundholz
 {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Xml;
 using Resco.Controls.SmartGrid;
-using Convert;
 using Sense;
 using Rundholz.Properties;
 

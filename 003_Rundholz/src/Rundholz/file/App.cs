@@ -3,12 +3,9 @@ namespace Rundholz
   using System;
   using System.Windows.Forms;
   using System.IO;
-  using OpenNETCF;
-  using OpenNETCF.Drawing;
   using OpenNETCF.Windows.Forms;
   using Resco.Controls.SmartGrid;
   using System.Threading;
-  using gfw;
 
   public partial class App : Sense.ClassDbAppBase
   {

@@ -8,7 +8,6 @@ using Resco.Controls.SmartGrid;
 using Sense;
 using Microsoft.Win32;
 using OpenNETCF.Net.Ftp;
-using gfw;
 
 namespace Rundholz
 {
@@ -32,7 +31,7 @@ namespace Rundholz
                 Globals.theApp.dsPolterdaten.MoveFirst();
                 while (!Globals.theApp.dsPolterdaten.Eof)
                 {
-                    long v = Globals.theApp.dsPolterdaten.Identity;
+                    long v = (long)Globals.theApp.dsPolterdaten.Identity;
                     if (lPolter == Globals.theApp.dsPolterdaten.Load("POLTER").lVal)
                         break;
                     Globals.theApp.dsPolterdaten.MoveNext();

@@ -2,6 +2,7 @@ namespace Rundholz
 {
     using Resco.Controls.OutlookControls;
     using Sense;
+    using ValidationType = Sense.ValidationType;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

@@ -4,6 +4,8 @@ namespace Rundholz
     using Resco.Controls.OutlookControls;
     using Resco.Controls.SmartGrid;
     using Sense;
+    using ValidationType = Sense.ValidationType;
+    using Alignment = Resco.Controls.SmartGrid.Alignment;
     using System;
     using System.ComponentModel;
     using System.Data;

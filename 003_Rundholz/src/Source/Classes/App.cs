@@ -5,11 +5,9 @@ using System.Windows.Forms;
 using Sense;
 using Microsoft.Win32;
 using GeoFramework.Gps;
-using Resco.Gps;
 using GeoFramework.Gps.Nmea;
 using System.Drawing;
 using System;
-using Resco.Controls.AdvancedComboBox;
 
 namespace Rundholz
 {

@@ -5,9 +5,6 @@ using Resco.Controls.CommonControls;
 using Resco.Controls.OutlookControls;
 using Microsoft.Win32;
 using System.Xml;
-using N_GFW;
-using N_GPS ;
-using Resco.Controls.AdvancedList;
 
 namespace Rundholz
 {

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Sense;
-using OpenNETCF.WindowsCE;
 using Rundholz.Properties;
 using Resco.Controls.OutlookControls;
 

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.ServiceModel;
 using System.Xml;
-using OpenNETCF.WindowsCE;
 using Resco.Controls.SmartGrid;
 using Resco.Controls.OutlookControls;
 using Resco.Controls.CommonControls;

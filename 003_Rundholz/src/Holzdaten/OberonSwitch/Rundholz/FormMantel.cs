@@ -4,8 +4,6 @@ using System.Xml;
 using Resco.Controls.OutlookControls;
 using System.Windows.Forms;
 using Resco.Controls.CommonControls;
-using OpenNETCF.Drawing;
-using Funcs;
 using Sense;
 
 namespace Rundholz

@@ -1,6 +1,4 @@
-using Resco.Controls.AdvancedList;
 using Resco.Controls.CommonControls;
-using Resco.Controls.DetailList;
 using Resco.Controls.OutlookControls;
 using Sense;
 using System;

@@ -4,7 +4,6 @@ using Sense;
 using Resco.Controls.SmartGrid;
 using Resco.Controls.OutlookControls;
 using OpenNETCF.Net.Ftp;
-using Resco.ScrollBar;
 using System.Xml;
 
 namespace Rundholz

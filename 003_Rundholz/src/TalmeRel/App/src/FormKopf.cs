@@ -5,7 +5,7 @@ using System.IO;
 using Sense;
 
 namespace Rundholz {
-	public class FormKopf: FormDb {        
+	public partial class FormKopf: FormDb {        
 		// ----------------------------------------------
 		// C o n t r o l   E v e n t   M e t h o d s
 		// ----------------------------------------------

@@ -5,9 +5,9 @@ using System.Windows.Forms;
 using System.IO;
 using Resco.Controls.OutlookControls;
 using Sense;
+using ValidationType = Sense.ValidationType;
 using Resco.Controls.CommonControls;
 using System.Xml;
-using Keyboards;
 using System.Globalization;
 using System.Linq;
 
@@ -70,7 +70,7 @@ namespace Rundholz
         {
             InitializeComponent();
             ShowCloseButton = Globals.theApp.bShowClose;
-            iconForm.BackgroundImage = Keyboards.Keyboards.bmpDefault;
+            iconForm.BackgroundImage = Keyboards.bmpDefault;
 
             if (theApp.orientation == ClassAppBase.Orientation.Landscape)
             {
@@ -82,7 +82,7 @@ namespace Rundholz
             }
 
             Dataset = Globals.theApp.dsPolterdaten;
-            Keyboard = Keyboards.Keyboards.keyb_alpha;
+            Keyboard = Keyboards.keyb_alpha;
 
             // virtuelle Datenbankfelder anlegen
             ClassDbField field1 = new ClassDbField("LONGITUDE_DG", ValidationType.Int, 2, 6, 2); // Ziffern gesamt, Dezimalstellen
@@ -93,7 +93,7 @@ namespace Rundholz
             // Felder mit Datenbank verbinden
             tbPOLTER.SetProperties(Dataset.Field("POLTER"), 268435457u, null, lbPOLTER, null, 0);  // kein Edit
             tbDATUM.SetProperties(Dataset.Field("DATUM"), 268435457u, null, lbDATUM, null, 2);  // kein Edit, Zentriert
-            tbGRUPPE.SetProperties(Dataset.Field("GRUPPE"), 268435457u, Keyboards.Keyboards.keyb_poltergruppe, lbGRUPPE, null, 2);  // kein Edit, Zentriert
+            tbGRUPPE.SetProperties(Dataset.Field("GRUPPE"), 268435457u, Keyboards.keyb_poltergruppe, lbGRUPPE, null, 2);  // kein Edit, Zentriert
             tbPOLTER1.SetProperties(Dataset.Field("POLTER1"), 268435457u, null, lbPOLTER1, null, 1);  // kein Edit, Links
             tbPOLTER2.SetProperties(Dataset.Field("POLTER2"), 268435457u, null, lbPOLTER2, null, 3);  // kein Edit, Rechts
             tbPOLTER3.SetProperties(Dataset.Field("POLTER3"), 268435457u, null, lbPOLTER3, null, 1);  // kein Edit, Links
@@ -1433,18 +1433,18 @@ namespace Rundholz
         {
             if (Globals.tcAUSWAHL != null && Globals.tcAUSWAHL.Length > 0)
             {
-                Keyboards.Keyboards.keyb_auswahl.EditBox = presetField.Name;
-                presetField.Keyboard = Keyboards.Keyboards.keyb_auswahl;
-                Keyboards.Keyboards.keyb_auswahl.text_array = Globals.tcAUSWAHL_Lang;
-                Keyboards.Keyboards.keyb_auswahl.value_text_array = Globals.tcAUSWAHL;
-                Keyboards.Keyboards.keyb_auswahl.tot_pages = (Globals.tcAUSWAHL.Length - 1) / Keyboards.Keyboards.keyb_auswahl.page_length + 1;
-                Keyboards.Keyboards.keyb_auswahl.act_page = 1;
+                Keyboards.keyb_auswahl.EditBox = presetField.Name;
+                presetField.Keyboard = Keyboards.keyb_auswahl;
+                Keyboards.keyb_auswahl.text_array = Globals.tcAUSWAHL_Lang;
+                Keyboards.keyb_auswahl.value_text_array = Globals.tcAUSWAHL;
+                Keyboards.keyb_auswahl.tot_pages = (Globals.tcAUSWAHL.Length - 1) / Keyboards.keyb_auswahl.page_length + 1;
+                Keyboards.keyb_auswahl.act_page = 1;
                 SetKeyboard(presetField.Keyboard);
                 Invalidate();
             }
             else
             {
-                presetField.Keyboard = Keyboards.Keyboards.keyb_alpha;
+                presetField.Keyboard = Keyboards.keyb_alpha;
                 SetKeyboard(presetField.Keyboard);
                 if (presetField.FieldPreset && presetField.DbField.IsEmpty == true)
                 {
@@ -1609,7 +1609,7 @@ namespace Rundholz
         public override void SetAlphaKeyboard()
         {
             base.SetAlphaKeyboard();
-            base.SetKeyboard(Keyboards.Keyboards.keyb_alpha);
+            base.SetKeyboard(Keyboards.keyb_alpha);
         }
 
         private void timerPresetFrage_Tick(object sender, EventArgs e)

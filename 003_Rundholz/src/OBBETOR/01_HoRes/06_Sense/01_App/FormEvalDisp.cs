@@ -3,13 +3,11 @@ using System.Windows.Forms;
 
 using Sense;
 
-using Resco.SmartGrid;
 using Resco.Controls.SmartGrid;
 using Resco.Controls.OutlookControls;
 using Resco.Controls;
 using Resco.Controls.CommonControls;
 
-using Resco.Graphics;
 
 
 

@@ -6,7 +6,6 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
-using gfw.gps;
 
 namespace Rundholz
 {

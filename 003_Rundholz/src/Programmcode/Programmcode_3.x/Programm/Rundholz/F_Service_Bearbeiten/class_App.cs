@@ -4,7 +4,6 @@ using System.Threading;
 using System.IO;
 using Resco.Controls.CommonControls;
 using Sense;
-using Convert;
 
 namespace Rundholz
 {
@@ -98,7 +97,7 @@ namespace Rundholz
 
                 if (IsVerschiebeTastAktiv == false)
                 {
-                    this.thread = new System.Threading.Thread(this.VerschiebeTask);
+                    this.thread = new System.Threading.Thread(VerschiebeTask);
                     this.thread.Start();
                 }
                 ClassAppBase.formFullMessage.HideFullMessage();
