@@ -11,7 +11,7 @@ namespace Sense
 	/// <summary>
 	/// Anwendungsbasis mit Datenbank (SQL CE Datei dbfile + ".sdf") und Lizenzschlüsseln.
 	/// </summary>
-	public class ClassDbAppBase : ClassAppBase
+	public class ClassDbAppBase : ClassAkt
 	{
 		private const string dbext = ".sdf";
 

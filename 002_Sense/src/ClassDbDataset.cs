@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlServerCe;
 using System.IO;
 using System.Xml.Serialization;
-using Resco.Data;
 using System.Threading;
 
 namespace Sense
@@ -151,7 +150,7 @@ namespace Sense
 					cmdExists.CommandType = CommandType.Text;
 					cmdExists.CommandText = "SELECT COUNT(*) FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = @tablename";
 					cmdExists.Parameters.AddWithValue("@tablename", TableName ?? "");
-					if (Convert.ToInt32(cmdExists.ExecuteScalar()) == 0)
+					if (System.Convert.ToInt32(cmdExists.ExecuteScalar()) == 0)
 					{
 						result = false;
 					}
@@ -227,6 +226,12 @@ namespace Sense
 				return false;
 			}
 			return true;
+		}
+
+		// ganze Tabelle neu laden
+		public void Reset()
+		{
+			Reset(null);
 		}
 
 		// OK
@@ -459,7 +464,7 @@ namespace Sense
 					{
 						SqlCeCommand comAuto = new SqlCeCommand("SELECT @@IDENTITY AS TEMPVALUE", GlobalsDb.conn);
 						comAuto.CommandType = CommandType.Text;
-						int identity = Convert.ToInt32(comAuto.ExecuteScalar());
+						int identity = System.Convert.ToInt32(comAuto.ExecuteScalar());
 						GlobalsDb.mydataset.Tables[TableName].Rows[index]["identity_id"] = identity;
 					}
 				}

@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlServerCe;
 using System.Xml.Serialization;
-using Resco.Data;
 using System.Threading;
 
 namespace Sense

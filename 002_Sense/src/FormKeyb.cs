@@ -11,6 +11,12 @@ namespace Sense {
         private System.Windows.Forms.Timer timer1;
         private ClassKeyboard keyb;
         private System.ComponentModel.IContainer components;
+        // Tastaturleiste früherer Masken (Umschalttaste, Menütaste), von abgeleiteten Designern befüllt
+        protected System.Windows.Forms.Panel panelFondKeyb;
+        protected ButtonKeyb btShift;
+        protected MyButton mbFunctions;
+        protected System.Windows.Forms.MenuItem miSep0;
+        protected System.Windows.Forms.MenuItem miSep1;
 
         public FormKeyb() {
         }
@@ -357,7 +363,20 @@ namespace Sense {
             this.components = new System.ComponentModel.Container();
             this.keybpanel = new System.Windows.Forms.Panel();
             this.timer1 = new System.Windows.Forms.Timer();
+            this.panelFondKeyb = new System.Windows.Forms.Panel();
+            this.btShift = new ButtonKeyb();
+            this.mbFunctions = new MyButton();
+            this.miSep0 = new System.Windows.Forms.MenuItem("-");
+            this.miSep1 = new System.Windows.Forms.MenuItem("-");
             this.SuspendLayout();
+            // 
+            // panelFondKeyb
+            // 
+            this.panelFondKeyb.Location = new System.Drawing.Point(0, 0);
+            this.panelFondKeyb.Name = "panelFondKeyb";
+            this.panelFondKeyb.Size = new System.Drawing.Size(0, 0);
+            this.btShift.Name = "btShift";
+            this.mbFunctions.Name = "mbFunctions";
             // 
             // keybpanel
             // 
@@ -379,6 +398,7 @@ namespace Sense {
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(300, 400);
             this.Controls.Add(this.keybpanel);
+            this.Controls.Add(this.panelFondKeyb);
             this.Name = "FormKeyb";
             this.Text = "FormKeyb";
             this.Paint += new System.Windows.Forms.PaintEventHandler(this.FormKeyb_Paint);

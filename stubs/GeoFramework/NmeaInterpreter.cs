@@ -42,6 +42,7 @@ namespace GeoFramework.Gps.Nmea
 		private Thread m_thread;
 		private SynchronizationContext m_ctx;
 		private bool m_fix;
+		private volatile int m_run; // number of the current Start: a reader thread of an earlier one ends
 
 		public event PositionEventHandler PositionReceived;
 
@@ -60,7 +61,8 @@ namespace GeoFramework.Gps.Nmea
 			m_stream = Open(path);
 			m_ctx = SynchronizationContext.Current;
 			m_state = ExecutionState.Started;
-			m_thread = new Thread(delegate() { Run(path); });
+			int run = ++m_run;
+			m_thread = new Thread(delegate() { Run(path, run); });
 			m_thread.IsBackground = true;
 			m_thread.Name = "NmeaInterpreter";
 			m_thread.Start();
@@ -80,27 +82,30 @@ namespace GeoFramework.Gps.Nmea
 			return new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1);
 		}
 
-		private void Run(string path)
+		private bool Running(int run) { return m_state == ExecutionState.Started && run == m_run; }
+
+		private void Run(string path, int run)
 		{
 			bool device = path.StartsWith("/dev/");
 			int attempts = 0;
-			while (m_state == ExecutionState.Started)
+			Stream stream = m_stream;
+			while (Running(run))
 			{
 				try
 				{
-					StreamReader r = new StreamReader(m_stream, System.Text.Encoding.ASCII);
+					StreamReader r = new StreamReader(stream, System.Text.Encoding.ASCII);
 					string line;
-					while (m_state == ExecutionState.Started && (line = r.ReadLine()) != null)
+					while (Running(run) && (line = r.ReadLine()) != null)
 					{
 						attempts = 0;
 						Parse(line.Trim());
 					}
 				}
 				catch (Exception) { }
-				if (m_state != ExecutionState.Started || !device) break;
+				if (!Running(run) || !device) break;
 				if (MaximumReconnectionAttempts >= 0 && attempts++ >= MaximumReconnectionAttempts) { m_state = ExecutionState.Stopped; break; }
 				Thread.Sleep(1000);
-				try { if (m_state == ExecutionState.Started) m_stream = Open(path); } catch (Exception) { }
+				try { if (Running(run)) m_stream = stream = Open(path); } catch (Exception) { }
 			}
 		}
 

@@ -11,10 +11,10 @@ namespace Sense
 	public class FormBase : System.Windows.Forms.Form
 	{
 		public MyLabel lbHeader;
-		private ButtonKeyb btClose;
+		protected ButtonKeyb btClose;
 		public ButtonKeyb btEnter;
 		private ButtonKeyb btTab;
-		private ButtonKeyb btDel;
+		protected ButtonKeyb btDel;
 		private ButtonKeyb btDown;
 		private ButtonKeyb btUp;
 		private ButtonKeyb btRight;

@@ -2,6 +2,7 @@
 // und die Tabellen, die InitKonfig aus den Holzdaten der Konfiguration fuellt.
 using System;
 using System.IO;
+using System.Text;
 using System.Xml;
 
 namespace Rundholz
@@ -50,27 +51,27 @@ namespace Rundholz
 		public static int iFixHeight, iKeyHeight, iStklCount;
 
 		// Holzarten (je Tastatur 15 Tasten x 4 Seiten)
-		public static string[] tcHA = new string[60], tcHA_Rinde = new string[60], tcHA_Haupt = new string[12];
+		public static string[] tcHA = Texte(60), tcHA_Rinde = Texte(60), tcHA_Haupt = Texte(12);
 		public static char[] tcHA_Gruppe = new char[60];
 		public static byte[] tcHA_Tabnum = new byte[60];
 
 		// Holzsorten
-		public static string[] tcHS = new string[60], tcHS_KB = new string[60], tcHS_Einheit = new string[60], tcHS_Haupt = new string[12];
+		public static string[] tcHS = Texte(60), tcHS_KB = Texte(60), tcHS_Einheit = Texte(60), tcHS_Haupt = Texte(12);
 		public static byte[] iHS_Type = new byte[60], iHS_Gruppe = new byte[60];
 
 		// Gueteklassen; ohne Gkl-Favoriten zeigt die Favoritentastatur die Hauptklassen
-		public static string[] tcGKL = new string[60], tcGKL_KB = new string[60], tcGKL_Haupt = new string[12];
+		public static string[] tcGKL = Texte(60), tcGKL_KB = Texte(60), tcGKL_Haupt = Texte(12);
 		public static string[] tcGKL_x = tcGKL_Haupt;
 		public static int[] iGKL_R = new int[60], iGKL_IL = new int[60], iGKL_S = new int[60], iGKL_LAS = new int[60];
 
 		// Staerkeklassen; tcSTKL_H = Stammklassen der Heilbronner Sortierung (Gruppe Rund-H)
-		public static string[] tcSTKL = new string[60], tcSTKL_KB = new string[60];
-		public static string[] tcSTKL_H = Auffuellen(new string[] { "H1", "H2", "H3", "H4", "H5", "H6" }, 60);
+		public static string[] tcSTKL = Texte(60), tcSTKL_KB = Texte(60);
+		public static string[] tcSTKL_H = Texte(60, "H1", "H2", "H3", "H4", "H5", "H6");
 		public static byte[] bSTKL_Gruppe = new byte[60];
 		public static int[] iSTKL_Von = new int[60], iSTKL_Bis = new int[60], iSTKL_Faktor = new int[60];
 
 		// Entrindungen (Tastatur 5 x 1)
-		public static string[] tcENTR = new string[5], tcENTR_Lang = new string[5];
+		public static string[] tcENTR = Texte(5), tcENTR_Lang = Texte(5);
 		public static byte[] iENTR = new byte[5];
 		public static bool[] bENTRaktiv = new bool[5];
 
@@ -85,7 +86,8 @@ namespace Rundholz
 		public static string[] tcHNRSET_Lang = { "je Liste", "je Los", "durchgehend" };
 		public static string[] tcWALDORT_SELECT = { "WO : " };
 
-		static string[] Auffuellen(string[] werte, int laenge)
+		// Textfelder beginnen leer (""), nicht null: die Tastaturen und Schleifen lesen jeden Eintrag
+		static string[] Texte(int laenge, params string[] werte)
 		{
 			string[] a = new string[laenge];
 			for (int i = 0; i < laenge; i++)
@@ -93,10 +95,19 @@ namespace Rundholz
 			return a;
 		}
 
+		// schreibt die Konfiguration zurueck, UTF-8 wie ReadConfig sie liest
 		public static void SaveXml()
 		{
-			if (doc != null && konfigoberflaeche != null)
-				doc.Save(konfigoberflaeche);
+			if (doc == null || konfigoberflaeche == null)
+				return;
+			using (StreamWriter sw = new StreamWriter(konfigoberflaeche, false, Encoding.UTF8))
+			{
+				XmlWriterSettings einstellungen = new XmlWriterSettings();
+				einstellungen.Indent = true;
+				einstellungen.NewLineChars = "\r\n";
+				using (XmlWriter w = XmlWriter.Create(sw, einstellungen))
+					doc.Save(w);
+			}
 		}
 
 		public static void WriteLog(string s)

@@ -6,7 +6,6 @@ using System.Data.SqlServerCe;
 using Resco.Controls.CommonControls;
 using Resco.Controls.OutlookControls;
 using Resco.Controls.SmartGrid;
-using Resco;
 using System.Globalization;
 
 namespace Sense
@@ -597,7 +596,7 @@ namespace Sense
                             if (control.GetType() == System.Type.GetType("Sense.MyButton") || control.GetType() == System.Type.GetType("Sense.ButtonKeyb"))
                             {
                                 PressedKey = -1;
-                                ((ButtonKeyb)control).PerformClick();
+                                if (control is MyButton) ((MyButton)control).PerformClick(); else ((ButtonKeyb)control).PerformClick();
                             }
                             else
                                 if ((control.GetType() == System.Type.GetType("Sense.TextBoxMasked") 
@@ -611,7 +610,7 @@ namespace Sense
                                     }
                                     if (((TextBoxMasked)control).ValidateFor == ValidationType.Numeric)
                                     {
-                                        ((TextBoxMasked)control).SetValue(Convert.ToInt32(keys[PressedKey].Text1));
+                                        ((TextBoxMasked)control).SetValue(System.Convert.ToInt32(keys[PressedKey].Text1));
                                     }
                                     IndexText = keys[PressedKey].IndexText;
                                     ((FormDb)form).bChanged = true;
@@ -868,6 +867,9 @@ namespace Sense
     public class TextBoxFi: TextBoxDb
     {
         private TextBoxDb lengthfield;
+        // Kluppe (Messgerät) aktiv: Eingaben gehen in das verborgene KluppeField
+        public bool KluppeAktiv;
+        public TextBoxDb KluppeField;
 
         public TextBoxFi(ClassAppBase app, FormDb dlg) : this()
         { 
@@ -885,6 +887,23 @@ namespace Sense
             lengthfield.LengthFieldDecimals = lengthfield.DbField.After;
         }
 
+        public void SetProperties(ClassDbField field, EditModeFlags flags, ClassKeyboard keyb, MyLabel lab, TextBoxDb after, TextBoxDb len, int tabindex)
+        {
+            SetProperties(field, flags, keyb, lab, after, tabindex);
+            lengthfield = len;
+            DecimalPlaces = 1;
+            lengthfield.LengthFieldDecimals = lengthfield.DbField.After;
+        }
+
+        protected override void OnGotFocus(EventArgs e)
+        {
+            base.OnGotFocus(e);
+            if (KluppeAktiv && KluppeField != null)
+            {
+                KluppeField.Focus();
+            }
+        }
+
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
             base.OnKeyPress(e);
@@ -894,7 +913,7 @@ namespace Sense
                 NumberFormatInfo numberformat = new CultureInfo("de-DE", false).NumberFormat;
                 numberformat.NumberDecimalSeparator = ".";
 
-                double val = Convert.ToDouble(Text, numberformat);
+                double val = System.Convert.ToDouble(Text, numberformat);
             }
             catch
             {

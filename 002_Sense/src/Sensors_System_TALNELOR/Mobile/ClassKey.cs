@@ -23,6 +23,11 @@ namespace Sense
             return this.MemberwiseClone();
         }
 
+        // leere Taste, Felder werden einzeln gesetzt (Tastatur aus der Konfiguration)
+        public ClassKey() : this(0, 0, 0, 0, -1, 0)
+        {
+        }
+
         public ClassKey(int x, int y, int cx, int cy, int idx, int keyflags)
         {
             Left = x;

@@ -94,7 +94,7 @@ namespace Sense
 			this.Left = theApp.activeForm.Left + (theApp.activeForm.Bounds.Width - theApp.activeForm.ClientSize.Width) / 2;
 			this.Top = theApp.activeForm.Top + (theApp.activeForm.Bounds.Height - theApp.activeForm.ClientSize.Height) - (theApp.activeForm.Bounds.Width - theApp.activeForm.ClientSize.Width) / 2;
 
-			lbSfo.Font = new System.Drawing.Font(theApp.FontGeneral, Convert.ToSingle(8 * theApp.fFactorFont), FontStyle.Bold);
+			lbSfo.Font = new System.Drawing.Font(theApp.FontGeneral, System.Convert.ToSingle(8 * theApp.fFactorFont), FontStyle.Bold);
 
 			lbSfo.Text = text;
 	

@@ -7,7 +7,9 @@ namespace Sense
 	public class MyButton:Resco.Controls.OutlookControls.ImageButton
 	{
 
-		private int style=1;
+		public enum eStyle { standard = 1 }
+
+		private StyleValue style=1;
 		/*
 		0: rundformat
 		1: quadratisch
@@ -33,7 +35,7 @@ namespace Sense
 		}
 
 
-		public int Style
+		public StyleValue Style
 		{
 		
 			get{ return style; }
@@ -108,6 +110,11 @@ namespace Sense
 		
 		}
 
+
+		public void PerformClick()
+		{
+			OnClick(EventArgs.Empty);
+		}
 
 		protected override void OnClick(EventArgs e)
 		{

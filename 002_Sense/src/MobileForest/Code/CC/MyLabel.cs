@@ -15,7 +15,12 @@ namespace Sense
 
         }
 
-        int style = 1;
+        // Stil-Namen früherer Masken (Index in die Label-Tabellen von ClassAppBase)
+        public enum MyStyle { Button = 1 }
+        public enum Styles { clsFeldButton = 1, Panel3 = 2 }
+        public enum eStyle { standard = 1, standarderror = 2 }
+
+        StyleValue style = 1;
      
         public MyLabel()
         {
@@ -23,7 +28,7 @@ namespace Sense
 
         }
 
-        public int Style
+        public StyleValue Style
         {
             get { return style; }
             set { style = value; }

@@ -112,6 +112,11 @@ namespace Sense
 		Text = 0,
 		Numeric = 1,
 		DateTime = 2,
+		// Namen späterer Generationen: Zahlenfelder wie Numeric, Textfelder wie Text
+		Int = Numeric, Integer = Numeric, IntegerPositive = Numeric, Long = Numeric, LONG = Numeric,
+		Number = Numeric, Zahl = Numeric, TYPE_INTEGER = Numeric, FLOAT = Numeric, Required = Numeric, Calculation = Numeric,
+		String = Text, STRING = Text, Texteingabe = Text, TYPE_CHAR = Text, Character = Text, Alphabetic = Text,
+		AlphaNum = Text, Optional = Text, Any = Text, None = Text, Nothing = Text, Default = Text,
 	}
 	#endregion
 
@@ -127,6 +132,16 @@ namespace Sense
 		f_abc = 6,
 		f_abc0 = 7,
 		f_frage = 8,
+		// Prüfarten der Masken späterer Generationen (Auswertung in Test() der jeweiligen Maske)
+		None = 0,
+		NONE = 0,
+		not = 10, Nein = 11, Fix = 12, Frei = 13, NotEmpty = 14, Free = 15, FREE = 16, FIXED = 17,
+		RequiredNoBox = 18, Required = 19, REQ_TEST = 20, MustFill = 21, num_chars0 = 22, num_chars = 23, num = 24, different = 25,
+		USER_TEST = 26, RequiredBox = 27, Overmark = 28, Offset = 29, ONCE = 30, NurMalLeer = 31, Necessary = 32, Ja_Nein = 33,
+		InfoUser = 34, FillTest = 35, FREE_CHANGEABLE = 36, Empty = 37, CorrectFill = 38, COND_TEST = 39, Auswahl = 40, WithoutCheck = 41,
+		WithDef = 42, Sum = 43, Optional = 44, OnNextLeave = 45, OnLeave = 46, No = 47, Needed = 48, Mandatory = 49,
+		Length = 50, InList = 51, Enabled = 52, Disabled = 53, Definitiv = 54, Count = 55, CHANGE_ONCE = 56, CHANGE_MUST = 57,
+		AutoAssigned = 58,
 	}
 	#endregion
 }
