@@ -262,6 +262,8 @@ namespace Sense
 			activeForm = form;
 			form.FormClosing -= new FormClosingEventHandler(form_FormClosing);
 			form.FormClosing += new FormClosingEventHandler(form_FormClosing);
+			form.StartPosition = FormStartPosition.Manual;	// wie auf dem Gerät: Masken liegen bildschirmfüllend oben links
+			form.Location = Point.Empty;
 			form.Show();			// Load skaliert die Controls, danach füllt InitDialog die Maske
 			form.BringToFront();
 			form.InitDialog();

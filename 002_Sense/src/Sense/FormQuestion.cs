@@ -121,10 +121,4 @@ namespace Sense
 			return MessageBox.Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 		}
 	}
-
-	// Tastaturen, die die Anwendung anlegt (Alphatastatur)
-	public class Keyboards
-	{
-		public static ClassKeyboard keyb_alpha;
-	}
 }

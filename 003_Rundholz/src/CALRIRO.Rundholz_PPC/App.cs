@@ -463,7 +463,7 @@ namespace Rundholz
                 return false;
             }
 
-            if (dbfile != "" && (dbfile[0] != '\\'))
+            if (dbfile != "" && !Path.IsPathRooted(dbfile))
                 dbfile = Globals.programpath + @"\" + dbfile;
 
             if (dbfile.Contains(Globals.strSlash))
@@ -486,16 +486,7 @@ namespace Rundholz
 
             Globals.theApp = this;
 
-            iWidth = 480;
-            iHeight = 845;
-
-            fFactorX = ((float)(iWidth) / 600);
-            fFactorY = ((float)(iHeight) / 1024);
             PanelTopHeight = 50;
-
-            fFactorFont = ((float)(iHeight) / 854);
-
-            orientation = Orientation.hoch;
 
             if (bKonfigAuswahl)
             {
@@ -593,30 +584,30 @@ namespace Rundholz
             if (Globals.importpath == "")
                 Globals.importpath = Globals.programpath;
 
-            if (Globals.backuppath != null && (Globals.backuppath[0] != '\\'))
+            if (Globals.backuppath != null && !Path.IsPathRooted(Globals.backuppath))
                 Globals.backuppath = Globals.programpath + @"\" + Globals.backuppath;
-            if (Globals.kontakte1 != null && (Globals.kontakte1[0] != '\\'))
+            if (Globals.kontakte1 != null && !Path.IsPathRooted(Globals.kontakte1))
                 Globals.kontakte1 = Globals.programpath + @"\" + Globals.kontakte1;
-            if (Globals.kontakte2 != null && (Globals.kontakte2[0] != '\\'))
+            if (Globals.kontakte2 != null && !Path.IsPathRooted(Globals.kontakte2))
                 Globals.kontakte2 = Globals.programpath + @"\" + Globals.kontakte2;
-            if (Globals.kontakte3 != null && (Globals.kontakte3[0] != '\\'))
+            if (Globals.kontakte3 != null && !Path.IsPathRooted(Globals.kontakte3))
                 Globals.kontakte3 = Globals.programpath + @"\" + Globals.kontakte3;
-            if (Globals.kontakte4 != null && (Globals.kontakte4[0] != '\\'))
+            if (Globals.kontakte4 != null && !Path.IsPathRooted(Globals.kontakte4))
                 Globals.kontakte4 = Globals.programpath + @"\" + Globals.kontakte4;
-            if (Globals.kontakte5 != null && (Globals.kontakte5[0] != '\\'))
+            if (Globals.kontakte5 != null && !Path.IsPathRooted(Globals.kontakte5))
                 Globals.kontakte5 = Globals.programpath + @"\" + Globals.kontakte5;
-            if (Globals.ausdruckpath != null && (Globals.ausdruckpath[0] != '\\'))
+            if (Globals.ausdruckpath != null && !Path.IsPathRooted(Globals.ausdruckpath))
                 Globals.ausdruckpath = Globals.programpath + @"\" + Globals.ausdruckpath;
-            if (Globals.fotopath != null && (Globals.fotopath[0] != '\\'))
+            if (Globals.fotopath != null && !Path.IsPathRooted(Globals.fotopath))
                 Globals.fotopath = Globals.programpath + @"\" + Globals.fotopath;
-            if (Globals.fotoexportpath != null && (Globals.fotoexportpath[0] != '\\'))
+            if (Globals.fotoexportpath != null && !Path.IsPathRooted(Globals.fotoexportpath))
                 Globals.fotoexportpath = Globals.programpath + @"\" + Globals.fotoexportpath;
 
-            if (Globals.exportpath != null && (Globals.exportpath[0] != '\\'))
+            if (Globals.exportpath != null && !Path.IsPathRooted(Globals.exportpath))
                 Globals.exportpath = Globals.programpath + @"\" + Globals.exportpath;
-            if (Globals.exportpath2 != null && (Globals.exportpath2[0] != '\\'))
+            if (Globals.exportpath2 != null && !Path.IsPathRooted(Globals.exportpath2))
                 Globals.exportpath2 = Globals.programpath + @"\" + Globals.exportpath2;
-            if (Globals.importpath != null && (Globals.importpath[0] != '\\'))
+            if (Globals.importpath != null && !Path.IsPathRooted(Globals.importpath))
                 Globals.importpath = Globals.programpath + @"\" + Globals.importpath;
 
             if (Globals.exportpath == null && Globals.exportpath2 == null)

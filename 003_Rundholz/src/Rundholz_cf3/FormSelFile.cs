@@ -89,7 +89,7 @@ namespace Rundholz
 		{
 			InitializeComponent();
 			base.ShowCloseButton = Globals.theApp.bShowClose;
-			((PictureBox)(object)iconForm).BackgroundImage = (Image)(object)Keyboards.bmpOpen;
+			iconForm.BackgroundImage = (Image)(object)Keyboards.bmpOpen;
 			((ImageButton)btHoehen).ImageDefault = (Image)(object)Keyboards.bmpWood;
 			((ImageButton)btMantel).ImageDefault = (Image)(object)Keyboards.bmpWood;
 			((ImageButton)btHolzdaten).ImageDefault = (Image)(object)Keyboards.bmpWood;

@@ -207,7 +207,7 @@ namespace Rundholz
         public override void SetAlphaKeyboard()
         {
             base.SetAlphaKeyboard();
-            SetKeyboard(Sense.Keyboards.keyb_alpha);
+            SetKeyboard(Keyboards.keyb_alpha);
         }
 
         public string IncNummer(string nummer)

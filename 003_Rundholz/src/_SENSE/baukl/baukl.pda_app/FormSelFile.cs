@@ -637,7 +637,7 @@ namespace Rundholz
 
 		public void btListendaten_Click(object sender, EventArgs e)
 		{
-			base.btEnter_Click(sender, e);
+			btEnter_Click(sender, e);
 		}
 
 
