@@ -29,7 +29,8 @@ namespace Resco.Controls.ProgressBar
 		public int Value
 		{
 			get { return wert; }
-			set { wert = System.Math.Max(minimum, System.Math.Min(maximum, value)); Invalidate(); }
+			// the bar's text shows the position in percent (the designer's "0%" is that text at 0)
+			set { wert = System.Math.Max(minimum, System.Math.Min(maximum, value)); Text = (maximum > minimum ? (wert - minimum) * 100 / (maximum - minimum) : 0) + "%"; Invalidate(); }
 		}
 		public Color BarColor { get { return barColor; } set { barColor = value; Invalidate(); } }
 		public MarginPadding BarMargins { get { return barMargins; } set { barMargins = value ?? new MarginPadding(0, 0, 0, 0); Invalidate(); } }

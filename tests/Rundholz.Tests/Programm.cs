@@ -23,9 +23,12 @@ namespace Rundholz.Tests
 
 		public Programm()
 		{
-			foreach (string d in new string[] { "Daten", "Temp", "Datensicherung", "Export", "Import", "Ausdruck" })
+			foreach (string d in new string[] { "Daten", "Temp", "Datensicherung", "Export", "Import", "Ausdruck", "Registry" })
 				if (Directory.Exists(Path.Combine(Ordner, d)))
 					Directory.Delete(Path.Combine(Ordner, d), true);
+			// ein frisches Gerät: HKCU (Mono: ~/.mono/registry, mit den Lizenzzählern) liegt für die Tests leer im Programmordner;
+			// sonst zählte jeder Lauf mit frischer Datenbank, auch anderer Arbeitsbäume, einen Demo-Tag weiter, bis die Demo abliefe
+			typeof(Microsoft.Win32.RegistryKey).Assembly.GetType("Microsoft.Win32.KeyHandler").GetField("user_store", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, Path.Combine(Ordner, "Registry"));
 			ManualResetEvent bereit = new ManualResetEvent(false);
 			Thread ui = new Thread(delegate()
 			{
@@ -45,6 +48,8 @@ namespace Rundholz.Tests
 			ui.Start();
 			bereit.WaitOne(120000);
 			Warten(delegate { return app.activeForm != null; });
+			// und die Startprüfungen der Listen-Auswahl (timer1: Lizenz), die auf dem frischen Gerät den Demo-Hinweis zeigen
+			Warten(delegate { return Meldungen.Exists(delegate(string m) { return m.StartsWith("Sie arbeiten mit einer Demoversion!"); }); });
 		}
 
 		void Beantworten(object sender, EventArgs e)
@@ -53,7 +58,8 @@ namespace Rundholz.Tests
 			{
 				MyLabel lb = f is FormAttention ? ((FormAttention)f).lbText : f is FormQuestion ? ((FormQuestion)f).lbText : f is Form3Question ? ((Form3Question)f).lbText : null;
 				bool box = f.GetType().Name == "MessageBoxForm";
-				if ((lb == null && !box) || !f.Visible || f.DialogResult != DialogResult.None)
+				// nur Meldungen des Programms (seines UI-Threads), nicht die anderer Tests auf ihrem Thread
+				if ((lb == null && !box) || !f.Visible || f.DialogResult != DialogResult.None || f.InvokeRequired)
 					continue;
 				lock (Meldungen)
 					Meldungen.Add(lb != null ? lb.Text : f.Text);

@@ -63,6 +63,8 @@ namespace Rundholz
 			btTab7 = Steuerelemente.Taste(this, "btTab7", "Tab7", 3, new EventHandler(btTab7_Click));
 			btTab8 = Steuerelemente.Taste(this, "btTab8", "Tab8", 3, new EventHandler(btTab8_Click));
 			btTab9 = Steuerelemente.Taste(this, "btTab9", "Tab9", 3, new EventHandler(btTab9_Click));
+			foreach (MyButton bt in new MyButton[] { btTab1, btTab2, btTab3, btTab4, btTab5, btTab6, btTab7, btTab8, btTab9 })
+				bt.TextAlignment = Resco.Controls.OutlookControls.Alignment.MiddleCenter;	// Kartenreiter ohne Bild: Text mittig
 			// 
 			// Funktionstasten (Text und Position aus Oberflaeche/Auswahl/Listen-Auswahl/Menue)
 			// 

@@ -27,7 +27,7 @@ namespace Rundholz
             
             btNeu.Visible = false;
 
-			if (theApp.orientation == ClassAppBase.Orientation.Portrait)
+			if (theApp.orientation == ClassAppBase.Orientation.Landscape)
 			{
 				btAuswahl.Bounds = new System.Drawing.Rectangle(407, 70, 210, 210); //Listen-Auswahl
 				btInfo.Bounds = new System.Drawing.Rectangle(166, 310, 210, 210); //Systeminfo
