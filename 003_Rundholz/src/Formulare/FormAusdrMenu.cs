@@ -2,6 +2,9 @@
 // (b...-Schalter, von FormEvalDisp vorbelegt), und öffnen die Eingaben für Nummern, Texte, Zu-/Abschläge und Drucker
 using System;
 using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using System.Xml;
 using Sense;
 
 namespace Rundholz
@@ -120,7 +123,8 @@ namespace Rundholz
 		private void btZuUndAbschaege_Click(object sender, EventArgs e) { Eingabe(12); }
 		private void btEinstellungen_Click(object sender, EventArgs e) { Eingabe(16); }
 
-		// Drucken: die Druckausgabe (RTF/PDF/Drucker) ist in dieser Fassung nicht enthalten
+		// Drucken: RTF-/PDF-Datei <LISTE>.rtf/.pdf in den Ausdruck-Pfad, bei der Ausdruck-Serie (Hilf 1) je markierter Liste;
+		// Drucker an USB, seriell oder Bluetooth sind auf diesem Gerät nicht vorhanden
 		private void btAusdruck_Click(object sender, EventArgs e)
 		{
 			if (!(bFirmenkopf || bKopfdaten || bAufnahmeliste || bPolterAufnahmeliste || bVerdichtung || bPolter || bRechnung || bGutschrift || bAbschlusstext || bBriefkopf))
@@ -128,7 +132,39 @@ namespace Rundholz
 				Globals.theApp.ShowMessageOk(Globals.theApp.GetKonfigString("Ausdruck", "Bitte zuerst die Teile des Ausdrucks wählen!"));
 				return;
 			}
-			Globals.theApp.ShowMessageOk(Globals.theApp.GetKonfigString("Ausdruck", "Ausdruck ist in dieser Version nicht verfügbar!"));
+			XmlNode einst = Globals.node_konfig.SelectSingleNode("Daten/Einstellungen");
+			string drucker = einst.SelectSingleNode("Ausdruck-Drucker") != null ? einst.SelectSingleNode("Ausdruck-Drucker").InnerText : "RTF-Datei";
+			if (drucker != "RTF-Datei" && drucker != "PDF-Datei")
+			{
+				Globals.theApp.ShowMessageOk(Globals.theApp.GetKonfigString("Ausdruck", "Drucker nicht vorhanden!") + " (" + drucker + (einst.SelectSingleNode("Ausdruck-Port") != null ? ", " + einst.SelectSingleNode("Ausdruck-Port").InnerText : "") + ")");
+				return;
+			}
+			string polterdaten = einst.SelectSingleNode("Ausdruck-Polterdaten") != null ? einst.SelectSingleNode("Ausdruck-Polterdaten").InnerText : "Frage";
+			bool bPolterdaten = polterdaten == "Ja" || (polterdaten == "Frage" && Globals.theApp.ShowMessageYesNo(Globals.theApp.GetKonfigString("Ausdruck", "Polterdaten drucken?")) == DialogResult.Yes);
+			if (Globals.theApp.formEvalDisp == null)
+				Globals.theApp.formEvalDisp = new FormEvalDisp(Globals.theApp, 0);
+			Directory.CreateDirectory(Globals.ausdruckpath);
+			string dateien = "";
+			for (int i = 0; i < (Hilf == 1 ? Globals.theApp.formSelFile.m_bArray.Length : 1); i++)
+			{
+				if (Hilf == 1)
+				{
+					// Ausdruck-Serie: markierte Listen ohne Filter
+					if (!Globals.theApp.formSelFile.m_bArray[i]) continue;
+					Globals.theApp.dsKopfdaten.Index = i;
+					Globals.theApp.dsKopfdaten.Read();
+					Globals.theApp.id_File = Globals.theApp.dsKopfdaten.Identity;
+					Globals.theApp.formEvalDisp.strWhereRund = Globals.theApp.formEvalDisp.strWhereSchicht = Globals.theApp.formEvalDisp.strWhereMantel = Globals.theApp.formEvalDisp.strWhereHoehe = "";
+				}
+				Ausdruck a = Ausdruck.Erstellen(this, bPolterdaten);
+				string datei = Path.Combine(Globals.ausdruckpath, Globals.theApp.dsKopfdaten.Load("LISTE").GetNoSpacesValue() + (drucker == "PDF-Datei" ? ".pdf" : ".rtf"));
+				if (drucker == "PDF-Datei")
+					a.SchreibePdf(datei);
+				else
+					a.SchreibeRtf(datei);
+				dateien += "\n" + datei;
+			}
+			Globals.theApp.ShowMessageOk(Globals.theApp.GetKonfigString("Ausdruck", "Ausdruck gespeichert:") + dateien);
 		}
 
 		public override void btEnter_Click(object sender, EventArgs e)
