@@ -159,6 +159,30 @@ namespace Rundholz.Tests
 		}
 
 		[Fact]
+		public void J17_Listen_und_Los_Summe()
+		{
+			Liste("I10-LOSSUMME");
+			// Liste-Summe (Herkunft Listen-Auswahl): alle Lose, ohne Filter
+			p.Ui(delegate { Klick(Globals.theApp.formSelFile, "btSumme_Click"); });
+			Assert.Equal("FormEvalDisp", Form());
+			Assert.Contains(F(2.21 + 7 + 12 + 3.5) + " FM", Summe());
+			p.Ui(delegate { Globals.theApp.formEvalDisp.btClose_Click(null, null); });
+			Assert.Equal("FormSelFile", Form());
+			// Los-Summe (Herkunft Los-Übersicht): Los 2
+			p.Ui(delegate { Globals.theApp.formSelFile.btLose_Click(null, null); });
+			Assert.Equal("FormSelLos", Form());
+			p.Ui(delegate { Feld<MyGrid>(Globals.theApp.formSelLos, "gridFiles").ActiveRowIndex = 1; Klick(Globals.theApp.formSelLos, "btSumme_Click"); });
+			Assert.Equal("FormEvalDisp", Form());
+			string s = Summe();
+			Assert.Contains(F(0.95 + 0.11 + 0.14) + " FM", s);
+			Assert.Contains(F(1.20 + 12 + 3.5) + " FM", s);
+			Assert.DoesNotContain(F(7.00) + " FM", s);
+			p.Ui(delegate { Globals.theApp.formEvalDisp.btClose_Click(null, null); });
+			Assert.Equal("FormSelLos", Form());
+			p.Ui(delegate { Globals.theApp.formSelLos.btClose_Click(null, null); });
+		}
+
+		[Fact]
 		public void J18_Preiseingabe_mit_Preisen_aus_der_Konfiguration()
 		{
 			Vorschau("I10-PREIS");
@@ -306,10 +330,16 @@ namespace Rundholz.Tests
 				Globals.theApp.formSelFile.btEnter_Click(null, null);
 			});
 			Assert.Equal("FormAusdrMenu", Form());
-			p.Ui(delegate { Klick(m, "btAusdruck_Click"); });
+			// ohne Rechnung, mit Polter-Aufnahmeliste (Aufnahmeliste zweimal) und MV Polter-Übersicht
+			p.Ui(delegate { Klick(m, "btRechnung_Click"); Klick(m, "btAufnahmeliste_Click"); Klick(m, "btAufnahmeliste_Click"); Klick(m, "btPolter_Click"); Klick(m, "btAusdruck_Click"); });
+			Assert.True(m.bPolterAufnahmeliste && !m.bAufnahmeliste && !m.bRechnung);
 			Assert.Contains("I10-SERIE.pdf", p.LetzteMeldung());
 			Assert.Contains("I10-RECHNUNG.pdf", p.LetzteMeldung());
-			Assert.Contains(string.Format("({0,-20} {1})", "Listen-Nr.:", "I10-RECHNUNG"), File.ReadAllText(Path.Combine(Globals.ausdruckpath, "I10-RECHNUNG.pdf")));
+			string pdf = File.ReadAllText(Path.Combine(Globals.ausdruckpath, "I10-RECHNUNG.pdf"));
+			Assert.Contains(string.Format("({0,-20} {1})", "Listen-Nr.:", "I10-RECHNUNG"), pdf);
+			Assert.Contains(string.Format("({0,5} {1,6} {2,6} {3,8:0.00} {4,8:0.00})", 1, "", 3, 10.0, 8.01), pdf);	// Los 1: Rundholz und Schichtholz
+			Assert.Contains(string.Format("({0,5} {1,6} {2,6} {3,9:0.00})", 2, "", 30, 12.0), pdf);			// Mantel Los 2
+			Assert.DoesNotContain("Rechnung Nr.", pdf);
 			p.Ui(delegate { m.btClose_Click(null, null); });
 			Assert.Equal("FormSelFile", Form());
 		}

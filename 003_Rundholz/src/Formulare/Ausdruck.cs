@@ -121,13 +121,14 @@ namespace Rundholz
 			}
 
 			// Sortensummen wie die Preisliste (Rundholz ohne Einzelpreis, Schichtholz, Mantel, Sektionen)
+			DataRowCollection preise = null;
 			if (m.bVerdichtung || m.bRechnung || m.bGutschrift)
 			{
 				if (app.formPreise == null)
 					app.formPreise = new FormPreise(app, 0);
 				app.formPreise.Preisliste();
+				preise = GlobalsDb.mydataset.Tables[app.dsPreisdaten.TableName].Rows;
 			}
-			DataRowCollection preise = GlobalsDb.mydataset.Tables[app.dsPreisdaten.TableName].Rows;
 			if (m.bVerdichtung)
 			{
 				a.Titel(K("Ausdruck", "Verdichtung"));
