@@ -216,6 +216,49 @@ namespace Rundholz {
 			}
 		}
 
+		// Vorbelegungen der Liste ins Grid (Spalten aus Oberflaeche/Auswahl/Vorbel-Uebersicht), '*' = Modell-Vorbelegung
+		public override void InitDialog() {
+			base.InitDialog();
+			SetKeyboard(Keyboards.keyb_empty_auswahl);
+			string strRaster = null, TI = null;
+			Globals.theApp.KonfigGrid(7, gridFiles, ref node_auswahl_liste_felder, ref strRaster, ref TI);
+			lbHeader.Text = TI;
+			lbListe.Text = Globals.theApp.formKopf.lbLISTE.Text + " " + Globals.theApp.dsKopfdaten.Field("LISTE").GetNoSpacesValue();
+			Globals.theApp.dsVorbeldaten.Reset("ID_FILE = " + Globals.theApp.id_File);
+			gridFiles.Rows.Clear();
+			gridFiles.Columns.Clear();
+			for(int i = -1; i < node_auswahl_liste_felder.Count; i++) {
+				Column col = new Column();
+				col.HeaderStyle = "HeaderStyle";
+				col.Alignment = Resco.Controls.SmartGrid.Alignment.MiddleCenter;
+				col.GridLine = strRaster != "Aus" && strRaster != "Zeile";
+				col.CustomizeCells = true;
+				if(i < 0) col.Width = col.MinimumWidth = gridFiles.Width / 25;
+				else {
+					col.HeaderText = Globals.theApp.GetKonfigString(null, node_auswahl_liste_felder[i].SelectSingleNode("Ueberschrift").InnerText);
+					col.Width = col.MinimumWidth = (int)(gridFiles.Width * Globals.theApp.ConvertToDouble(node_auswahl_liste_felder[i].SelectSingleNode("Breite").InnerText) / 1000.0 + 0.5);
+					if(node_auswahl_liste_felder[i].SelectSingleNode("Ausrichtung").InnerText == "links") col.Alignment = Resco.Controls.SmartGrid.Alignment.MiddleLeft;
+					if(node_auswahl_liste_felder[i].SelectSingleNode("Ausrichtung").InnerText == "rechts") col.Alignment = Resco.Controls.SmartGrid.Alignment.MiddleRight;
+					if(i == node_auswahl_liste_felder.Count - 1) col.AutoSizeColumnMode = AutoSizeColumnMode.Fill;
+				}
+				gridFiles.Columns.Add(col);
+			}
+			long? lSel = Globals.theApp.dsKopfdaten.Load("SEL_VB").lVal;
+			for(Globals.theApp.dsVorbeldaten.MoveFirst(); !Globals.theApp.dsVorbeldaten.Eof; Globals.theApp.dsVorbeldaten.MoveNext()) {
+				string[] s = new string[node_auswahl_liste_felder.Count + 1];
+				s[0] = Globals.theApp.dsVorbeldaten.Load("MODELL").lVal == 1 ? "*" : "";
+				for(int j = 0; j < node_auswahl_liste_felder.Count; j++)
+					s[j + 1] = Globals.theApp.dsVorbeldaten.Load(node_auswahl_liste_felder[j].SelectSingleNode("Name").InnerText).GetNoSpacesValue();
+				Resco.Controls.SmartGrid.Row row = new Resco.Controls.SmartGrid.Row(s);
+				row.Height = gridFiles.RowHeight;
+				gridFiles.Rows.Add(row);
+				if(lSel == Globals.theApp.dsVorbeldaten.Identity) gridFiles.ActiveRowIndex = gridFiles.Rows.Count - 1;
+			}
+			if(gridFiles.ActiveRowIndex == -1 && gridFiles.Rows.Count > 0) gridFiles.ActiveRowIndex = 0;
+			gridFiles.Refresh();
+			gridFiles.Focus();
+		}
+
 		protected override void Dispose(bool disposing) {
 			if(disposing && (components != null)) {
 				components.Dispose();

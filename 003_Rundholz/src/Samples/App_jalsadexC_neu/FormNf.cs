@@ -211,6 +211,7 @@ namespace Rundholz
                     {
                         int num6;
                         int num7;
+                        db.ReadOnly = false;    // konfiguriertes Feld: Eingabe frei (Seitenbit 'kein Edit' gilt nur bis hier)
                         db.TabIndex = num++;
                         if (Globals.theApp.ConvertToInt(list[j].SelectSingleNode("Stellen").InnerText) > 0)
                         {

@@ -1166,6 +1166,7 @@ namespace Rundholz
                     GetField(ref lb, ref tb, sFeldName);
                     if (tb != null)
                     {
+                        tb.ReadOnly = false;    // konfiguriertes Feld: Eingabe frei (Seitenbit 'kein Edit' gilt nur bis hier)
                         tb.TabIndex = iTabIndex++;
                         if (theApp.ConvertToInt(nodeFelder[j].SelectSingleNode("Stellen").InnerText) > 0)
                             tb.MaxLength = theApp.ConvertToInt(nodeFelder[j].SelectSingleNode("Stellen").InnerText);
