@@ -250,6 +250,15 @@ namespace Rundholz.Tests
 			Assert.Null(Speichern("FormKopf"));
 			Assert.Equal(1, Anzahl("dsHolzdaten", "ID_FILE = " + l + " AND LOS = 23"));
 			Assert.Equal(0, Anzahl("dsHolzdaten", "ID_FILE = " + l + " AND LOS = 22"));
+			// neue Losnummer in der Holzerfassung legt das Los an
+			ZurListenAuswahl();
+			Waehle("I8-L1");
+			Taste("btHolzdaten_Click");
+			Assert.Equal("FormHolz", Maske());
+			p.Ui(delegate { a.iFrageLos = 0; a.dsLosdaten.Reset("ID_FILE = " + l); });
+			p.Ui(delegate { a.formHolz.GetType().GetMethod("NewLos", alle).Invoke(a.formHolz, new object[] { (long?)31 }); });
+			Assert.Equal("Neues Los wird angelegt! Losangaben sofort bearbeiten?", p.LetzteMeldung());
+			Assert.Equal(1, Anzahl("dsLosdaten", "ID_FILE = " + l + " AND LOS = 31"));
 			ZurListenAuswahl();
 		}
 
