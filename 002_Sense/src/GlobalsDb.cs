@@ -12,8 +12,8 @@ namespace Sense
 		// offene Verbindung zur Datenbankdatei (ClassDbAppBase.OpenConnection)
 		public static SqlCeConnection conn;
 
-		// eine DataTable je ClassDbDataset.TableName
-		public static DataSet mydataset = new DataSet();
+		// eine DataTable je ClassDbDataset.TableName; WriteXml schreibt sie unter <Dataset> (die DÜ sucht diesen Namen)
+		public static DataSet mydataset = new DataSet("Dataset");
 
 		// laufende Anwendung (WriteLog, activeForm)
 		public static ClassDbAppBase theApp;

@@ -126,7 +126,7 @@ namespace OpenNETCF.Net.Ftp
 			string path = "";
 			if (!string.IsNullOrEmpty(m_dir)) path = m_dir + "/";
 			if (!string.IsNullOrEmpty(file)) path += file;
-			FtpWebRequest req = (FtpWebRequest)WebRequest.Create(new Uri("ftp://" + m_host + "/" + path));
+			FtpWebRequest req = (FtpWebRequest)WebRequest.Create(new Uri("ftp://" + m_host + "/" + Uri.EscapeDataString(path).Replace("%2F", "/")));	// Fotos heißen <LISTE>#<POLTER>#<UUID>#nn.jpg
 			req.Method = method;
 			req.Credentials = m_cred;
 			req.UseBinary = true;

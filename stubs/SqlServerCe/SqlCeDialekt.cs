@@ -16,7 +16,7 @@ namespace System.Data.SqlServerCe
 		private static readonly Regex alterTyp = new Regex(@"^\s*ALTER\s+TABLE\s+" + Name + @"\s+ALTER\s+COLUMN\s+" + Name + @"\s+(.+?)\s*;?\s*$", I);
 		private static readonly Regex ddl = new Regex(@"^\s*(CREATE\s+TABLE|ALTER\s+TABLE)\b", I);
 		private static readonly Regex identitySpalte = new Regex(@"\b(\w+)\s+\w+\s+IDENTITY\s*\(\s*-?\d+\s*,\s*-?\d+\s*\)(\s+NOT\s+NULL)?(\s+PRIMARY\s+KEY)?", I);
-		private static readonly Regex textTyp = new Regex(@"(\bN?VARCHAR\s*\(\s*\d+\s*\)|\bN?CHAR\s*\(\s*\d+\s*\)|\bN?TEXT\b)(?!\s+COLLATE)", I);
+		private static readonly Regex textTyp = new Regex(@"(\bN?VARCHAR\s*\(\s*\d+\s*\)|\bN?CHAR\s*\(\s*\d+\s*\)|(?<![(,]\s*)\bN?TEXT\b)(?!\s+COLLATE)", I);	// eine Spalte namens TEXT (Geoobjekte) ist kein Typ
 		private static readonly Regex top = new Regex(@"^(\s*SELECT\s+(DISTINCT\s+)?)TOP\s*\(?\s*(\d+)\s*\)?\s+(.*?)\s*;?\s*$", I);
 		private static readonly Regex nString = new Regex(@"(?<![\w'])N'", I);
 		private const string Tabellen = "(SELECT name COLLATE NOCASE AS TABLE_NAME, 'TABLE' AS TABLE_TYPE FROM sqlite_master WHERE type = 'table' AND name NOT LIKE 'sqlite^_%' ESCAPE '^')";

@@ -360,7 +360,7 @@ namespace Rundholz
                             return;
                         }
                         tbDATUM_VON.SetValue(tcDatum);
-                        date_von = DateTime.Parse(tbDATUM_VON.DbField.GetNoSpacesValue());
+                        date_von = DateTime.Parse(tbDATUM_VON.DbField.GetNoSpacesValue(), new System.Globalization.CultureInfo("de-DE", false));
                     }
                     tcDatum = tbDATUM_BIS.DbField.GetNoSpacesValue();
                     if (tcDatum != "")
@@ -372,7 +372,7 @@ namespace Rundholz
                             return;
                         }
                         tbDATUM_BIS.SetValue(tcDatum);
-                        date_bis = DateTime.Parse(tbDATUM_BIS.DbField.GetNoSpacesValue());
+                        date_bis = DateTime.Parse(tbDATUM_BIS.DbField.GetNoSpacesValue(), new System.Globalization.CultureInfo("de-DE", false));
                     }
 
 
