@@ -32,7 +32,7 @@ namespace Rundholz.Tests
 		public DatabaseTests()
 		{
 			Directory.CreateDirectory(dir);
-			GlobalsDb.mydataset = new DataSet();
+			GlobalsDb.mydataset = new DataSet("Dataset");
 			app.dbfile = Path.Combine(dir, "Rundholz");
 			Assert.True(app.InitApp());
 			Assert.True(File.Exists(app.dbfile + ".sdf"));

@@ -36,8 +36,8 @@ namespace Rundholz.Tests
 				Globals.bFtpDue = Globals.bNetlogistikDue = Globals.theApp.bAutoBackup = false;
 				Globals.theApp.iDueMark = 1;
 				Directory.CreateDirectory(Globals.importpath);
-				if (p.app.activeForm != Globals.theApp.formSelFile) Globals.theApp.SwitchToForm("FormSelFile");
 			});
+			Ruhe();
 		}
 
 		public void Dispose()
@@ -59,10 +59,8 @@ namespace Rundholz.Tests
 			Waehlen("T20A");
 			Klick(Sel, "btDueMark_Click");
 			Assert.Equal("A", Kopf("T20A", "DU_MARK"));
-			int n = p.Meldungen.Count;
-			p.Ui(() => Sel.btSenden_Click(null, null));
-			Assert.Equal("DÜ erfolgreich abgeschlossen!", p.LetzteMeldung());
-			Assert.Equal(n + 1, p.Meldungen.Count);
+			Klick(Sel, "btSenden_Click");
+			Assert.Equal("DÜ erfolgreich abgeschlossen!", Letzte());
 			XmlDocument doc = Export("T20A");
 			Assert.Equal("T20A", doc.SelectSingleNode("Liste/Kopfdaten/LISTE").InnerText);
 			Assert.Equal(2, doc.SelectNodes("Liste/Holzdaten/Holz").Count);
@@ -85,13 +83,13 @@ namespace Rundholz.Tests
 			Assert.Equal("", Kopf("T20N", "DU_MARK"));
 			p.Antworten.Enqueue(DialogResult.No);
 			Klick(Sel, "btDueMark_Click");
-			Assert.Equal("Bitte wählen Sie die Art der DÜ: ALLE Eingaben oder nur NEUE Eingaben übertragen?", p.LetzteMeldung());
+			Assert.Equal("Bitte wählen Sie die Art der DÜ: ALLE Eingaben oder nur NEUE Eingaben übertragen?", Letzte());
 			Assert.Equal("N", Kopf("T20N", "DU_MARK"));
 			Klick(Sel, "btDueMark_Click");
 			Assert.Equal("", Kopf("T20N", "DU_MARK"));
 			p.Antworten.Enqueue(DialogResult.No);
 			Klick(Sel, "btDueMark_Click");
-			p.Ui(() => Sel.btSenden_Click(null, null));
+			Klick(Sel, "btSenden_Click");
 			XmlDocument doc = Export("T20N");
 			List<string> hnr = new List<string>();
 			foreach (XmlNode h in doc.SelectNodes("Liste/Holzdaten/Holz")) hnr.Add(h.SelectSingleNode("HNr").InnerText);
@@ -100,21 +98,21 @@ namespace Rundholz.Tests
 			Assert.Equal("3", Kopf("T20N", "DU_STAT"));
 			Assert.Equal("1", Kopf("T20N", "DU_ANZAHL"));
 
-			p.Ui(() => Sel.btSenden_Click(null, null));
-			Assert.Equal("Bitte zuerst Liste zur DÜ markieren!", p.LetzteMeldung());
+			Klick(Sel, "btSenden_Click");
+			Assert.Equal("Bitte zuerst Liste zur DÜ markieren!", Letzte());
 
 			Importieren(Liste("T20L", ""));
 			Waehlen("T20L");
 			p.Ui(() => Globals.theApp.iDueMark = 1);
 			p.Antworten.Enqueue(DialogResult.No);
 			Klick(Sel, "btDueMark_Click");
-			Assert.Equal("Keine Holzdaten vorhanden. Trotzdem zur DÜ markieren?", p.LetzteMeldung());
+			Assert.Equal("Keine Holzdaten vorhanden. Trotzdem zur DÜ markieren?", Letzte());
 			Assert.Equal("", Kopf("T20L", "DU_MARK"));
 
 			Importieren(Liste("T20M", "<Losdaten><Los><LOS>1</LOS><DU_MARK>A</DU_MARK><DU_STAT>0</DU_STAT></Los></Losdaten>" + Holzdaten(Holz(1, 0))));
 			Waehlen("T20M");
 			Klick(Sel, "btDueMark_Click");
-			Assert.Equal("Mindestens ein Los ist zur DÜ markiert! Das Markieren der Liste ist nicht möglich!", p.LetzteMeldung());
+			Assert.Equal("Mindestens ein Los ist zur DÜ markiert! Das Markieren der Liste ist nicht möglich!", Letzte());
 			Assert.Equal("", Kopf("T20M", "DU_MARK"));
 		}
 
@@ -141,9 +139,22 @@ namespace Rundholz.Tests
 			Assert.Equal(new[] { 3L, 1L, 2L }, Spalte(Globals.theApp.dsManteldaten, "T20X", "ID_TYPE"));
 			Assert.Equal(new[] { 2L, 1L }, Spalte(Globals.theApp.dsSektionsdaten, "T20X", "ID_TYPE"));
 
+			long idx = Id("T20X");
+			p.Ui(() =>
+			{
+				ClassDbDataset g = Globals.theApp.dsGeoobjekte;
+				g.Reset(null);
+				g.MoveLast();
+				g.MoveNext();
+				g.ClearFields();
+				g.Field("ID_FILE").lVal = idx;
+				g.Field("TEXT").strVal = "Hochsitz";
+				g.Field("DU_STAT").lVal = 0;
+				g.SaveDs();
+			});
 			Waehlen("T20X");
 			Klick(Sel, "btDueMark_Click");
-			p.Ui(() => Sel.btSenden_Click(null, null));
+			Klick(Sel, "btSenden_Click");
 			XmlDocument doc = Export("T20X");
 			XmlElement liste = doc.DocumentElement;
 			Assert.Equal("Liste", liste.Name);
@@ -153,7 +164,8 @@ namespace Rundholz.Tests
 			List<string> abschnitte = new List<string>();
 			foreach (XmlNode n in liste.ChildNodes) abschnitte.Add(n.Name + "/" + (n.FirstChild == null ? "" : n.FirstChild.Name));
 			Assert.Equal(new[] { "Version/#text", "DU_Struktur/#text", "Kopfdaten/LISTE", "Losdaten/Los", "Polterdaten/Polter", "Waldortdaten/Waldort", "NF_Daten/Nummernfolge",
-				"Holzdaten/Holz", "Manteldaten/Mantelvermessung", "Sektionsdaten/Sektionsvermessung", "Vorbeldaten/Vorbelegung", "Preisdaten/Preise" }, abschnitte);
+				"Holzdaten/Holz", "Manteldaten/Mantelvermessung", "Sektionsdaten/Sektionsvermessung", "Vorbeldaten/Vorbelegung", "Preisdaten/Preise", "Geoobjekte/GEO_INFO" }, abschnitte);
+			Assert.Equal("Hochsitz", Text(doc, "Liste/Geoobjekte/GEO_INFO/TEXT"));
 			Assert.Equal("30", Text(doc, "Liste/Manteldaten/Mantelvermessung/Probestaemme/Probe/DM"));
 			Assert.Equal("5.0", Text(doc, "Liste/Manteldaten/Mantelvermessung/Probestaemme/Probe/LANG"));
 			Assert.Equal("FI", Text(doc, "Liste/Manteldaten/Mantelvermessung/Summensaetze/Summe/HA"));
@@ -201,8 +213,8 @@ namespace Rundholz.Tests
 				});
 				Waehlen("T20F");
 				Klick(Sel, "btDueMark_Click");
-				p.Ui(() => Sel.btSenden_Click(null, null));
-				Assert.Equal("Netlogistik-Upload erfolgreich abgeschlossen!", p.LetzteMeldung());
+				Klick(Sel, "btSenden_Click");
+				Assert.Equal("Netlogistik-Upload erfolgreich abgeschlossen!", Letzte());
 				string[] xml = Directory.GetFiles(Path.Combine(root, "export"), "T20F_*.xml");
 				Assert.Single(xml);
 				Assert.Equal("%PDF-1.4", File.ReadAllText(Path.Combine(root, "ausdruck", "T20F.pdf")));
@@ -219,8 +231,8 @@ namespace Rundholz.Tests
 				// falsches FTP-Passwort: Meldung des Codes, die Liste bleibt markiert und ungezählt
 				p.Ui(() => Globals.ftpPassword = "falsch");
 				Klick(Sel, "btDueMark_Click");
-				p.Ui(() => Sel.btSenden_Click(null, null));
-				Assert.StartsWith("Fehler bei der Übertragung.\r\nT20F_", p.LetzteMeldung());
+				Klick(Sel, "btSenden_Click");
+				Assert.StartsWith("Fehler bei der Übertragung.\r\nT20F_", Letzte());
 				Assert.Equal("A", Kopf("T20F", "DU_MARK"));
 				Assert.Equal("1", Kopf("T20F", "DU_ANZAHL"));
 				Assert.Single(Directory.GetFiles(Path.Combine(root, "export"), "T20F_*.xml"));
@@ -243,7 +255,7 @@ namespace Rundholz.Tests
 			File.WriteAllText(Path.Combine(import, "a.xml"), Liste("T21A", Los(0) + Holzdaten(Holz(1, 1), Holz(2, 1))));
 			File.WriteAllText(Path.Combine(import, "b.xml"), Liste("T21B", Holzdaten(Holz(1, 1))));
 			Klick(Sel, "btEmpfangen_Click");
-			Assert.Equal("Import abgeschlossen!", p.LetzteMeldung());
+			Assert.Equal("Import abgeschlossen!", Letzte());
 			Assert.Empty(Directory.GetFiles(import, "*.xml"));
 			Assert.Equal(new[] { 50L, 50L }, Spalte(Globals.theApp.dsHolzdaten, "T21A", "LANG"));
 			Assert.Single(Spalte(Globals.theApp.dsHolzdaten, "T21B", "DM"));
@@ -253,17 +265,17 @@ namespace Rundholz.Tests
 			int listen = p.Ui(() => Globals.theApp.dsKopfdaten.RecordCount);
 			File.WriteAllText(Path.Combine(import, "c.xml"), Liste("T21A", Holzdaten(Holz(9, 1)), 0, "{anders}"));
 			Klick(Sel, "btEmpfangen_Click");
-			Assert.Equal("Liste 'T21A' existiert bereits, daher Import nicht möglich!", p.LetzteMeldung());
+			Assert.Equal("Liste 'T21A' existiert bereits, daher Import nicht möglich!", Letzte());
 			File.Delete(Path.Combine(import, "c.xml"));
 			File.WriteAllText(Path.Combine(import, "d.xml"), Liste("T21C", "", 0, "{T21B}"));
 			Klick(Sel, "btEmpfangen_Click");
-			Assert.Equal("Liste 'T21C' existiert bereits, daher Import nicht möglich!", p.LetzteMeldung());
+			Assert.Equal("Liste 'T21C' existiert bereits, daher Import nicht möglich!", Letzte());
 			Assert.True(File.Exists(Path.Combine(import, "d.xml")));
 			File.Delete(Path.Combine(import, "d.xml"));
 			Assert.Equal(listen, p.Ui(() => Globals.theApp.dsKopfdaten.RecordCount));
 			Assert.Equal(new[] { 50L, 50L }, Spalte(Globals.theApp.dsHolzdaten, "T21A", "LANG"));
 			Assert.False(p.Ui(() => Sel.ImportFile("<Liste><Holzdaten/></Liste>")));
-			Assert.Equal("Kopfdaten fehlen!", p.LetzteMeldung());
+			Assert.Equal("Kopfdaten fehlen!", Letzte());
 		}
 
 		// Netlogistik: DÜ-Empfangen -> Auftrags-Download (FormEinstellungen 17) -> Auftrags-Auswahl (FormSelPolter 99) -> GetListe
@@ -294,8 +306,8 @@ namespace Rundholz.Tests
 				Assert.Equal(1, p.Ui(() => sp.gridFiles.Rows.Count));
 				Assert.Equal("T21N", p.Ui(() => sp.gridFiles.Rows[0].StringData[0]));
 				Klick(sp, "btDel_Click");
-				p.Ui(() => sp.btEnter_Click(null, null));
-				Assert.Equal("FormSelFile", p.Ui(() => p.app.activeForm.Name));
+				Klick(sp, "btEnter_Click");
+				Assert.Equal(0, p.Ui(() => sp.Hilf));
 				Assert.Equal(new[] { 1L, 2L }, Spalte(Globals.theApp.dsHolzdaten, "T21N", "HNr"));
 				Assert.Single(Directory.GetFiles(p.Ui(() => Globals.importpath), "T21N_*.xml"));
 				foreach (string f in Directory.GetFiles(p.Ui(() => Globals.importpath), "T21N_*.xml")) File.Delete(f);
@@ -319,10 +331,10 @@ namespace Rundholz.Tests
 
 			p.Ui(() => Globals.pfadKonfigDir = Path.Combine(tmp, "leer"));
 			Klick(Sel, "btKonfig_Click");
-			Assert.Equal("Zugriff auf Verzeichnis '" + Path.Combine(tmp, "leer") + "' nicht möglich!", p.LetzteMeldung());
+			Assert.Equal("Zugriff auf Verzeichnis '" + Path.Combine(tmp, "leer") + "' nicht möglich!", Letzte());
 			Directory.CreateDirectory(Path.Combine(tmp, "leer"));
 			Klick(Sel, "btKonfig_Click");
-			Assert.Equal("Keine Konfiguration gefunden!", p.LetzteMeldung());
+			Assert.Equal("Keine Konfiguration gefunden!", Letzte());
 
 			string root = FtpServer(out int port);
 			if (root == null) return;
@@ -335,7 +347,7 @@ namespace Rundholz.Tests
 				p.Ui(() => Globals.ftpPassword = "falsch");
 				File.WriteAllText(Path.Combine(root, "kontakte", "Kontakte1.txt"), "Name;Ort\nNeu;Cdorf\n");
 				Klick(Sel, "btKontakte_Click");
-				Assert.Equal("Fehler bei der Übertragung.\r\n127.0.0.1:" + port, p.LetzteMeldung());
+				Assert.Equal("Fehler bei der Übertragung.\r\n127.0.0.1:" + port, Letzte());
 				Assert.Equal("Name;Ort\nFtp KG;Bstadt\n", File.ReadAllText(ziel));
 			}
 			finally
@@ -370,6 +382,13 @@ namespace Rundholz.Tests
 		}
 
 		// ---------------- Hilfen ----------------
+
+		// letzte Meldung einer Übertragung (die Demo-Hinweise der Lizenzprüfung beim Zeigen der Listen-Auswahl zählen nicht)
+		string Letzte()
+		{
+			lock (p.Meldungen)
+				return p.Meldungen.FindLast(m => !m.StartsWith("Demo-Zeitraum abgelaufen") && !m.StartsWith("Sie arbeiten mit einer Demoversion"));
+		}
 
 		FormSelFile Sel { get { return p.Ui(() => Globals.theApp.formSelFile); } }
 
@@ -407,7 +426,8 @@ namespace Rundholz.Tests
 
 		void Importieren(string xml)
 		{
-			Assert.True(p.Ui(() => { bool ok = Globals.theApp.formSelFile.ImportFile(xml); Globals.theApp.formSelFile.InitDialog(); return ok; }), p.LetzteMeldung());
+			Assert.True(p.Ui(() => { bool ok = Globals.theApp.formSelFile.ImportFile(xml); Globals.theApp.formSelFile.InitDialog(); return ok; }), Letzte());
+			Ruhe();
 		}
 
 		long Id(string liste)
@@ -431,6 +451,7 @@ namespace Rundholz.Tests
 					if (k.Load("LISTE").GetNoSpacesValue() == liste)
 						((MyGrid)Feld(Globals.theApp.formSelFile, "gridFiles")).ActiveRowIndex = k.Index;
 			});
+			Ruhe();
 		}
 
 		string Kopf(string liste, string feld)
@@ -487,6 +508,19 @@ namespace Rundholz.Tests
 		void Klick(object form, string handler)
 		{
 			p.Ui(() => form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty }));
+			Ruhe();
+		}
+
+		// InitDialog der Listen-Auswahl startet timer1 mit den Startprüfungen (Lizenz/Demo): abwarten, bis sie durch sind
+		void Ruhe()
+		{
+			System.Windows.Forms.Timer t = (System.Windows.Forms.Timer)Feld(Sel, "timer1");
+			p.Warten(() =>
+			{
+				foreach (Form f in Application.OpenForms)
+					if (f.Modal) return false;
+				return !t.Enabled;
+			});
 		}
 
 		static int FreierPort()
