@@ -53,7 +53,7 @@ namespace Rundholz.Tests
 			{
 				MyLabel lb = f is FormAttention ? ((FormAttention)f).lbText : f is FormQuestion ? ((FormQuestion)f).lbText : f is Form3Question ? ((Form3Question)f).lbText : null;
 				bool box = f.GetType().Name == "MessageBoxForm";
-				if ((lb == null && !box) || !f.Visible || f.DialogResult != DialogResult.None)
+				if ((lb == null && !box) || !f.Visible || f.DialogResult != DialogResult.None || f.InvokeRequired)
 					continue;
 				lock (Meldungen)
 					Meldungen.Add(lb != null ? lb.Text : f.Text);

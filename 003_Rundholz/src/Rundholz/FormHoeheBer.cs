@@ -323,6 +323,7 @@ namespace Rundholz
             SetWaldort();
             Focus();
             id_Seite = 1;
+            Page = 1; ShowPage();
             ShowFocused(true);
             ChangeHSGruppe();
 

@@ -360,6 +360,7 @@ namespace Rundholz
 			}
 
 			Konfig();
+			Page = 1; ShowPage();
 			if (bShowHeader)
 				lbHeader.Text = Globals.theApp.GetKonfigString("Holzdaten", "Mantelvermessung");
 			else

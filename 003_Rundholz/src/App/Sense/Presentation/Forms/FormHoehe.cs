@@ -50,6 +50,7 @@ namespace Rundholz
 		{
 			base.InitDialog();
 			Konfig();
+			Page = 1; ShowPage();
 
 			if(bShowHeader) 
 			{

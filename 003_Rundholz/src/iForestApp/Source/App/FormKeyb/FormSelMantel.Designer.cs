@@ -247,7 +247,7 @@ namespace Rundholz
 			this.Controls.Add (this.btLoeschen);
 			resources.ApplyResources (this, "$this");
 			this.Name = "FormSelMantel";
-			this.Controls.SetChildIndex (this.iconForm, 0);
+			this.iconForm.Parent.Controls.SetChildIndex (this.iconForm, 0);
 			this.Controls.SetChildIndex (this.panelFondKeyb, 0);
 			this.Controls.SetChildIndex (this.btLoeschen, 0);
 			this.Controls.SetChildIndex (this.gridFiles, 0);
