@@ -169,7 +169,7 @@ namespace Rundholz
 		{
 			// Auflösung könnte verändert worden sein - setze wieder auf eingestellte bzw. maximale
 			RegistryKey regKey = Registry.LocalMachine;
-			regKey = regKey.OpenSubKey(@"Software\Microsoft\Pictures\Camera\OEM\PictureResolution");
+			regKey = regKey.CreateSubKey(@"Software\Microsoft\Pictures\Camera\OEM\PictureResolution");
 			int iAnzahl = theApp.ConvertToInt(regKey.GetValue("OptionNum"));
 			int iMax = -1;
 			int iCurr = -1;
@@ -193,7 +193,7 @@ namespace Rundholz
 			regKey.Close();
 
 			RegistryKey regKeyUser = Registry.CurrentUser;
-			regKeyUser = regKeyUser.OpenSubKey(@"Software\Microsoft\Pictures\Camera\User", true);
+			regKeyUser = regKeyUser.CreateSubKey(@"Software\Microsoft\Pictures\Camera\User");
 			regKeyUser.SetValue("Resolution",iCurr-1);
 			regKeyUser.Close();
 

@@ -587,7 +587,8 @@ namespace Rundholz
 		{
 			timerGps.Enabled = false;
 
-			this.field_before_gps.Focus();
+			if (this.field_before_gps != null) // Koordinate im letzten Feld: kein Folgefeld
+				this.field_before_gps.Focus();
 		}
 
 		private void timerKontakte_Tick(object sender, System.EventArgs e)
