@@ -224,6 +224,19 @@ namespace Rundholz.Tests
 				Assert.Equal("Kluppen-Modus ausgeschaltet!", p.LetzteMeldung());
 				Assert.Equal(0, p.Ui(delegate { return a.ConvertToInt(a.ReadKonfig("KLUPPE")); }));
 
+				// Favoriten-Taste HA: gespeichert in <Favoriten>, beim Füllen der Tastatur wieder gelesen
+				string[] ha = (string[])Globals.tcHA_Haupt.Clone();
+				try
+				{
+					p.Ui(delegate { Globals.tcHA_Haupt[0] = "Dgl"; a.SaveHaFav(1); Globals.tcHA_Haupt[0] = "?"; a.FillFav(1, Keyboards.keyb_rundfav, a.formHolz); });
+					Assert.Equal("Dgl", Konfig("Favoriten/Rund_HA/Holzart"));
+					Assert.Equal("Dgl", Globals.tcHA_Haupt[0]);
+				}
+				finally
+				{
+					p.Ui(delegate { ha.CopyTo(Globals.tcHA_Haupt, 0); a.SaveHaFav(1); });
+				}
+
 				Taste(m, "btKamera_Click");
 				Assert.Equal("FormEinstellungen", Form());
 				Assert.Equal(18, a.formEinstellungen.Hilf);
@@ -246,6 +259,24 @@ namespace Rundholz.Tests
 			return "$" + body + "*" + sum.ToString("X2");
 		}
 
+		// Empfänger-Meldungen gehen wie im Programm über den SynchronizationContext des UI-Threads; den von WinForms
+		// hat in diesem Testprozess evtl. ein anderer Thread angelegt (SenseTests startet eine zweite App), dorthin
+		// Gepostetes käme nie an: die Erkennung geht hier über BeginInvoke des Formulars, die Position stellt der Test zu
+		class FormKontext : SynchronizationContext
+		{
+			readonly Control c;
+			public FormKontext(Control c) { this.c = c; }
+			public override void Post(SendOrPostCallback d, object state) { c.BeginInvoke(d, new object[] { state }); }
+		}
+
+		static void MitKontext(Control c, Action aktion)
+		{
+			SynchronizationContext alt = SynchronizationContext.Current;
+			SynchronizationContext.SetSynchronizationContext(new FormKontext(c));
+			try { aktion(); }
+			finally { SynchronizationContext.SetSynchronizationContext(alt); }
+		}
+
 		[Fact]
 		public void J26_GPS_Position_ins_Feld_und_ohne_Empfaenger_die_Meldung()
 		{
@@ -261,13 +292,16 @@ namespace Rundholz.Tests
 			try
 			{
 				Environment.SetEnvironmentVariable("RUNDHOLZ_GPS_NMEA", nmea);
-				p.Ui(delegate { a.InitGps(); });
+				p.Ui(delegate { MitKontext(a.formSelFile, a.InitGps); });
 				p.Warten(delegate { return a.bGpsDetected; });
 				Assert.True(a.bGpsDetected);
 				p.Ui(delegate { a.formSelFile.btNeu_Click(null, null); });
 				Eingabe(a.formKopf, "tbLISTE", "SYS-GPS2");
 				p.Ui(delegate { a.formKopf.BeginInvoke((MethodInvoker)delegate { a.formKopf.FieldEntered("LATITUDE"); }); });
-				p.Warten(delegate { return a.formGps != null && ((Button)Feld(a.formGps, "btUebernehmen")).Enabled; });
+				p.Warten(delegate { return a.formGps != null && a.formGps.Visible && a.GpsDevice.Position.Latitude.DecimalDegrees != 0; });
+				// die Meldung des Empfängers an das Programm (App.GpsDevice_PositionReceived), hier auf dem UI-Thread zugestellt
+				p.Ui(delegate { typeof(App).GetMethod("GpsDevice_PositionReceived", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(a, new object[] { a.GpsDevice, new GeoFramework.PositionEventArgs(a.GpsDevice.Position) }); });
+				p.Warten(delegate { Application.DoEvents(); return ((Button)Feld(a.formGps, "btUebernehmen")).Enabled; });
 				Assert.Equal("N 48 07 02.28\r\nE 11 31 00.00", p.Ui(delegate { return ((Label)Feld(a.formGps, "lbPosition")).Text; }));
 				p.Ui(delegate { Klick(a.formGps, "btUebernehmen_Click"); });
 				p.Warten(delegate { return a.formGps == null; });
