@@ -513,12 +513,14 @@ typedef struct { int32_t x, y; uint16_t Red, Green, Blue, Alpha; } TRIVERTEX;
 typedef struct { uint32_t UpperLeft, LowerRight; } GRADIENT_RECT;
 typedef struct { int X, Y, Width, Height; } GpRect;
 
-/* the HDC of Mono's Graphics.GetHdc() is its libgdiplus graphics; a second graphics on its surface draws */
+/* the HDC of Mono's Graphics.GetHdc() is its libgdiplus graphics; a second graphics on its surface draws, clipped as the
+   first one (as a Windows HDC keeps the clip of its Graphics: a paint of an invalidated part stays inside that part) */
 API int GradientFill(void *hdc, const TRIVERTEX *v, uint32_t nv, const GRADIENT_RECT *mesh, uint32_t nm, uint32_t mode)
 {
 	static int (*fromHdc)(void *, void **), (*delG)(void *), (*lineBrush)(const GpRect *, uint32_t, uint32_t, int, int, void **),
-		(*fill)(void *, void *, int, int, int, int), (*delB)(void *);
-	void *g = NULL;
+		(*fill)(void *, void *, int, int, int, int), (*delB)(void *), (*newR)(void **), (*getClip)(void *, void *),
+		(*setClip)(void *, void *, int), (*delR)(void *), (*relDC)(void *, void *), (*getDC)(void *, void **);
+	void *g = NULL, *clip = NULL;
 	uint32_t i;
 	if (!fromHdc) {
 		void *lib = dlopen("libgdiplus.so.0", RTLD_LAZY);
@@ -526,10 +528,18 @@ API int GradientFill(void *hdc, const TRIVERTEX *v, uint32_t nv, const GRADIENT_
 		if (!lib) return 0;
 		delG = dlsym(lib, "GdipDeleteGraphics"); lineBrush = dlsym(lib, "GdipCreateLineBrushFromRectI");
 		fill = dlsym(lib, "GdipFillRectangleI"); delB = dlsym(lib, "GdipDeleteBrush");
-		fromHdc = dlsym(lib, "GdipCreateFromHDC");
-		if (!delG || !lineBrush || !fill || !delB || !fromHdc) { fromHdc = NULL; return 0; }
+		fromHdc = dlsym(lib, "GdipCreateFromHDC"); newR = dlsym(lib, "GdipCreateRegion"); getClip = dlsym(lib, "GdipGetClip");
+		setClip = dlsym(lib, "GdipSetClipRegion"); delR = dlsym(lib, "GdipDeleteRegion");
+		relDC = dlsym(lib, "GdipReleaseDC"); getDC = dlsym(lib, "GdipGetDC");
+		if (!delG || !lineBrush || !fill || !delB || !fromHdc || !newR || !getClip || !setClip || !delR || !relDC || !getDC) { fromHdc = NULL; return 0; }
 	}
 	if (!hdc || !v || !mesh || mode > 1 || fromHdc(hdc, &g) != 0 || !g) return 0;
+	if (newR(&clip) == 0 && clip) {
+		/* the first graphics is busy while its HDC is out: released for a moment to read its clip */
+		void *dc = NULL;
+		if (relDC(hdc, hdc) == 0) { if (getClip(hdc, clip) == 0) setClip(g, clip, 0); getDC(hdc, &dc); }	/* 0: CombineModeReplace */
+		delR(clip);
+	}
 	for (i = 0; i < nm; i++) {
 		const TRIVERTEX *a, *b;
 		GpRect r, br;

@@ -38,6 +38,7 @@ namespace Sense
 			// Required for Windows Form Designer support
 			//
 			InitializeComponent();
+			SetStyle(ControlStyles.Selectable, false);	// Mono: ein Klick auf die Maske (Tastatur) nimmt dem Feld den Fokus nicht
 
 			this.Activated +=new EventHandler(FormBase_Activated);
 

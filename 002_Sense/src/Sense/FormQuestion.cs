@@ -44,6 +44,9 @@ namespace Sense
 			f.TopMost = true;
 			f.Size = new Size((int)(app.iWidth * 0.8), (int)(app.iHeight * 0.5));
 			f.KeyPreview = true;
+			// nach der Meldung hat die Maske (bzw. ihr Feld) wieder den Fokus, wie unter Windows
+			Control vorher = app.activeForm == null || app.activeForm.Focused ? app.activeForm : app.activeForm.ActiveControl;
+			f.FormClosed += delegate { if (vorher != null && vorher.IsHandleCreated) vorher.BeginInvoke(new MethodInvoker(delegate { vorher.Focus(); })); };
 
 			int h = f.ClientSize.Height / 4;
 			MyLabel lb = new MyLabel(app);
@@ -73,6 +76,8 @@ namespace Sense
 					f.ActiveControl = bt;
 				}
 			}
+			// die Meldung nimmt den Fokus (ihre Tasten nehmen ihn beim Tippen nicht)
+			f.Shown += delegate { if (f.ActiveControl != null) f.ActiveControl.Focus(); else f.Focus(); };
 			// Enter = vorausgewählte Taste, Escape = letzte Taste
 			f.KeyDown += delegate(object sender, KeyEventArgs e)
 			{
