@@ -307,6 +307,10 @@ namespace Rundholz.Tests
 				p.Warten(delegate { return a.formGps == null; });
 				Assert.Equal("48 07 02.28", p.Ui(delegate { return ((TextBoxDb)Feld(a.formKopf, "tbLATITUDE")).Text; }));
 				Assert.Equal("11 31 00.00", p.Ui(delegate { return ((TextBoxDb)Feld(a.formKopf, "tbLONGITUDE")).Text; }));
+				for (int i = 0; i < 4 && Form() == "FormKopf"; i++)
+					Taste(a.formKopf, "btEnter_Click");
+				Assert.Equal("FormSelFile", Form());
+				Assert.Equal("48 07 02.28|11 31 00.00", p.Ui(delegate { a.dsKopfdaten.Reset("LISTE = 'SYS-GPS2'"); string r = a.dsKopfdaten.Load("LATITUDE").GetNoSpacesValue() + "|" + a.dsKopfdaten.Load("LONGITUDE").GetNoSpacesValue(); a.dsKopfdaten.Reset(null); return r; }));
 			}
 			finally
 			{
