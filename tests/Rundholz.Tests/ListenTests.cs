@@ -84,6 +84,8 @@ namespace Rundholz.Tests
 		{
 			for (int i = 0; i < 4 && Maske() != "FormSelFile"; i++)
 				Taste("btClose_Click");
+			if (Maske() != "FormSelFile")		// andere Tests lassen das Programm auf ihrer Maske
+				p.Ui(delegate { a.SwitchToForm("FormSelFile"); });
 			Assert.Equal("FormSelFile", Maske());
 		}
 

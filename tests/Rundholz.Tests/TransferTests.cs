@@ -36,6 +36,8 @@ namespace Rundholz.Tests
 				Globals.bFtpDue = Globals.bNetlogistikDue = Globals.theApp.bAutoBackup = false;
 				Globals.theApp.iDueMark = 1;
 				Directory.CreateDirectory(Globals.importpath);
+				if (Globals.theApp.activeForm != Globals.theApp.formSelFile)		// andere Tests lassen das Programm auf ihrer Maske
+					Globals.theApp.SwitchToForm("FormSelFile");
 			});
 			Ruhe();
 		}
