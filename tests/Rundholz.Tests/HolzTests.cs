@@ -120,6 +120,13 @@ namespace Rundholz.Tests
 			Assert.Equal("2.00;", Werte(A.dsHolzdaten, wo, "ABZUG_CM"));
 			Assert.Equal("0.38;", Werte(A.dsHolzdaten, wo, "FM"));		// pi/4 * 0,33^2 * 4,5
 
+			// doppelte Holznummer (Option Prüfung_HNr)
+			p.Ui(delegate { Ein(h, "DM", "30"); Ein(h, "HNr", "1"); });
+			Enter(h);
+			Assert.Equal("Holznummer existiert bereits, bitte korrigieren!", p.LetzteMeldung());
+			Assert.Equal("1;", Werte(A.dsHolzdaten, wo, "HNr"));
+			p.Ui(delegate { Ein(h, "HNr", "2"); });
+
 			// Durchmesser außerhalb DmVon..DmBis: Rückfrage, mit Nein nicht gespeichert
 			p.Ui(delegate { Ein(h, "DM", "150"); });
 			p.Antworten.Enqueue(DialogResult.No);
