@@ -364,5 +364,42 @@ namespace Rundholz.Tests
 			Assert.Equal("30", p.Ui(() => Tb(h, "DM").Text));
 			p.Ui(delegate { h.btClose_Click(null, null); });
 		}
+
+		[Fact]
+		public void J11_Klammerstamm_und_Zehnersignal()
+		{
+			FormHolz h = Rundholz("H918", "35");
+			string wo = "ID_TYPE = 1";
+			// Klammerstamm: erster Stamm K, Folgestück F mit derselben Holznummer, höhere Güteklasse
+			p.Ui(delegate { Ein(h, "DM", "40"); h.GetType().GetMethod("btKlst_Click", Alle).Invoke(h, new object[] { null, EventArgs.Empty }); });
+			Bestaetigen(h);
+			p.Ui(delegate { Ein(h, "DM", "30"); });
+			Enter(h);
+			Bestaetigen(h);
+			Assert.Equal("1;2;2;", Werte(A.dsHolzdaten, wo, "HNr"));
+			Assert.Equal(";K;F;", Werte(A.dsHolzdaten, wo, "KLST_A"));
+			Assert.Equal("B;B;C;", Werte(A.dsHolzdaten, wo, "GKL"));
+			Assert.Equal("3", p.Ui(() => Tb(h, "HNr").Text));
+			// Nummerierung aus: Stamm ohne Nummer, wieder ein: weiter mit der nächsten
+			Action hnr = delegate { p.Ui(delegate { h.GetType().GetMethod("btHnrEinAus_Click", Alle).Invoke(h, new object[] { null, EventArgs.Empty }); }); };
+			hnr();
+			p.Ui(delegate { Ein(h, "DM", "31"); });
+			Enter(h);
+			Bestaetigen(h);
+			hnr();
+			Assert.Equal("1;2;2;;", Werte(A.dsHolzdaten, wo, "HNr"));
+			Assert.Equal("3", p.Ui(() => Tb(h, "HNr").Text));
+			// Signal bei 10ter Holznummer
+			int alt = A.i10er;
+			A.i10er = 1;
+			try
+			{
+				p.Ui(delegate { Ein(h, "DM", "30"); Ein(h, "HNr", "9"); });
+				Enter(h);
+				Assert.Equal("Nächste Holznummer: 10", p.Ui(() => ((Control)Priv(h, "lbZehner")).Text));
+			}
+			finally { A.i10er = alt; }
+			p.Ui(delegate { h.btClose_Click(null, null); });
+		}
 	}
 }
