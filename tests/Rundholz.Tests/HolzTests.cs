@@ -401,5 +401,21 @@ namespace Rundholz.Tests
 			finally { A.i10er = alt; }
 			p.Ui(delegate { h.btClose_Click(null, null); });
 		}
+
+		[Fact]
+		public void J11_Kluppe_Eingabestring_fuellt_Felder()
+		{
+			FormHolz h = Rundholz("H919", "35");
+			p.Ui(delegate { Ein(h, "Kluppe", "2;1;1;1;1;1;77;Bu;C;4.5;42;ß1m"); });
+			// Felder: Kennung 2, ..., HNr, Holzart, Güteklasse, Länge, Durchmesser, Bemerkung
+			Assert.Equal("77|Bu|C|4.5|42|-1m", p.Ui(() => Tb(h, "HNr").Text + "|" + Tb(h, "HA").Text + "|" + Tb(h, "GKL").Text + "|" + Tb(h, "LANG").Text + "|" + Tb(h, "DM").Text + "|" + Tb(h, "Bemerk").Text));
+			Enter(h);
+			Bestaetigen(h);
+			Assert.Equal("1;77;", Werte(A.dsHolzdaten, "ID_TYPE = 1", "HNr"));
+			// andere Kennung: nichts übernommen
+			p.Ui(delegate { Ein(h, "Kluppe", "3;1;1;1;1;1;78;Fi;B;4.5;30;"); });
+			Assert.NotEqual("Fi", p.Ui(() => Tb(h, "HA").Text));
+			p.Ui(delegate { h.ClearFields(); h.btClose_Click(null, null); });
+		}
 	}
 }
