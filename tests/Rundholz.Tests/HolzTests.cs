@@ -417,5 +417,26 @@ namespace Rundholz.Tests
 			Assert.NotEqual("Fi", p.Ui(() => Tb(h, "HA").Text));
 			p.Ui(delegate { h.ClearFields(); h.btClose_Click(null, null); });
 		}
+
+		[Fact]
+		public void J11_Suche_nach_Feldwerten()
+		{
+			FormHolz h = Rundholz("H91A", "35", "28", "30");
+			Action<string, DialogResult> suche = delegate(string dm, DialogResult a)
+			{
+				p.Ui(delegate { h.GetType().GetMethod("btSuchen_Click", Alle).Invoke(h, new object[] { null, EventArgs.Empty }); Ein(h, "DM", dm); });
+				p.Antworten.Enqueue(a);
+				Enter(h);
+			};
+			suche("28", DialogResult.No);
+			Assert.Equal("Eingabe gefunden. Suche fortsetzen?", p.LetzteMeldung());
+			Assert.Equal("2|28|False", p.Ui(() => Tb(h, "HNr").Text + "|" + Tb(h, "DM").Text + "|" + h.bSuche));		// Treffer angezeigt
+			suche("30", DialogResult.Yes);
+			Assert.Equal("Keine (weiteren) Eingaben vorhanden!", p.LetzteMeldung());
+			Assert.Equal("4|True", p.Ui(() => Tb(h, "HNr").Text + "|" + h.Dataset.Eof));		// zurück zur Neueingabe
+			suche("29", DialogResult.OK);
+			Assert.Equal("Suche abgeschlossen, keine entsprechende Eingabe gefunden!", p.LetzteMeldung());
+			p.Ui(delegate { h.ClearFields(); h.btClose_Click(null, null); });
+		}
 	}
 }
