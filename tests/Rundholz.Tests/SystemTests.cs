@@ -311,6 +311,15 @@ namespace Rundholz.Tests
 					Taste(a.formKopf, "btEnter_Click");
 				Assert.Equal("FormSelFile", Form());
 				Assert.Equal("48 07 02.28|11 31 00.00", p.Ui(delegate { a.dsKopfdaten.Reset("LISTE = 'SYS-GPS2'"); string r = a.dsKopfdaten.Load("LATITUDE").GetNoSpacesValue() + "|" + a.dsKopfdaten.Load("LONGITUDE").GetNoSpacesValue(); a.dsKopfdaten.Reset(null); return r; }));
+				// vorhandene Liste wieder öffnen ("Listendaten"): Koordinaten angezeigt und nach "Übernehmen" noch gespeichert
+				p.Ui(delegate { ((TextBoxDb)Feld(a.formKopf, "tbLATITUDE")).Text = ""; ((TextBoxDb)Feld(a.formKopf, "tbLONGITUDE")).Text = ""; });
+				p.Ui(delegate { a.formSelFile.InitDialog(); for (a.dsKopfdaten.MoveFirst(); a.dsKopfdaten.Load("LISTE").GetNoSpacesValue() != "SYS-GPS2"; a.dsKopfdaten.MoveNext()) ; ((MyGrid)Feld(a.formSelFile, "gridFiles")).ActiveRowIndex = a.dsKopfdaten.Index; a.formSelFile.btListendaten_Click(null, null); });
+				Assert.Equal("FormKopf", Form());
+				Assert.Equal("48 07 02.28|11 31 00.00", p.Ui(delegate { return ((TextBoxDb)Feld(a.formKopf, "tbLATITUDE")).Text + "|" + ((TextBoxDb)Feld(a.formKopf, "tbLONGITUDE")).Text; }));
+				for (int i = 0; i < 4 && Form() == "FormKopf"; i++)
+					Taste(a.formKopf, "btEnter_Click");
+				Assert.Equal("FormSelFile", Form());
+				Assert.Equal("48 07 02.28|11 31 00.00", p.Ui(delegate { a.dsKopfdaten.Reset("LISTE = 'SYS-GPS2'"); string r = a.dsKopfdaten.Load("LATITUDE").GetNoSpacesValue() + "|" + a.dsKopfdaten.Load("LONGITUDE").GetNoSpacesValue(); a.dsKopfdaten.Reset(null); return r; }));
 			}
 			finally
 			{
