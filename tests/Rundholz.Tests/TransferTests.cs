@@ -310,6 +310,9 @@ namespace Rundholz.Tests
 				Klick(sp, "btDel_Click");
 				Klick(sp, "btEnter_Click");
 				Assert.Equal(0, p.Ui(() => sp.Hilf));
+				for (int i = 0; i < 100 && Id("T21N") <= 0; i++)
+					System.Threading.Thread.Sleep(100);
+				Assert.True(Spalte(Globals.theApp.dsHolzdaten, "T21N", "HNr").Length == 2, string.Join(" | ", p.Meldungen.ToArray()));
 				Assert.Equal(new[] { 1L, 2L }, Spalte(Globals.theApp.dsHolzdaten, "T21N", "HNr"));
 				Assert.Single(Directory.GetFiles(p.Ui(() => Globals.importpath), "T21N_*.xml"));
 				foreach (string f in Directory.GetFiles(p.Ui(() => Globals.importpath), "T21N_*.xml")) File.Delete(f);
