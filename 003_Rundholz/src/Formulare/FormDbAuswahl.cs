@@ -17,33 +17,11 @@ namespace Rundholz
 
 		public FormDbAuswahl(App app, string path, int mode)
 		{
-			Label lbTitel = new Label();
-			lbDateien = new ListBox();
-			btOk = new Button();
-			btAbbruch = new Button();
-			FormBorderStyle = FormBorderStyle.None;
-			StartPosition = FormStartPosition.Manual;
-			Bounds = Screen.PrimaryScreen.Bounds;
-			Font = new Font("Tahoma", 14F, FontStyle.Bold);
-			BackColor = Color.LightGray;
+			Steuerelemente.Auswahlmaske(this, mode == 1 ? "Datenbank-Auswahl" : "Konfiguration-Auswahl", lbDateien = new ListBox(),
+				btOk = new Button(), btAbbruch = new Button(), new EventHandler(btOk_Click), new EventHandler(btAbbruch_Click));
 			Text = app.AppText;
-
-			lbTitel.Text = mode == 1 ? "Datenbank-Auswahl" : "Konfiguration-Auswahl";
-			lbTitel.TextAlign = ContentAlignment.MiddleCenter;
-			lbTitel.SetBounds(0, 0, Width, 50);
-			lbDateien.SetBounds(10, 55, Width - 20, Height - 140);
-			lbDateien.IntegralHeight = false;
-			lbDateien.DoubleClick += new EventHandler(btOk_Click);
 			btOk.Text = "OK";
-			btOk.SetBounds(10, Height - 75, Width / 2 - 15, 65);
-			btOk.Click += new EventHandler(btOk_Click);
 			btAbbruch.Text = "Abbruch";
-			btAbbruch.SetBounds(Width / 2 + 5, Height - 75, Width / 2 - 15, 65);
-			btAbbruch.Click += new EventHandler(btAbbruch_Click);
-			Controls.Add(lbTitel);
-			Controls.Add(lbDateien);
-			Controls.Add(btOk);
-			Controls.Add(btAbbruch);
 
 			// bisher verwendete Datei vorbelegen
 			string aktuell = mode == 1 ? app.dbfile + Globals.dbext : Globals.konfigoberflaeche;

@@ -17,30 +17,9 @@ namespace Rundholz
 
 		public FormRestore(string title)
 		{
-			Label lbTitel = new Label();
-			lbSicherungen = new ListBox();
-			btOk = new Button();
-			btAbbruch = new Button();
-			FormBorderStyle = FormBorderStyle.None;
-			StartPosition = FormStartPosition.Manual;
-			Bounds = Screen.PrimaryScreen.Bounds;
-			Font = new Font("Tahoma", 14F, FontStyle.Bold);
-			BackColor = Color.LightGray;
+			Steuerelemente.Auswahlmaske(this, title, lbSicherungen = new ListBox(), btOk = new Button(), btAbbruch = new Button(),
+				new EventHandler(btOk_Click), new EventHandler(btAbbruch_Click));
 			Text = title;
-			lbTitel.Text = title;
-			lbTitel.TextAlign = ContentAlignment.MiddleCenter;
-			lbTitel.SetBounds(0, 0, Width, 50);
-			lbSicherungen.SetBounds(10, 55, Width - 20, Height - 140);
-			lbSicherungen.IntegralHeight = false;
-			lbSicherungen.DoubleClick += new EventHandler(btOk_Click);
-			btOk.SetBounds(10, Height - 75, Width / 2 - 15, 65);
-			btOk.Click += new EventHandler(btOk_Click);
-			btAbbruch.SetBounds(Width / 2 + 5, Height - 75, Width / 2 - 15, 65);
-			btAbbruch.Click += new EventHandler(btAbbruch_Click);
-			Controls.Add(lbTitel);
-			Controls.Add(lbSicherungen);
-			Controls.Add(btOk);
-			Controls.Add(btAbbruch);
 		}
 
 		// false: nichts wiederherzustellen (Meldung schon gezeigt)

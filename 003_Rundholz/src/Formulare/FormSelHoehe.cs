@@ -203,14 +203,12 @@ namespace Rundholz
 
 		private void btAnfang_Click(object sender, EventArgs e)
 		{
-			int rows = gridFiles.Height / gridFiles.RowHeight;
-			gridFiles.ActiveRowIndex = gridFiles.ActiveRowIndex - rows >= 0 ? gridFiles.ActiveRowIndex - rows : 0;
+			Steuerelemente.Blaettern(gridFiles, -1);
 		}
 
 		private void btEnde_Click(object sender, EventArgs e)
 		{
-			int rows = gridFiles.Height / gridFiles.RowHeight;
-			gridFiles.ActiveRowIndex = gridFiles.ActiveRowIndex + rows < gridFiles.Rows.Count ? gridFiles.ActiveRowIndex + rows : gridFiles.Rows.Count - 1;
+			Steuerelemente.Blaettern(gridFiles, 1);
 		}
 
 		private void InitializeComponent()

@@ -92,6 +92,38 @@ namespace Rundholz
 			}
 		}
 
+		// eine Bildschirmseite der Liste vor (richtung 1) oder zurück (-1)
+		public static void Blaettern(MyGrid grid, int richtung)
+		{
+			int i = grid.ActiveRowIndex + richtung * (grid.Height / grid.RowHeight);
+			grid.ActiveRowIndex = Math.Max(0, Math.Min(i, grid.Rows.Count - 1));
+		}
+
+		// bildschirmfüllende Dateiauswahl (Start-Auswahl, Wiederherstellung): Titel, Liste, OK und Abbruch
+		public static void Auswahlmaske(Form f, string titel, ListBox liste, Button ok, Button abbruch, EventHandler okClick, EventHandler abbruchClick)
+		{
+			Label lbTitel = new Label();
+			f.FormBorderStyle = FormBorderStyle.None;
+			f.StartPosition = FormStartPosition.Manual;
+			f.Bounds = Screen.PrimaryScreen.Bounds;
+			f.Font = new Font("Tahoma", 14F, FontStyle.Bold);
+			f.BackColor = Color.LightGray;
+			lbTitel.Text = titel;
+			lbTitel.TextAlign = ContentAlignment.MiddleCenter;
+			lbTitel.SetBounds(0, 0, f.Width, 50);
+			liste.SetBounds(10, 55, f.Width - 20, f.Height - 140);
+			liste.IntegralHeight = false;
+			liste.DoubleClick += okClick;
+			ok.SetBounds(10, f.Height - 75, f.Width / 2 - 15, 65);
+			ok.Click += okClick;
+			abbruch.SetBounds(f.Width / 2 + 5, f.Height - 75, f.Width / 2 - 15, 65);
+			abbruch.Click += abbruchClick;
+			f.Controls.Add(lbTitel);
+			f.Controls.Add(liste);
+			f.Controls.Add(ok);
+			f.Controls.Add(abbruch);
+		}
+
 		// konfigurierte Taste (Position und Breite in Promille der Entwurfsbreite) in der Zeile von 'zeile'
 		public static void Platziere(MyButton bt, XmlNode taste, MyButton zeile, float faktor)
 		{
