@@ -298,9 +298,10 @@ namespace Rundholz.Tests
 			Assert.True(m.bRechnung && !m.bGutschrift);				// schliessen sich aus
 			// Texte und Zu-/Abschläge -> Konfiguration (Ausdruck/Abschlusstext, Holzdaten/ZuAbschlaege)
 			FormEinstellungen fe = Globals.theApp.formEinstellungen;
-			Eingabe("btTexteingabe_Click", delegate { fe.tbZeile2.SetValue("Zahlbar sofort"); });
+			// getippt (WM_CHAR): die Zeile fasst die 100 Zeichen ihres Datenbankfeldes
+			Eingabe("btTexteingabe_Click", delegate { fe.tbZeile2.SetValue(""); foreach (char c in "Zahlbar innerhalb 14 Tagen") typeof(System.Windows.Forms.Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(fe.tbZeile2, new object[] { System.Windows.Forms.Message.Create(fe.tbZeile2.Handle, 0x102, (IntPtr)c, IntPtr.Zero) }); fe.tbZeile2.TakeInput(); });
 			Eingabe("btZuUndAbschaege_Click", delegate { fe.tbZuAbWert.SetValue("3"); });
-			Assert.Equal("Zahlbar sofort", Globals.node_konfig.SelectSingleNode("Ausdruck/Abschlusstext/Text2").InnerText);
+			Assert.Equal("Zahlbar innerhalb 14 Tagen", Globals.node_konfig.SelectSingleNode("Ausdruck/Abschlusstext/Text2").InnerText);
 			Assert.Equal("3.00", Globals.node_konfig.SelectSingleNode("Daten/Holzdaten/ZuAbschlaege/ZuAbschlag/Wert").InnerText);
 			// Rechnung: Sorten der Preisliste und Einzelpreis-Stamm, Rückerabschlag 3 %, Mehrwertsteuer nicht aktiv
 			string t = p.Ui(delegate { return Ausdruck.Erstellen(m, false).Text(); });

@@ -410,6 +410,17 @@ namespace Rundholz.Tests
 			Assert.Equal("Angewählte Vorbelegung wurde als Modell aktiviert!", p.LetzteMeldung());
 			Assert.Equal("*", p.Ui(delegate { return grid.Rows[1].StringData[0]; }));
 			Assert.Equal("", p.Ui(delegate { return grid.Rows[0].StringData[0]; }));
+			// Holz -> Rundholz: das Modell füllt die Erfassung (VORBEL_N ist ein Zahlenfeld), ohne Meldung
+			int n = p.Meldungen.Count;
+			ZurListenAuswahl();
+			Waehle("I8-V1");
+			Taste("btHolzdaten_Click");
+			Assert.Equal("FormHolz", Maske());
+			Assert.Equal(ha + "|" + gkl + "|7", p.Ui(delegate { return a.formHolz.Field("HA").GetNoSpacesValue() + "|" + a.formHolz.Field("GKL").GetNoSpacesValue() + "|" + a.formHolz.Field("LOS").GetNoSpacesValue(); }));
+			Assert.Equal(n, p.Meldungen.Count);
+			ZurListenAuswahl();
+			Waehle("I8-V1");
+			Taste("btVorbel_Click");
 			// automatische Vorbelegung: die Vorbelegung mit den meisten passenden Kriterien
 			p.Ui(delegate
 			{

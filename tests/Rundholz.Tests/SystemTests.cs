@@ -297,7 +297,8 @@ namespace Rundholz.Tests
 				Assert.True(a.bGpsDetected);
 				p.Ui(delegate { a.formSelFile.btNeu_Click(null, null); });
 				Eingabe(a.formKopf, "tbLISTE", "SYS-GPS2");
-				p.Ui(delegate { a.formKopf.BeginInvoke((MethodInvoker)delegate { a.formKopf.FieldEntered("LATITUDE"); }); });
+				// ein Tipp ins Feld GPS-Breite (Seite 2) betritt es: FieldEntered öffnet den GPS-Dialog
+				p.Ui(delegate { a.formKopf.BeginInvoke((MethodInvoker)delegate { TextBoxDb tb = (TextBoxDb)Feld(a.formKopf, "tbLATITUDE"); a.formKopf.Page = tb.Page; a.formKopf.ShowPage(); tb.Focus(); }); });
 				p.Warten(delegate { return a.formGps != null && a.formGps.Visible && a.GpsDevice.Position.Latitude.DecimalDegrees != 0; });
 				// die Meldung des Empfängers an das Programm (App.GpsDevice_PositionReceived), hier auf dem UI-Thread zugestellt
 				p.Ui(delegate { typeof(App).GetMethod("GpsDevice_PositionReceived", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(a, new object[] { a.GpsDevice, new GeoFramework.PositionEventArgs(a.GpsDevice.Position) }); });
@@ -305,6 +306,8 @@ namespace Rundholz.Tests
 				Assert.Equal("N 48 07 02.28\r\nE 11 31 00.00", p.Ui(delegate { return ((Label)Feld(a.formGps, "lbPosition")).Text; }));
 				p.Ui(delegate { Klick(a.formGps, "btUebernehmen_Click"); });
 				p.Warten(delegate { return a.formGps == null; });
+				Thread.Sleep(500);	// timerGps gibt den Fokus zurück: kein zweiter Eintritt, kein zweiter Dialog
+				Assert.Null(p.Ui(delegate { return a.formGps; }));
 				Assert.Equal("48 07 02.28", p.Ui(delegate { return ((TextBoxDb)Feld(a.formKopf, "tbLATITUDE")).Text; }));
 				Assert.Equal("11 31 00.00", p.Ui(delegate { return ((TextBoxDb)Feld(a.formKopf, "tbLONGITUDE")).Text; }));
 				for (int i = 0; i < 4 && Form() == "FormKopf"; i++)

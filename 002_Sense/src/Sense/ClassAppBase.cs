@@ -258,7 +258,10 @@ namespace Sense
 				bLayout = true;		// Farben/Schriften der Konfiguration beim ersten Maskenwechsel übernehmen
 				SetLayout();
 			}
-			oldForm = activeForm;
+			if (form != activeForm)
+			{
+				oldForm = activeForm;	// Wechsel in die schon aktive Maske: die vorherige bleibt
+			}
 			activeForm = form;
 			form.FormClosing -= new FormClosingEventHandler(form_FormClosing);
 			form.FormClosing += new FormClosingEventHandler(form_FormClosing);

@@ -27,7 +27,7 @@ namespace Sense
 		// Page-Bit 0x10000000: Feld nur anzeigen ("kein Edit")
 		private const uint KeinEdit = 0x10000000;
 
-		public ClassDbField DbField;
+		private ClassDbField dbField;
 		public ClassKeyboard Keyboard;
 		public MyLabel Label;
 		public TextBoxDb AfterInputField;
@@ -62,6 +62,20 @@ namespace Sense
 			ParentDialog = dlg;
 		}
 
+		// gebundenes Datenbankfeld: die Eingabe fasst so viele Zeichen wie das Feld (auch bei direkter Zuweisung)
+		public ClassDbField DbField
+		{
+			get { return dbField; }
+			set
+			{
+				dbField = value;
+				if (value != null)
+				{
+					MaxLength = value.Length;
+				}
+			}
+		}
+
 		public bool ClipboardEnabled
 		{
 			get { return ShortcutsEnabled; }
@@ -81,7 +95,6 @@ namespace Sense
 			if (field != null)
 			{
 				ValidateFor = field.Type;
-				MaxLength = field.Length;
 				DecimalPlaces = field.After;
 			}
 		}
@@ -171,7 +184,7 @@ namespace Sense
 			}
 		}
 
-		// nächstes sichtbares, bedienbares Feld der AfterInputField-Kette
+		// nächstes sichtbares, bedienbares Feld der AfterInputField-Kette; ohne Folgefeld das Feld selbst
 		public TextBoxDb GetAfterInputField()
 		{
 			TextBoxDb tb = AfterInputField;
@@ -183,7 +196,7 @@ namespace Sense
 				}
 				tb = tb.AfterInputField;
 			}
-			return null;
+			return this;
 		}
 
 		public override void AfterInput()
@@ -194,7 +207,7 @@ namespace Sense
 			}
 			TakeInput();
 			TextBoxDb next = GetAfterInputField();
-			if (next != null)
+			if (next != this)
 			{
 				next.Focus();
 				return;
@@ -253,6 +266,8 @@ namespace Sense
 			FormDb dlg = Dialog;
 			if (dlg != null)
 			{
+				// ein Feld wird einmal je Eintritt betreten: kehrt der Fokus (nach Dialog, Meldung oder Maske) ins selbe Feld zurück, kein neues FieldEntered
+				bool bEintritt = dlg.ActField != this;
 				dlg.ActField = this;
 				dlg.LastFocused = this;
 				ClassKeyboard keyb = Keyboard != null ? Keyboard : dlg.Keyboard;
@@ -260,15 +275,18 @@ namespace Sense
 				{
 					dlg.SetKeyboard(keyb);
 				}
-				if (DbField != null)
+				if (DbField != null && bEintritt)
 				{
 					dlg.FieldEntered(DbField.Name);
 				}
 			}
 			if (SelectedBackColor != Color.Empty)
 			{
-				normalBackColor = BackColor;
-				normalForeColor = ForeColor;
+				if (BackColor != SelectedBackColor)	// Fokus kehrt ohne LostFocus zurück (nach Dialog): die Normalfarben bleiben
+				{
+					normalBackColor = BackColor;
+					normalForeColor = ForeColor;
+				}
 				BackColor = SelectedBackColor;
 				ForeColor = SelectedForeColor;
 			}

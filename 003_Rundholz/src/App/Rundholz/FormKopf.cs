@@ -587,8 +587,7 @@ namespace Rundholz
 		{
 			timerGps.Enabled = false;
 
-			if (this.field_before_gps != null) // Koordinate im letzten Feld: kein Folgefeld
-				this.field_before_gps.Focus();
+			this.field_before_gps.Focus();
 		}
 
 		private void timerKontakte_Tick(object sender, System.EventArgs e)

@@ -114,9 +114,9 @@ namespace Sense
 		DateTime = 2,
 		// Namen späterer Generationen: Zahlenfelder wie Numeric, Textfelder wie Text
 		Int = Numeric, Integer = Numeric, IntegerPositive = Numeric, Long = Numeric, LONG = Numeric,
-		Number = Numeric, Zahl = Numeric, TYPE_INTEGER = Numeric, FLOAT = Numeric, Required = Numeric, Calculation = Numeric,
+		Number = Numeric, Zahl = Numeric, TYPE_INTEGER = Numeric, FLOAT = Numeric, Required = Numeric, Calculation = Numeric, AlphaNum = Numeric,
 		String = Text, STRING = Text, Texteingabe = Text, TYPE_CHAR = Text, Character = Text, Alphabetic = Text,
-		AlphaNum = Text, Optional = Text, Any = Text, None = Text, Nothing = Text, Default = Text,
+		Optional = Text, Any = Text, None = Text, Nothing = Text, Default = Text,
 	}
 	#endregion
 
