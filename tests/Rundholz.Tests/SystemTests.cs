@@ -341,12 +341,16 @@ namespace Rundholz.Tests
 		[Fact]
 		public void J27_Karte_zeigt_die_Polter_und_Abfuhrkarte_nur_mit_Plus()
 		{
+			// die mitgelieferte Konfiguration: Taste GeoViewer in Funktionen/Einstellungen, mit GeoViewer die GIS-Tasten im Kartenreiter Daten
+			p.Ui(delegate { a.SwitchToForm("FormFmenu"); });
+			Assert.True(p.Ui(delegate { return ((Control)Feld(a.formFmenu, "btGeoViewer")).Visible; }));
 			PolterListe("SYS-GIS", "1", "48 07 02.28", "11 31 00.00", "2", "48 08 00.00", "11 32 30.00", "3", "", "");
 			bool gv = a.bGeoViewer;
 			string caption = a.formGeoViewer.strCaption;
 			try
 			{
-				p.Ui(delegate { a.bGeoViewer = true; a.formGeoViewer.strCaption = "demo"; });
+				p.Ui(delegate { a.bGeoViewer = true; a.formGeoViewer.strCaption = "demo"; a.formSelFile.ShowPage(3); });
+				Assert.True(p.Ui(delegate { return ((Control)Feld(a.formSelFile, "btGisEinzel")).Visible && ((Control)Feld(a.formSelFile, "btGisAlle")).Visible && ((Control)Feld(a.formSelFile, "btGisAbfuhrkarte")).Visible; }));
 				Taste(a.formSelFile, "btGisEinzel_Click", DialogResult.Yes);
 				Assert.Equal("Polterdaten enthalten teilweise keine Koordinaten!", p.LetzteMeldung());
 				Assert.Equal("FormGeoViewer", Form());
@@ -361,7 +365,7 @@ namespace Rundholz.Tests
 			}
 			finally
 			{
-				p.Ui(delegate { a.bGeoViewer = gv; a.formGeoViewer.strCaption = caption; a.SwitchToForm("FormSelFile"); });
+				p.Ui(delegate { a.bGeoViewer = gv; a.formGeoViewer.strCaption = caption; a.SwitchToForm("FormSelFile"); a.formSelFile.ShowPage(0); });
 			}
 		}
 
