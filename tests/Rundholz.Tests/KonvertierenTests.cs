@@ -51,7 +51,12 @@ namespace Rundholz.Tests
 			Assert.Equal("Sektions-Über", k.SelectSingleNode("Oberflaeche/Auswahl/Listen-Auswahl/Menue/Tab/Taste/Funktion").InnerText);
 			Assert.NotNull(k.SelectSingleNode("Oberflaeche/Auswahl/Listen-Auswahl/Menue/Tab/Taste[Funktion='Lizenz']"));
 			Assert.Equal("Sektions-Übersicht", k.SelectSingleNode("Oberflaeche/Auswahl/Sektions-Uebersicht/Maskenname").InnerText);
-			Assert.NotNull(k.SelectSingleNode("Oberflaeche/Sektionsvermessung/SV_Hochrechnung/Funktionstasten"));
+			// die ersetzten Abschnitte gleichen denen der ausgelieferten Konfiguration, wie das Programm sie liest
+			XmlDocument aus = new XmlDocument();
+			aus.Load(Path.Combine(Path.GetDirectoryName(typeof(App).Assembly.Location), "CALRIRO.Konfiguration.xml"));
+			Konvertieren.Konverieren.CollapseEmptyElements(aus);
+			foreach (string a in new string[] { "Oberflaeche/Sektionsvermessung", "Oberflaeche/Auswahl/Einstellungen" })
+				Assert.Equal(aus.SelectSingleNode("Konfiguration/" + a).InnerXml, k.SelectSingleNode(a).InnerXml);
 			Assert.Equal("Sektions-Neu", k.SelectSingleNode("Oberflaeche/Rundholz/Funktionstasten/Tastatur1/Taste/Funktion").InnerText);
 			Assert.Equal("1", k.SelectSingleNode("Oberflaeche/Rundholz/Grid/Grid-ID").InnerText);
 			Assert.Equal("1", k.SelectSingleNode("Oberflaeche/Vorbelegungen/EingabezeilenS/Zeile/Grid").InnerText);
