@@ -141,7 +141,7 @@ namespace Sense
 		// Lizenzschlüssel dieses Geräts (Vergleich mit LIC3)
 		public static string GetLicenseKey()
 		{
-			return Schluessel(SerialNumber, "MRNG");
+			return KeinSchluessel();
 		}
 
 		// Schlüssel einer Lizenzart, "0" = ohne Lizenz (Deaktivierungscode)
@@ -153,16 +153,22 @@ namespace Sense
 		// Lizenzschlüssel zur Geräte-Seriennummer
 		public static string GetLicenseKeyAlgiz()
 		{
-			return Schluessel(MySerialNumber, "Algiz");
+			return KeinSchluessel();
 		}
 
 		// Lizenzschlüssel Jalrofen
 		public static string GetLicenseKeyJalrofen()
 		{
-			return Schluessel(SerialNumber, "Jalrofen");
+			return KeinSchluessel();
 		}
 
-		// XXXX-XXXX-XXXX-XXXX aus Lizenzart und Gerät; ohne Gerät ein Wert, der nie passt
+		// das Schlüsselverfahren des Herstellers liegt nicht vor: ein Wert, zu dem kein eingegebener Schlüssel passt
+		private static string KeinSchluessel()
+		{
+			return Guid.NewGuid().ToString();
+		}
+
+		// XXXX-XXXX-XXXX-XXXX aus Lizenzart und Gerät (Deaktivierungscode); ohne Gerät ein Wert, der nie passt
 		private static string Schluessel(string geraet, string art)
 		{
 			if (String.IsNullOrEmpty(geraet))

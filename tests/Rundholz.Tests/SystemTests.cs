@@ -141,6 +141,8 @@ namespace Rundholz.Tests
 			Assert.Equal("Datenwiederherstellung ist abgeschlossen!", p.LetzteMeldung());
 			Assert.True(File.Exists(Sicherung(Nr(n + 3, "_Auto_Restore"))));
 			Assert.True(ListeDa("SYS-SICH"));
+			// der Zähler bleibt der des Programms, nicht der der zurückgeholten Sicherung: die nächste Sicherheitskopie ersetzt diese nicht
+			Assert.Equal(n + 3, p.Ui(delegate { return a.ConvertToInt(a.ReadKonfig("BACKUP_NR")); }));
 			p.Ui(delegate { f.Dispose(); a.SwitchToForm("FormSelFile"); });
 		}
 
@@ -421,11 +423,11 @@ namespace Rundholz.Tests
 			Assert.Equal("Lizenz: Mobile Rundholz-NG:   Demoversion (" + (a.iTrial - a.lDaysLeft) + " Tage)", p.Ui(delegate { return ((Control)Feld(a.formSysinfo, "lbLizenz")).Text; }));
 			Assert.Equal("Hardware-ID: " + ClassDbAppBase.SerialNumber, p.Ui(delegate { return ((Control)Feld(a.formSysinfo, "lbHardware")).Text; }));
 
-			// Lizenzierung: falscher Schlüssel wird abgewiesen, nichts gespeichert
+			// Lizenzierung: falscher Schlüssel wird abgewiesen, nichts gespeichert; auch der, den das Programm selbst bildet
 			p.Ui(delegate { a.formSysinfo.btAktivieren_Click(null, null); });
 			Assert.Equal(5, a.formEinstellungen.Hilf);
 			string lic3 = p.Ui(delegate { return a.ReadKonfig("LIC3"); });
-			Eingabe(a.formEinstellungen, "tbPRODUCTKEY", "ABCD-1234-EFGH");
+			Eingabe(a.formEinstellungen, "tbPRODUCTKEY", ClassDbAppBase.GetLicenseKey().ToUpper());
 			Taste(a.formEinstellungen, "btEnter_Click");
 			Assert.Equal("Lizenz ungültig!", p.LetzteMeldung());
 			Assert.Equal(lic3, p.Ui(delegate { return a.ReadKonfig("LIC3"); }));

@@ -35,7 +35,6 @@ namespace Rundholz.Tests
 			{
 				Globals.bFtpDue = Globals.bNetlogistikDue = Globals.theApp.bAutoBackup = false;
 				Globals.theApp.iDueMark = 1;
-				Directory.CreateDirectory(Globals.importpath);
 				if (Globals.theApp.activeForm != Globals.theApp.formSelFile)		// andere Tests lassen das Programm auf ihrer Maske
 					Globals.theApp.SwitchToForm("FormSelFile");
 			});

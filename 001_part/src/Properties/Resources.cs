@@ -177,6 +177,7 @@ namespace Konvertieren.Properties
 			"<Taste><Funktion>Ausdruck</Funktion><Text>Ausdruck</Text><Position-X>20</Position-X><Position-Y>530</Position-Y><Breite>230</Breite><Hoehe>300</Hoehe></Taste>" +
 			"<Taste><Funktion>Kamera</Funktion><Text>Kamera</Text><Position-X>265</Position-X><Position-Y>530</Position-Y><Breite>230</Breite><Hoehe>300</Hoehe></Taste>" +
 			"<Taste><Funktion>Lizenz</Funktion><Text>Lizenz</Text><Position-X>510</Position-X><Position-Y>530</Position-Y><Breite>230</Breite><Hoehe>300</Hoehe></Taste>" +
+			"<Taste><Funktion>GeoViewer</Funktion><Text>GeoViewer</Text><Position-X>755</Position-X><Position-Y>530</Position-Y><Breite>230</Breite><Hoehe>300</Hoehe></Taste>" +
 			"</Tab>" +
 			"<Tab>" +
 			"<Text>Daten</Text>" +

@@ -53,6 +53,7 @@ namespace Rundholz
 
 			// aktuellen Stand vorher sichern
 			theApp.Sichern(true, "_Auto_Restore");
+			string nr = theApp.ReadKonfig("BACKUP_NR");
 			try
 			{
 				theApp.CloseConnection();
@@ -64,6 +65,7 @@ namespace Rundholz
 			}
 			theApp.OpenConnection();
 			theApp.dsEinstellungen.Reset(null);
+			theApp.WriteKonfig("BACKUP_NR", nr);	// die wiederhergestellte Datenbank bringt ihren alten Zähler mit: die nächste Sicherung bekommt eine neue Nummer
 			theApp.dsKopfdaten.Reset(null);
 			theApp.ShowMessageOk(theApp.GetKonfigString("Einstellungen", "Datenwiederherstellung ist abgeschlossen!"));
 			DialogResult = DialogResult.OK;
