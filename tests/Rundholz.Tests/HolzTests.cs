@@ -120,6 +120,13 @@ namespace Rundholz.Tests
 			Assert.Equal("2.00;", Werte(A.dsHolzdaten, wo, "ABZUG_CM"));
 			Assert.Equal("0.38;", Werte(A.dsHolzdaten, wo, "FM"));		// pi/4 * 0,33^2 * 4,5
 
+			// Holzsorte fehlt (Prüfung "fix"; HS_HAUPT hält noch die Sorte des letzten Stammes): Meldung, nicht gespeichert
+			p.Ui(delegate { Ein(h, "DM", "30"); Ein(h, "HS", ""); });
+			Enter(h);
+			Assert.Equal("Eingabe in 'HS' unzulässig!", p.LetzteMeldung());
+			Assert.Equal("1;", Werte(A.dsHolzdaten, wo, "HNr"));
+			p.Ui(delegate { Ein(h, "HS", "L"); });
+
 			// doppelte Holznummer (Option Prüfung_HNr)
 			p.Ui(delegate { Ein(h, "DM", "30"); Ein(h, "HNr", "1"); });
 			Enter(h);
@@ -213,7 +220,7 @@ namespace Rundholz.Tests
 			FormHolz h = A.formHolz;
 			p.Ui(delegate { A.formSelFile.btSchichtholz_Click(null, null); });
 			// Sorte IS: bis 2,99 m 0,70, ab 3,00 m 0,65 (vor dem Faktor der Holzart)
-			p.Ui(delegate { Ein(h, "LOS", "1"); Ein(h, "POLTER", "2"); Ein(h, "HA", "Fi"); Ein(h, "HS", "IS"); Ein(h, "AHL", "2"); Ein(h, "RM", "10"); });
+			p.Ui(delegate { Ein(h, "LOS", "1"); Ein(h, "POLTER", "2"); Ein(h, "HA", "Fi"); Ein(h, "HS", "IS"); Ein(h, "GKL", "C"); Ein(h, "AHL", "2"); Ein(h, "RM", "10"); });
 			Assert.Equal("0.70", p.Ui(() => Tb(h, "UFakt").Text));
 			Enter(h);
 			Bestaetigen(h);
@@ -317,7 +324,7 @@ namespace Rundholz.Tests
 		public void J15_Umbuchung_verschiebt_Staemme_nach_Sicherung()
 		{
 			FormHolz h = Rundholz("H916", "35", "28", "30");
-			p.Ui(delegate { h.btClose_Click(null, null); A.formSelFile.btSchichtholz_Click(null, null); Ein(h, "LOS", "1"); Ein(h, "POLTER", "2"); Ein(h, "HA", "Fi"); Ein(h, "HS", "IS"); Ein(h, "AHL", "2"); Ein(h, "RM", "10"); });
+			p.Ui(delegate { h.btClose_Click(null, null); A.formSelFile.btSchichtholz_Click(null, null); Ein(h, "LOS", "1"); Ein(h, "POLTER", "2"); Ein(h, "HA", "Fi"); Ein(h, "HS", "IS"); Ein(h, "GKL", "C"); Ein(h, "AHL", "2"); Ein(h, "RM", "10"); });
 			Enter(h);
 			Bestaetigen(h);
 			p.Ui(delegate { h.btClose_Click(null, null); A.formSelFile.btHolzdaten_Click(null, null); });
@@ -406,15 +413,31 @@ namespace Rundholz.Tests
 		public void J11_Kluppe_Eingabestring_fuellt_Felder()
 		{
 			FormHolz h = Rundholz("H919", "35");
-			p.Ui(delegate { Ein(h, "Kluppe", "2;1;1;1;1;1;77;Bu;C;4.5;42;ß1m"); });
-			// Felder: Kennung 2, ..., HNr, Holzart, Güteklasse, Länge, Durchmesser, Bemerkung
-			Assert.Equal("77|Bu|C|4.5|42|-1m", p.Ui(() => Tb(h, "HNr").Text + "|" + Tb(h, "HA").Text + "|" + Tb(h, "GKL").Text + "|" + Tb(h, "LANG").Text + "|" + Tb(h, "DM").Text + "|" + Tb(h, "Bemerk").Text));
-			Enter(h);
-			Bestaetigen(h);
-			Assert.Equal("1;77;", Werte(A.dsHolzdaten, "ID_TYPE = 1", "HNr"));
-			// andere Kennung: nichts übernommen
-			p.Ui(delegate { Ein(h, "Kluppe", "3;1;1;1;1;1;78;Fi;B;4.5;30;"); });
-			Assert.NotEqual("Fi", p.Ui(() => Tb(h, "HA").Text));
+			Action kluppe = delegate { p.Ui(delegate { h.GetType().GetMethod("btKluppeEinAus_Click", Alle).Invoke(h, new object[] { null, EventArgs.Empty }); }); };
+			// Satz der Kluppe: geht in das Feld mit dem Fokus; der Durchmesser gibt ihn an das verborgene Kluppenfeld weiter
+			Action<string> satz = delegate(string s)
+			{
+				p.Warten(() => Tb(h, "Kluppe").Focused);
+				p.Ui(delegate { TextBoxDb tb = (TextBoxDb)h.ActiveControl; tb.Text = s; tb.TakeInput(); });
+			};
+			kluppe();
+			Assert.Equal("Kluppen-Modus aktiviert!", p.LetzteMeldung());
+			try
+			{
+				satz("2;1;1;1;1;1;77;Bu;C;4.5;42;ß1m");
+				// Felder: Kennung 2, ..., HNr, Holzart, Güteklasse, Länge, Durchmesser, Bemerkung
+				Assert.Equal("77|Bu|C|4.5|42|-1m", p.Ui(() => Tb(h, "HNr").Text + "|" + Tb(h, "HA").Text + "|" + Tb(h, "GKL").Text + "|" + Tb(h, "LANG").Text + "|" + Tb(h, "DM").Text + "|" + Tb(h, "Bemerk").Text));
+				Enter(h);
+				Bestaetigen(h);
+				Assert.Equal("1;77;", Werte(A.dsHolzdaten, "ID_TYPE = 1", "HNr"));
+				// andere Kennung: nichts übernommen
+				satz("3;1;1;1;1;1;78;Fi;B;4.5;30;");
+				Assert.NotEqual("Fi", p.Ui(() => Tb(h, "HA").Text));
+			}
+			finally
+			{
+				kluppe();
+			}
 			p.Ui(delegate { h.ClearFields(); h.btClose_Click(null, null); });
 		}
 

@@ -898,8 +898,20 @@ namespace Sense
         protected override void OnGotFocus(EventArgs e)
         {
             base.OnGotFocus(e);
-            if (KluppeAktiv && KluppeField != null)
+            if (IsHandleCreated)
             {
+                // nach dem Fokuswechsel, wie SelectAllOnTimer: die Masken setzen KluppeAktiv erst nach dem Fokus auf den Durchmesser
+                BeginInvoke(new MethodInvoker(KluppeFocus));
+            }
+        }
+
+        private void KluppeFocus()
+        {
+            if (KluppeAktiv && KluppeField != null && Focused)
+            {
+                // verborgenes Kluppenfeld auf der Seite des Durchmessers zeigen und freigeben (die Übernahme sperrt es)
+                KluppeField.ShowField(Page);
+                KluppeField.Enabled = true;
                 KluppeField.Focus();
             }
         }
