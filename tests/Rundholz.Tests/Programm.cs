@@ -23,12 +23,9 @@ namespace Rundholz.Tests
 
 		public Programm()
 		{
-			foreach (string d in new string[] { "Daten", "Temp", "Datensicherung", "Export", "Ausdruck", "Registry" })
+			foreach (string d in new string[] { "Daten", "Temp", "Datensicherung", "Export", "Import", "Ausdruck", "Registry" })
 				if (Directory.Exists(Path.Combine(Ordner, d)))
 					Directory.Delete(Path.Combine(Ordner, d), true);
-			if (Directory.Exists(Path.Combine(Ordner, "Import")))		// der Import-Ordner gehört zur Installation: nur geleert
-				foreach (string f in Directory.GetFiles(Path.Combine(Ordner, "Import")))
-					File.Delete(f);
 			// ein frisches Gerät: HKCU (Mono: ~/.mono/registry, mit den Lizenzzählern) liegt für die Tests leer im Programmordner;
 			// sonst zählte jeder Lauf mit frischer Datenbank, auch anderer Arbeitsbäume, einen Demo-Tag weiter, bis die Demo abliefe
 			typeof(Microsoft.Win32.RegistryKey).Assembly.GetType("Microsoft.Win32.KeyHandler").GetField("user_store", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, Path.Combine(Ordner, "Registry"));

@@ -253,6 +253,7 @@ namespace Rundholz.Tests
 		public void J21_Empfangen_aus_dem_Import_Ordner_und_Ablehnung_vorhandener_Listen()
 		{
 			string import = p.Ui(() => Globals.importpath);
+			Directory.CreateDirectory(import);		// der Benutzer legt die Dateien in den Import-Ordner
 			File.WriteAllText(Path.Combine(import, "a.xml"), Liste("T21A", Los(0) + Holzdaten(Holz(1, 1), Holz(2, 1))));
 			File.WriteAllText(Path.Combine(import, "b.xml"), Liste("T21B", Holzdaten(Holz(1, 1))));
 			Klick(Sel, "btEmpfangen_Click");
@@ -283,6 +284,8 @@ namespace Rundholz.Tests
 		[Fact]
 		public void J21_Netlogistik_Auftraege_herunterladen()
 		{
+			if (Directory.Exists(p.Ui(() => Globals.importpath)))		// frische Installation: ohne Import-Ordner
+				Directory.Delete(p.Ui(() => Globals.importpath), true);
 			Netlogistik.Dienst dienst = Dienst();
 			try
 			{

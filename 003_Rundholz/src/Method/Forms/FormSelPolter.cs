@@ -998,6 +998,7 @@ namespace Rundholz
 								doc.XmlResolver = null;
 								doc.LoadXml(strAuftrag);
 
+								Directory.CreateDirectory(Globals.importpath);
 								doc.Save(s_Fullfilename);
 								Globals.theApp.formSelFile.ClearImport();
 							}
