@@ -173,7 +173,7 @@ namespace Sense
 		{
 			if (String.IsNullOrEmpty(geraet))
 			{
-				return Guid.NewGuid().ToString();
+				return KeinSchluessel();
 			}
 			string h = Hash(art + "|" + geraet, 8);
 			return h.Substring(0, 4) + "-" + h.Substring(4, 4) + "-" + h.Substring(8, 4) + "-" + h.Substring(12, 4);
