@@ -239,6 +239,11 @@ namespace Rundholz.Tests
 			NeueListe("H914");
 			p.Ui(delegate { A.formSelFile.btMantel_Click(null, null); A.formSelMantel.btNeu_Click(null, null); });
 			FormMantel m = A.formMantel;
+			// Holzsorte und Güte fehlen (Prüfung "fix"): Meldung, nichts gespeichert, das Programm läuft weiter
+			p.Ui(delegate { Ein(m, "LOS", "1"); Ein(m, "HA", "Fi"); Ein(m, "LANG", "5"); Ein(m, "DM", "30"); });
+			Enter(m);
+			Assert.Equal("Eingabe in 'HS' unzulässig!", p.LetzteMeldung());
+			Assert.Equal("", Werte(A.dsManteldaten, "ID_TYPE = 1", "FM"));
 			string[] dms = { "30", "32", "41", "25", "36" };
 			for (int i = 0; i < dms.Length; i++)
 			{
@@ -283,7 +288,12 @@ namespace Rundholz.Tests
 			FormHoeheBer hb = A.formHoeheBer;
 			Assert.Same(hb, p.Ui(() => A.activeForm));
 			Assert.True(p.Ui(() => Tb(hb, "HA").Visible));
-			p.Ui(delegate { Ein(hb, "LOS", "1"); Ein(hb, "HA", "Fi"); Ein(hb, "HS", "IS"); Ein(hb, "AHL", "2"); Ein(hb, "LANG_v", "4"); });
+			// Holzsorte fehlt (Prüfung "fix"): Meldung, kein Polter gespeichert
+			p.Ui(delegate { Ein(hb, "LOS", "1"); Ein(hb, "HA", "Fi"); Ein(hb, "GKL", "C"); Ein(hb, "AHL", "2"); Ein(hb, "LANG_v", "4"); });
+			Enter(hb);
+			Assert.Equal("Eingabe in 'HS' unzulässig!", p.LetzteMeldung());
+			Assert.Equal("", Werte(A.dsSektionsdaten, "ID_TYPE = 2", "VOL"));
+			p.Ui(delegate { Ein(hb, "HS", "IS"); });
 			Assert.Equal("0.94", p.Ui(() => Tb(hb, "RFakt").Text));		// Reduktionsfaktoren Tabelle 1, AHL ab 2,00
 			Assert.Equal("0.70", p.Ui(() => Tb(hb, "UFakt").Text));
 			Enter(hb);

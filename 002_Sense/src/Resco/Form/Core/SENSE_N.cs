@@ -138,11 +138,13 @@ namespace Sense
 		not = 10, Nein = 11, Fix = 12, Frei = 13, NotEmpty = 14, Free = 15, FREE = 16, FIXED = 17,
 		RequiredNoBox = 18, Required = 19, REQ_TEST = 20, MustFill = 21, num_chars0 = 22, num_chars = 23, num = 24, different = 25,
 		USER_TEST = 26, RequiredBox = 27, Overmark = 28, Offset = 29, ONCE = 30, NurMalLeer = 31, Necessary = 32, Ja_Nein = 33,
-		InfoUser = 34, FillTest = 35, FREE_CHANGEABLE = RequiredNoBox, Empty = 37, CorrectFill = 38, COND_TEST = 39, Auswahl = 40, WithoutCheck = 41,
-		WithDef = 42, Sum = 43, Optional = 44, OnNextLeave = 45, OnLeave = 46, No = 47, Needed = 48, Mandatory = 49,
-		Length = 50, InList = 51, Enabled = 52, Disabled = 53, Definitiv = 54, Count = 55, CHANGE_ONCE = RequiredBox, CHANGE_MUST = Required,
+		InfoUser = 34, FillTest = 35, FREE_CHANGEABLE = RequiredNoBox, Empty = 37, CorrectFill = 38, COND_TEST = Required, Auswahl = 40, WithoutCheck = 41,
+		WithDef = 42, Sum = USER_TEST, Optional = REQ_TEST, OnNextLeave = FillTest, OnLeave = CorrectFill, No = 47, Needed = Free, Mandatory = 49,
+		Length = Count, InList = Fix, Enabled = MustFill, Disabled = 53, Definitiv = 54, Count = 55, CHANGE_ONCE = RequiredBox, CHANGE_MUST = Required,
 		AutoAssigned = 58,
-		// FormHolz: Konfig setzt "fix"/"frei"/"einmal" als CHANGE_MUST/FREE_CHANGEABLE/CHANGE_ONCE, Test() prüft Required/RequiredNoBox/RequiredBox
+		// Konfig setzt "fix"/"frei"/"einmal" (FormKopf auch "Stellen"), Test() prüft Liste/nicht leer/einmal gefragt (Stellen):
+		// FormHolz CHANGE_MUST/FREE_CHANGEABLE/CHANGE_ONCE = Required/RequiredNoBox/RequiredBox, FormMantel OnLeave/Enabled/OnNextLeave = CorrectFill/MustFill/FillTest,
+		// FormHoeheBer Required/Optional/Sum = COND_TEST/REQ_TEST/USER_TEST, FormKopf Fix/Free/Count = InList/Needed/Length
 	}
 	#endregion
 }
