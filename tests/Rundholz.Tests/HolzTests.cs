@@ -318,6 +318,12 @@ namespace Rundholz.Tests
 			string[][] pr = { new[] { "05", "60" }, new[] { "06", "30" } };
 			foreach (string[] x in pr)
 				p.Ui(delegate { Taste(sv, "btStkl_Click", "btStkl" + x[0]); Ein(sv, "Prozent", x[1]); });
+			// das Eingabefeld steht auf der zuletzt getippten Taste (06) der Quer-Tastatur
+			ClassKeyboard kb = Keyboards.keyb_stklverteilung_proz1;
+			ClassKey k = kb.keys[5];
+			System.Drawing.Rectangle r = p.Ui(() => Tb(sv, "Prozent").Bounds);
+			Assert.InRange(r.X + r.Width / 2, (int)(k.Left * A.fFactorX), (int)((k.Left + k.Width) * A.fFactorX));
+			Assert.InRange(r.Y + r.Height / 2, (int)((kb.Top + k.Top) * A.fFactorY), (int)((kb.Top + k.Top + k.Height) * A.fFactorY));
 			Enter(sv);
 			Assert.Equal("Summe aller Prozente ungleich 100 (aktuell 90.00%), bitte korrigieren!", p.LetzteMeldung());
 			p.Ui(delegate { Taste(sv, "btStkl_Click", "btStkl07"); Ein(sv, "Prozent", "10"); });

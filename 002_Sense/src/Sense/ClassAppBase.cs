@@ -17,7 +17,8 @@ namespace Sense
 		public enum Orientation
 		{
 			Quer = 0, quer = 0, Landscape = 0, landscape = 0, LANDSCAPE = 0, Horizontal = 0, WIDE = 0,
-			hoch = 1, Portrait = 1, PORTRAIT = 1, QVGA_P = 1
+			QVGA_P = 0,	// FormStklVerteilung: Geometrie der Quer-Tastatur (4 Spalten, iKeyHeight / 3)
+			hoch = 1, Portrait = 1, PORTRAIT = 1
 		}
 
 		public enum _mobiledevices { Unbekannt, PDA_800480, PDA_480800, KoreLaser, Gramorgensharp }
