@@ -115,6 +115,7 @@ namespace Rundholz.Tests
 		{
 			FormHolz h = Rundholz("H911", "35");
 			string wo = "ID_TYPE = 1";
+			Assert.False(p.Ui(() => Tb(h, "HNr").Label.Visible));		// Beschriftung eines Feldes der Rasterzeile: leere Bounds, nicht zu sehen
 			Assert.Equal("1;", Werte(A.dsHolzdaten, wo, "HNr"));
 			Assert.Equal("L3a;", Werte(A.dsHolzdaten, wo, "STKL"));		// 35 - 2,00 cm Rinde = 33
 			Assert.Equal("2.00;", Werte(A.dsHolzdaten, wo, "ABZUG_CM"));
@@ -239,6 +240,7 @@ namespace Rundholz.Tests
 			NeueListe("H914");
 			p.Ui(delegate { A.formSelFile.btMantel_Click(null, null); A.formSelMantel.btNeu_Click(null, null); });
 			FormMantel m = A.formMantel;
+			Assert.False(p.Ui(() => Tb(m, "VORBEL_N").Visible));		// Feld ohne Seite
 			// Holzsorte und Güte fehlen (Prüfung "fix"): Meldung, nichts gespeichert, das Programm läuft weiter
 			p.Ui(delegate { Ein(m, "LOS", "1"); Ein(m, "HA", "Fi"); Ein(m, "LANG", "5"); Ein(m, "DM", "30"); });
 			Enter(m);

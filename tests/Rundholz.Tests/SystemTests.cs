@@ -45,6 +45,15 @@ namespace Rundholz.Tests
 			p.Ui(delegate { TextBoxDb tb = (TextBoxDb)Feld(f, feld); tb.Focus(); tb.Text = text; tb.TakeInput(); });
 		}
 
+		// Taste einer Auswahltastatur für das Feld, wie ClassKeyboard sie ausführt
+		static void Wahl(FormHolz h, string feld, string wert)
+		{
+			TextBoxDb tb = (TextBoxDb)Feld(h, feld);
+			tb.SetValue(wert);
+			h.Calc(tb.DbField.Name);
+			tb.AfterInput();
+		}
+
 		string Form()
 		{
 			return p.Ui(delegate { return a.activeForm.Name; });
@@ -226,17 +235,26 @@ namespace Rundholz.Tests
 				Assert.Equal("Kluppen-Modus ausgeschaltet!", p.LetzteMeldung());
 				Assert.Equal(0, p.Ui(delegate { return a.ConvertToInt(a.ReadKonfig("KLUPPE")); }));
 
-				// Favoriten-Taste HA: gespeichert in <Favoriten>, beim Füllen der Tastatur wieder gelesen
+				// Favoriten der Rundholz-Maske: das verborgene Favoritenfeld nimmt den Fokus, Schnelltaste 2 wählen, dann den neuen Wert;
+				// die Tastatur setzt den Wert, rechnet (Calc) und schließt die Eingabe ab (AfterInput); gespeichert in <Favoriten>
 				string[] ha = (string[])Globals.tcHA_Haupt.Clone();
+				Liste("SYS-FAV");
+				FormHolz h = a.formHolz;
+				MyLabel hinweis = h.lbFavoriten;
 				try
 				{
-					p.Ui(delegate { Globals.tcHA_Haupt[0] = "Dgl"; a.SaveHaFav(1); Globals.tcHA_Haupt[0] = "?"; a.FillFav(1, Keyboards.keyb_rundfav, a.formHolz); });
-					Assert.Equal("Dgl", Konfig("Favoriten/Rund_HA/Holzart"));
-					Assert.Equal("Dgl", Globals.tcHA_Haupt[0]);
+					p.Ui(delegate { a.formSelFile.btHolzdaten_Click(null, null); Klick(h, "btFavoriten_Click"); });
+					Assert.True(p.Ui(() => ((TextBoxDb)Feld(h, "tbFav")).Focused));
+					p.Ui(delegate { Keyboards.keyb_rundfav.IndexText = 1; Wahl(h, "tbHA_Fav", "Ta"); });
+					Assert.Equal("Nun neuen Wert auswählen!", p.Ui(() => hinweis.Text));
+					p.Ui(delegate { Wahl(h, "tbHA", "Bu"); });
+					Assert.Equal("Bitte zu ändernde Taste wählen!", p.Ui(() => hinweis.Text));
+					Assert.Equal("Bu", Globals.tcHA_Haupt[1]);
+					Assert.Equal("Bu", Konfig("Favoriten/Rund_HA/Holzart[2]"));
 				}
 				finally
 				{
-					p.Ui(delegate { ha.CopyTo(Globals.tcHA_Haupt, 0); a.SaveHaFav(1); });
+					p.Ui(delegate { h.btEnter_Click(null, null); h.btClose_Click(null, null); ha.CopyTo(Globals.tcHA_Haupt, 0); a.SaveHaFav(1); a.FillHauptKb("tbHA", Globals.tcHA_Haupt, Keyboards.keyb_rund, h); a.FillFav(1, Keyboards.keyb_rundfav, h); });
 				}
 
 				Taste(m, "btKamera_Click");

@@ -52,6 +52,7 @@ namespace Sense
 		private Color normalBackColor;
 		private Color normalForeColor;
 		private bool bSetting;
+		private bool bEingabe;		// Text seit SetValue/TakeInput getippt oder zugewiesen
 
 		public TextBoxDb()
 		{
@@ -101,7 +102,7 @@ namespace Sense
 
 		public void SetProperties(ClassDbField field, EditModeFlags flags, ClassKeyboard keyb, MyLabel lab, TextBoxDb after, int tabindex)
 		{
-			SetProperties(field, (uint)Plane.Plane_1 | ((uint)flags & KeinEdit), keyb, lab, after, tabindex);
+			SetProperties(field, (uint)flags, keyb, lab, after, tabindex);		// Flags ohne Seiten-Bits: das Feld liegt auf keiner Seite
 		}
 
 		private FormDb Dialog
@@ -109,13 +110,29 @@ namespace Sense
 			get { return ParentDialog != null ? ParentDialog : FindForm() as FormDb; }
 		}
 
-		// sichtbar, wenn das Feld auf der Seite liegt (0x8000 = auf keiner Seite)
+		// sichtbar, wenn das Feld auf der Seite liegt (0x8000 = auf keiner Seite) oder außer Sicht gerückt ist
 		public void ShowField(uint page)
 		{
-			Visible = (Page & page & 0xFFFF) != 0;
+			bool bAufSeite = (Page & page & 0xFFFF) != 0;
+			Visible = bAufSeite || AusserSicht;
 			if (Label != null)
 			{
-				Label.Visible = Visible;
+				Label.Visible = bAufSeite;
+			}
+		}
+
+		// außer Sicht gerückt (Left/Top = -1000: Favoriten, Kluppe): das Feld kann den Fokus nehmen, gesehen wird es nicht
+		private bool AusserSicht
+		{
+			get { return Right <= 0 || Bottom <= 0; }
+		}
+
+		protected override void OnLocationChanged(EventArgs e)
+		{
+			base.OnLocationChanged(e);
+			if (AusserSicht)
+			{
+				Visible = true;
 			}
 		}
 
@@ -145,6 +162,7 @@ namespace Sense
 			bSetting = true;
 			Text = DbField.GetNoSpacesValue();
 			bSetting = false;
+			bEingabe = false;
 		}
 
 		// Text "12.5" bzw. "12,5" in Festkomma-Einheiten des Feldes (After Nachkommastellen)
@@ -159,12 +177,14 @@ namespace Sense
 		}
 
 		// eingetippten Text übernehmen; bei Änderung Dialog benachrichtigen (Calc)
+		// ohne Eingabe nicht: ein über ein anderes Feld geändertes Datenbankfeld (Favoriten) bleibt
 		public void TakeInput()
 		{
-			if (DbField == null || ReadOnly)
+			if (DbField == null || ReadOnly || !bEingabe)
 			{
 				return;
 			}
+			bEingabe = false;
 			string old = DbField.GetNoSpacesValue();
 			if (DbField.Type == ValidationType.Numeric)
 			{
@@ -254,6 +274,7 @@ namespace Sense
 		protected override void OnTextChanged(EventArgs e)
 		{
 			base.OnTextChanged(e);
+			bEingabe |= !bSetting;
 			if (AutoNext && !bSetting && Focused && MaxLength > 0 && Text.Length >= MaxLength)
 			{
 				AfterInput();
