@@ -44,9 +44,14 @@ namespace Sense
 			f.TopMost = true;
 			f.Size = new Size((int)(app.iWidth * 0.8), (int)(app.iHeight * 0.5));
 			f.KeyPreview = true;
-			// nach der Meldung hat die Maske (bzw. ihr Feld) wieder den Fokus, wie unter Windows
-			Control vorher = app.activeForm == null || app.activeForm.Focused ? app.activeForm : app.activeForm.ActiveControl;
-			f.FormClosed += delegate { if (vorher != null && vorher.IsHandleCreated) vorher.BeginInvoke(new MethodInvoker(delegate { vorher.Focus(); })); };
+			// nach der Meldung hat die Maske (bzw. ihr Feld) wieder den Fokus, wie unter Windows; setzt der Aufrufer danach den Fokus selbst, bleibt er dort
+			Form maske = app.activeForm;
+			Control vorher = maske == null || maske.Focused ? maske : maske.ActiveControl;
+			f.FormClosed += delegate
+			{
+				Control aktiv = maske == null ? null : maske.ActiveControl;
+				if (vorher != null && vorher.IsHandleCreated) vorher.BeginInvoke(new MethodInvoker(delegate { if (maske.ActiveControl == aktiv) vorher.Focus(); }));
+			};
 
 			int h = f.ClientSize.Height / 4;
 			MyLabel lb = new MyLabel(app);
