@@ -5,6 +5,7 @@ using System.Reflection;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Security;
+using System.Threading;
 using System.Xml;
 using System.Xml.Serialization;
 
@@ -38,7 +39,23 @@ namespace Microsoft.Tools.ServiceModel
 			get { return parameters; }
 		}
 
+		// Der Aufruf wartet ohne den SynchronizationContext des UI-Threads: Monos HTTP-Kanal setzte seine Fortsetzungen sonst
+		// auf den blockierten UI-Thread, und der Aufruf hinge bis zum Timeout (Netlogistik-Fehler).
 		protected TResponse Invoke<TRequest, TResponse>(CFInvokeInfo info, TRequest request)
+		{
+			SynchronizationContext ui = SynchronizationContext.Current;
+			SynchronizationContext.SetSynchronizationContext(null);
+			try
+			{
+				return InvokeChannel<TRequest, TResponse>(info, request);
+			}
+			finally
+			{
+				SynchronizationContext.SetSynchronizationContext(ui);
+			}
+		}
+
+		private TResponse InvokeChannel<TRequest, TResponse>(CFInvokeInfo info, TRequest request)
 		{
 			if (channel == null)
 			{
