@@ -15,6 +15,7 @@ namespace Konvertieren
 
 		public int Do(string filename)
 		{
+			bool backup = false;
 			try
 			{
 				//************** Version prüfen ****************************
@@ -57,6 +58,7 @@ namespace Konvertieren
 						//******************************************************************
 						File.Delete(filename + ".old");
 						FileMove(filename, filename + ".old");
+						backup = true;
 						if(version == "16")
 						{
                             version = "17";
@@ -381,7 +383,7 @@ namespace Konvertieren
 			}
 			catch(Exception)
 			{
-				if(File.Exists(filename + ".old"))
+				if(backup && File.Exists(filename + ".old"))
 				{
 					File.Delete(filename);
 					FileMove(filename + ".old", filename);

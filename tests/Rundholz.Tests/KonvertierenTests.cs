@@ -64,5 +64,17 @@ namespace Rundholz.Tests
 
 			Assert.Equal(0, new Konvertieren.Konverieren().Do(file));
 		}
+
+		[Fact]
+		public void Do_ohne_lesbare_Version_behaelt_die_Konfiguration_statt_einer_alten_Sicherung()
+		{
+			string file = Path.Combine(Path.GetTempPath(), "konv_" + System.Guid.NewGuid() + ".xml");
+			File.WriteAllText(file, "<Konfiguration><Oberflaeche /></Konfiguration>");
+			File.WriteAllText(file + ".old", "<Konfiguration><Struktur_Nr>0.19.16.1</Struktur_Nr></Konfiguration>");
+
+			Assert.Equal(2, new Konvertieren.Konverieren().Do(file));
+
+			Assert.Equal("<Konfiguration><Oberflaeche /></Konfiguration>", File.ReadAllText(file));
+		}
 	}
 }
