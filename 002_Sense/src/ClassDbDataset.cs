@@ -305,11 +305,11 @@ namespace Sense
 		private void SetCommands()
 		{
 			// insert cmd
-			SqlCeCommand cmdAdd    = new SqlCeCommand();
+			SqlCeCommand cmdAdd    = new SqlCeCommand("", GlobalsDb.conn);
 			// update cmd
-			SqlCeCommand cmdModify = new SqlCeCommand();
+			SqlCeCommand cmdModify = new SqlCeCommand("", GlobalsDb.conn);
 			// delete cmd
-			SqlCeCommand cmdDelete = new SqlCeCommand();
+			SqlCeCommand cmdDelete = new SqlCeCommand("", GlobalsDb.conn);
 
 			string valuesField, valuesValue, valuePair;
 			valuesField = "";
@@ -336,6 +336,16 @@ namespace Sense
 				{
 					dbType = SqlDbType.NVarChar;
 					length = Fields[i].Length;
+				}
+				else if (Fields[i].Type == ValidationType.DateTime)
+				{
+					dbType = SqlDbType.DateTime;
+					length = 8;
+				}
+				else if (Fields[i].Before + Fields[i].After >= 8)
+				{
+					dbType = SqlDbType.BigInt;
+					length = 8;
 				}
 				else
 				{
