@@ -20,6 +20,7 @@ namespace Sense
         public static void SendKey(char character)
         {
             keybd_event((byte)character, 0, 0, 0);
+            keybd_event((byte)character, 0, 0x0002, 0);
         }
 
         public static void SendChar(char character)
