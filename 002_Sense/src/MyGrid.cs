@@ -39,6 +39,7 @@ namespace Sense {
                         s = s.Remove(0, 1);
                         size = g.MeasureString(s, this.Font);
                     }
+                    g.Dispose();
                     e.Cell.Data = s;
                 }
 
