@@ -5,7 +5,7 @@ internal struct CSR_NVRam
 {
 	private uint valid;
 
-	[MarshalAs(UnmanagedType.U1)]
+	[MarshalAs(UnmanagedType.ByValArray, SizeConst = 6)]
 	private byte[] btaddress;
 
 	private byte btcountrycode;
