@@ -11,6 +11,7 @@ namespace Sense
 	{
 		private byte[] m_soundBytes; // raw sound data
 		private string m_fileName;   // name of WAV file
+		private static GCHandle s_playingBytes; // keeps the buffer of the current async clip pinned
 
 		#region WINAPI
 		/// <summary>See Windows CE API reference for PlaySound</summary>
@@ -89,8 +90,12 @@ namespace Sense
 			}
 			else
 			{
+				GCHandle previous = s_playingBytes;
+				s_playingBytes = GCHandle.Alloc(m_soundBytes, GCHandleType.Pinned);
 				WCE_PlaySoundBytes(m_soundBytes, IntPtr.Zero,
 					(int)(Flags.SND_MEMORY | Flags.SND_ASYNC));
+				if (previous.IsAllocated)
+					previous.Free();
 			}
 		}
 
