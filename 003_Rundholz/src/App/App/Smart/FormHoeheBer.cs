@@ -307,7 +307,7 @@ namespace Rundholz
 						if (lastfield == "LANG_Ah")
 						{
 							// Umsetzung für unteren Stammdurchmesser
-							if (Globals.theApp.formHoehe.lHoeheBvorne != 0)
+							if (Globals.theApp.formHoehe.lHoeheBhinten != 0)
 							{
 								if (Sense.ClassAppBase.theApp.ConvertToLong(Field("LANG_Ah").lVal) % (Sense.ClassAppBase.theApp.ConvertToLong(Field("SEKT_LANG").lVal) * 10) != 0)
 								{
@@ -497,6 +497,7 @@ namespace Rundholz
 					|| lastfield == "RFakt" || lastfield == "UFakt"
 					|| lastfield == "LANG_v" || lastfield == "LANG_h"
 					|| lastfield == "LANG_Bv" || lastfield == "LANG_Bh"
+					|| lastfield == "LANG_Av" || lastfield == "LANG_Ah"
 					)
 				{
 					tbVOL_A.SetValue((long)(Sense.ClassAppBase.theApp.ConvertToDouble(Field("AHL").lVal)
