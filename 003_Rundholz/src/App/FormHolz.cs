@@ -52,7 +52,7 @@ namespace Rundholz {
 						}
 						continue;
 					}
-					if (m_bType == 1 && tb.DbField.Name == "GKL" && Globals.iHS_Gruppe[theApp.TextOffset(Globals.tcHS, Field("HS_HAUPT").strVal)] == 6) {
+					if (m_bType == 1 && tb.DbField.Name == "GKL" && theApp.TextOffset(Globals.tcHS, Field("HS_HAUPT").strVal) != -1 && Globals.iHS_Gruppe[theApp.TextOffset(Globals.tcHS, Field("HS_HAUPT").strVal)] == 6) {
 						continue;
 					}
 					if (tb.FieldTest == TestFlags.Required) {
