@@ -1092,6 +1092,7 @@ namespace Rundholz
 			int tabOrder = 0;
 			int aktTop = 0;
 			int aktHeight = 0;
+			int hKopf = gridPrev.Length > 0 ? gridPrev[0].ColumnHeaderHeight : grid.Count == 0 ? 0 : (int)((int)(Globals.theApp.iDefaultHeight * Globals.theApp.ConvertToDouble(grid[0].SelectSingleNode("Ueberschriften").SelectSingleNode("Hoehe").InnerText) / 1000) * this.theApp.fFactorY);
 
 			iGridAnz = 0;
 			for (int i = 0; i < node_rundholz_eingabezeilen.SelectNodes("Zeile").Count; i++)
@@ -1140,7 +1141,7 @@ namespace Rundholz
 							}
 							else if (iGridAnzTare == 0)
 							{
-								aktHeightPrev += gridPrev[0].ColumnHeaderHeight;
+								aktHeightPrev += hKopf;
 							}
 
 						}
@@ -1288,8 +1289,8 @@ namespace Rundholz
 					if (lbf != null && iGridAnzTare2 == 0)
 					{
 						lbf.TextAlignment = Resco.Controls.OutlookControls.Alignment.Center;
-						lbf.Bounds = new Rectangle(aktLeft2, aktTop, integ - 1, gridPrev[0].ColumnHeaderHeight);
-						tbf.Bounds = new Rectangle(aktLeft2, aktTop + gridPrev[0].ColumnHeaderHeight, integ2, aktHeight);
+						lbf.Bounds = new Rectangle(aktLeft2, aktTop, integ - 1, hKopf);
+						tbf.Bounds = new Rectangle(aktLeft2, aktTop + hKopf, integ2, aktHeight);
 						aktLeft2 += integ2;
 					}
 					else

@@ -302,6 +302,7 @@ namespace Rundholz
          tbRiAbzoKomma.Page = 32768;
 
          int tabIndex = 0, yGrid = 0, hGrid, iIndex = 0;
+         int hKopf = gridPrev.Length > 0 ? gridPrev[0].ColumnHeaderHeight : node_grid.Count == 0 ? 0 : (int)((int)(theApp.iDefaultHeight * theApp.ConvertToDouble(node_grid[0].SelectSingleNode("Ueberschriften").SelectSingleNode("Hoehe").InnerText) / 1000.0) * this.theApp.fFactorY);
 
          j = 0;
          for (int i = 0; i < node_rundholz_eingabezeilen.SelectNodes("Zeile").Count; i++)
@@ -347,7 +348,7 @@ namespace Rundholz
 
                      if (iIndex == 0)
                      {
-                        actHeight += gridPrev[0].ColumnHeaderHeight;
+                        actHeight += hKopf;
                      }
                   }
                }
@@ -507,8 +508,8 @@ namespace Rundholz
                if (lbUE != null && iIndex == 0)
                {
                   lbUE.TextAlignment = Resco.Controls.OutlookControls.Alignment.TopLeft;
-                  lbUE.Bounds = new Rectangle(xPos, yGrid, w - 1, gridPrev[0].ColumnHeaderHeight);
-                  txtEF.Bounds = new Rectangle(xPos, yGrid + gridPrev[0].ColumnHeaderHeight, ba, hGrid);
+                  lbUE.Bounds = new Rectangle(xPos, yGrid, w - 1, hKopf);
+                  txtEF.Bounds = new Rectangle(xPos, yGrid + hKopf, ba, hGrid);
                   xPos = xPos + ba;
                }
                else

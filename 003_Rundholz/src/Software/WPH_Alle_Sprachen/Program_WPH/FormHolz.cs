@@ -291,6 +291,7 @@ namespace Rundholz
 			int nextTop = 0;
 			int nextHeight = 0;
 			count_gridPrev = 0;
+			int hKopf = this.gridPrev.Length > 0 ? this.gridPrev[0].ColumnHeaderHeight : list_grids.Count == 0 ? 0 : (int)((int)(((ClassAppBase)Globals.theApp).iDefaultHeight * ((ClassAppBase)Globals.theApp).ConvertToDouble(list_grids[0].SelectSingleNode("Ueberschriften").SelectSingleNode("Hoehe").InnerText) / 1000) * this.theApp.fFactorY);
 
 			for (int i = 0; i < this.node_rundholz_eingabezeilen.SelectNodes("Zeile").Count; i++)
 			{
@@ -331,7 +332,7 @@ namespace Rundholz
 								rsum += this.gridPrev[rowsum++].Height;
 							}
 							if (intRow2 == 0)
-								rsum += this.gridPrev[0].ColumnHeaderHeight;
+								rsum += hKopf;
 						}
 					}
 					nextTop = nextTop + rsum;
@@ -479,8 +480,8 @@ namespace Rundholz
 					if (new_label != null && intRow3 == 0)
 					{
 						new_label.TextAlignment = Resco.Controls.OutlookControls.Alignment.MiddleCenter;
-						new_label.Bounds = new Rectangle(zaehlerhoehe, nextTop, rowWidth - 1, this.gridPrev[0].ColumnHeaderHeight);
-						new_textbox.Bounds = new Rectangle(zaehlerhoehe, nextTop + this.gridPrev[0].ColumnHeaderHeight, fieldWidth, nextHeight);
+						new_label.Bounds = new Rectangle(zaehlerhoehe, nextTop, rowWidth - 1, hKopf);
+						new_textbox.Bounds = new Rectangle(zaehlerhoehe, nextTop + hKopf, fieldWidth, nextHeight);
 						zaehlerhoehe = zaehlerhoehe + fieldWidth;
 					}
 					else

@@ -1258,6 +1258,7 @@ namespace Rundholz
 			int height = 0;
 			int iRow = 0;
 			iGrids = 0;
+			int hKopf = gridPrev.Length > 0 ? gridPrev[0].ColumnHeaderHeight : ndlst_grid.Count == 0 ? 0 : (int)((int)(theApp.iDefaultHeight * theApp.ConvertToDouble(ndlst_grid[0].SelectSingleNode("Ueberschriften").SelectSingleNode("Hoehe").InnerText) / 1000) * this.theApp.fFactorY);
 			for(i = 0; i < node_rundholz_eingabezeilen.SelectNodes("Zeile").Count; i++)
 			{
 				XmlNode node_zeile = node_rundholz_eingabezeilen.SelectNodes("Zeile")[i];
@@ -1308,7 +1309,7 @@ namespace Rundholz
 							}
 							if(iGridLine == 0) 
 							{
-								iCalcHeight+= gridPrev[0].ColumnHeaderHeight;
+								iCalcHeight+= hKopf;
 							}
 						}
 					}
@@ -1488,8 +1489,8 @@ namespace Rundholz
 					if(label != null && iGridLine2 == 0) 
 					{
 						label.TextAlignment = Resco.Controls.OutlookControls.Alignment.MiddleLeft;
-						label.Bounds = new Rectangle(left, top, ul_width-1, gridPrev[0].ColumnHeaderHeight);
-						field.Bounds = new Rectangle(left, top+gridPrev[0].ColumnHeaderHeight, bx_width, height);
+						label.Bounds = new Rectangle(left, top, ul_width-1, hKopf);
+						field.Bounds = new Rectangle(left, top+hKopf, bx_width, height);
 						left+= bx_width;
 					}
 					else
