@@ -12,6 +12,7 @@ namespace Rundholz
 			//Kopf:
 			if ((m_HA_Offset = ((ClassAkt)Globals.theApp).TextOffset(Globals.tcHA, Field("HA").strVal)) == -1) { m_HA_Offset = 0; }
 			if ((m_HS_Offset = Globals.theApp.HS_Offset(Field("HS").strVal, idType)) == -1) { m_HS_Offset = Globals.theApp.HS_Offset(Field("HS_HAUPT").strVal, idType); }
+			if (m_HS_Offset == -1) { m_HS_Offset = 0; }
 			m_STKL_P_Offset = ((ClassAkt)Globals.theApp).TextOffset(Globals.tcSTKL_KB, Field("STKL").strVal);
 			m_STKL_H_Offset = ((ClassAkt)Globals.theApp).TextOffset(Globals.tcSTKL_H, Field("STKL").strVal);
 			if ((m_ENTR_Offset = ((ClassAkt)Globals.theApp).TextOffset(Globals.tcENTR, Field("ENTR").strVal)) == -1) { m_ENTR_Offset = 0; }
