@@ -162,7 +162,7 @@ namespace Rundholz
                         double einzelpreis = 0.0;
                         string preisEinheit = "/fm";
                         Globals.theApp.GetEinzelpreis(GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[j]["HA"].ToString(), GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[j]["HS"].ToString(), GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[j]["GKL"].ToString(), GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[j]["STKL"].ToString(), i, ref einzelpreis, ref preisEinheit);
-                        this.Dataset.Field("Preis").lVal = (long)(einzelpreis * 100.0);
+                        this.Dataset.Field("Preis").lVal = (long)Math.Round(einzelpreis * 100.0);
                         this.Dataset.Field("Einheit").strVal = preisEinheit;
                         this.Dataset.Field("FM").lVal = Globals.theApp.ConvertToLong(GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[j]["FM"]);
                         this.Dataset.Field("RM").lVal = Globals.theApp.ConvertToLong(GlobalsDb.mydataset.Tables[Globals.theApp.dsHolzdaten.TableName].Rows[j]["RM"]);

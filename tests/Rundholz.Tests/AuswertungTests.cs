@@ -227,6 +227,18 @@ namespace Rundholz.Tests
 			Assert.Equal(21000L, p.Ui(delegate { return ds.Field("Preis_GES").lVal; }));
 			p.Ui(delegate { fp.btClose_Click(null, null); });
 			Assert.Equal("FormEvalDisp", Form());
+			// Preis mit Cent aus der Konfiguration: 19,99 je fm sind 1999 Cent, nicht abgerundet
+			System.Xml.XmlNode ei = Globals.node_konfig.SelectSingleNode("Daten/Holzdaten/Preise/Preis[Holzart='Ei']/Preis");
+			string alt = ei.InnerText;
+			try
+			{
+				p.Ui(delegate { ei.InnerText = "19,99"; for (ds.MoveFirst(); ds.Load("HA").GetNoSpacesValue() != "Ei"; ds.MoveNext()) { } ds.DeleteDs(); Globals.theApp.formPreise.Preisliste(); });
+				Assert.Equal(1999L, p.Ui(delegate { for (ds.MoveFirst(); ds.Load("HA").GetNoSpacesValue() != "Ei"; ds.MoveNext()) { } return ds.Load("Preis").lVal; }));
+			}
+			finally
+			{
+				ei.InnerText = alt;
+			}
 		}
 
 		static string Einstellung(string name)
