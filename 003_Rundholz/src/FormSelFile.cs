@@ -399,6 +399,7 @@ namespace Rundholz
             try
             {
                 XmlDocument doc = new XmlDocument();
+                wo_konv = new long?[0, 2];
                 doc.LoadXml(xml);
                 XmlNode node0 = doc.SelectSingleNode("Liste");
                 
@@ -592,6 +593,7 @@ namespace Rundholz
                                         if (dataset.Field("WO_ID").lVal == wo_konv[j, 0])
                                         {
                                             dataset.Field("WO_ID").lVal = wo_konv[j, 1];
+                                            break;
                                         }
                                     }
                                 }

@@ -185,6 +185,10 @@ namespace Rundholz.Tests
 			Assert.Equal(new[] { 45L }, Spalte(Globals.theApp.dsHolzdaten, "T20Y", "LANG"));
 			Assert.Equal(new[] { 8550L }, Spalte(Globals.theApp.dsPreisdaten, "T20Y", "Preis"));
 			Assert.Equal(Spalte(Globals.theApp.dsWaldortdaten, "T20Y", "identity_id"), Spalte(Globals.theApp.dsHolzdaten, "T20Y", "WO_ID"));
+
+			// eine Liste ohne Waldorte: WO_ID bleibt, wie sie in der Datei steht, ohne die Zuordnung der vorigen Einlesung
+			Importieren(Liste("T20Z", Los(0) + Holzdaten("<Holz><ID_TYPE>1</ID_TYPE><LOS>1</LOS><HNr>1</HNr><HA>FI</HA><WO_ID>" + wo + "</WO_ID><DU_STAT>0</DU_STAT></Holz>")));
+			Assert.Equal(new[] { wo }, Spalte(Globals.theApp.dsHolzdaten, "T20Z", "WO_ID"));
 		}
 
 		[Fact]
