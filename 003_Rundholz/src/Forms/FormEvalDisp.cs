@@ -350,6 +350,8 @@ namespace Rundholz
 			gridMantelvermessung.Focus();
 		}
 
+		private Resco.Controls.SmartGrid.Style m_styleNrPortrait = null;
+
 		private void gridRundholz_CustomizeCell(object sender, CustomizeCellEventArgs e)
 		{
 			if (e.Cell.Header == false)
@@ -366,8 +368,12 @@ namespace Rundholz
 				{
 					String Help = e.Cell.Text;
 					e.Cell.Text = Help.Replace("Nr:", "Nr:\n");
-					e.Cell.Style = new Resco.Controls.SmartGrid.Style();
-					e.Cell.Style.Font = new Font(gridRundholz.SummeStyle1.Font.Name,gridRundholz.SummeStyle1.Font.Size*0.7f,gridRundholz.SummeStyle1.Font.Style);
+					if (m_styleNrPortrait == null)
+					{
+						m_styleNrPortrait = new Resco.Controls.SmartGrid.Style();
+						m_styleNrPortrait.Font = new Font(gridRundholz.SummeStyle1.Font.Name,gridRundholz.SummeStyle1.Font.Size*0.7f,gridRundholz.SummeStyle1.Font.Style);
+					}
+					e.Cell.Style = m_styleNrPortrait;
 				}
 			}
 		}
