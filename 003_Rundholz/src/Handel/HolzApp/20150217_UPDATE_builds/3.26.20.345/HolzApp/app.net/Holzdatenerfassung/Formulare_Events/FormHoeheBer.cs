@@ -252,7 +252,7 @@ namespace Rundholz
 			    return;
 		  }
 
-		  if ((Globals.theApp.ConvertToInt(Field("LANG_Av").lVal) % Globals.theApp.ConvertToInt(Field("SEKT_LANG").lVal)) != 0)
+		  if ((Globals.theApp.ConvertToInt(Field("LANG_Av").lVal) % (10 * Globals.theApp.ConvertToInt(Field("SEKT_LANG").lVal))) != 0)
 		  {
                 Globals.theApp.ShowMessageOk(Globals.theApp.GetKonfigString("Allgemein", "Eingabe in '$feld$' unzulässig!").Replace("$feld$", tbLANG_Av.Label.Text));
 			    FindSeite("Polterlänge_Av");
@@ -260,7 +260,7 @@ namespace Rundholz
 			    return;
 		  }
 
-		  if ((Globals.theApp.ConvertToInt(Field("LANG_Ah").lVal) % Globals.theApp.ConvertToInt(Field("SEKT_LANG").lVal)) != 0)
+		  if ((Globals.theApp.ConvertToInt(Field("LANG_Ah").lVal) % (10 * Globals.theApp.ConvertToInt(Field("SEKT_LANG").lVal))) != 0)
 		  {
                 Globals.theApp.ShowMessageOk(Globals.theApp.GetKonfigString("Allgemein", "Eingabe in '$feld$' unzulässig!").Replace("$feld$", tbLANG_Ah.Label.Text));
 			    FindSeite("Polterlänge_Ah");
