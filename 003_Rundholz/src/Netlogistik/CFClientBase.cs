@@ -57,6 +57,14 @@ namespace Microsoft.Tools.ServiceModel
 
 		private TResponse InvokeChannel<TRequest, TResponse>(CFInvokeInfo info, TRequest request)
 		{
+			if (channel != null && channel.State == CommunicationState.Faulted)
+			{
+				channel.Abort();
+				if (factory != null)
+					factory.Abort();
+				channel = null;
+				factory = null;
+			}
 			if (channel == null)
 			{
 				factory = binding.BuildChannelFactory<IRequestChannel>(parameters);
