@@ -49,7 +49,7 @@ namespace Rundholz
 			int num2 = 0;
 			for (int j = 0; j < Globals.tcGKL.Length; j++)
 			{
-				if (j < Globals.tcGKL_Haupt.Length - 1)
+				if (j < Globals.tcGKL_Haupt.Length)
 				{
 					Globals.tcGKL_Haupt[j] = "   ";
 				}

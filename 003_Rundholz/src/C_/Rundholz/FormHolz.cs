@@ -60,7 +60,7 @@ namespace Rundholz
 			int j = 0;
 			for (int i = 0; i < Globals.tcGKL.Length; i++)
 			{
-			    if (i < Globals.tcGKL_Haupt.Length - 1) { Globals.tcGKL_Haupt[i] = "   "; }
+			    if (i < Globals.tcGKL_Haupt.Length) { Globals.tcGKL_Haupt[i] = "   "; }
 			    Globals.tcGKL_KB[i] = "   ";
 				if (idType == 1 && bGruppe == 7 && Globals.iGKL_IL[i] == 1)
 				{

@@ -397,7 +397,7 @@ namespace Rundholz
             int iGKL_KB_Index = 0;
             for (int i = 0; i < Globals.tcGKL.Length; i++)
             {
-                if (i < Globals.tcGKL_Haupt.Length - 1) { Globals.tcGKL_Haupt[i] = "   "; }
+                if (i < Globals.tcGKL_Haupt.Length) { Globals.tcGKL_Haupt[i] = "   "; }
                 Globals.tcGKL_KB[i] = "   ";
                 if (bGruppe == (byte)Hoehegruppe.Sagholz && Globals.iGKL_S[i] == 1)
                 {
