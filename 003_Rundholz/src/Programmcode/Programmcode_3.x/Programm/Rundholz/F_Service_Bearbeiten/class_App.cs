@@ -60,6 +60,8 @@ namespace Rundholz
             ClassAppBase.formFullMessage = new FormFullMessage(Globals.theApp);
             ClassAppBase.formFullMessage.Show(Globals.theApp.activeForm, Globals.theApp.GetKonfigString("Einstellungen", "Erstelle Datensicherung, bitte warten..."));
             Application.DoEvents();
+            bool bClosed = false;
+            int iIndex = 0;
             try
             {
                 string strPath = Globals.temppath;
@@ -72,8 +74,9 @@ namespace Rundholz
                     iNr = 1;
                     WriteKonfig("BACKUP_NR", iNr);
                 }
-                int iIndex = Globals.theApp.dsKopfdaten.Index;
+                iIndex = Globals.theApp.dsKopfdaten.Index;
                 Globals.theApp.CloseConnection();
+                bClosed = true;
                 if (bAuto)
                 {
                     ClassAppBase.FileCopy(dbfile + Globals.dbext, strPath + Globals.strSlash + string.Format("{0,4:0000}", iNr) + strType + Globals.dbext, true);
@@ -87,6 +90,7 @@ namespace Rundholz
                 Globals.theApp.dsEinstellungen.Reset(null);
                 Globals.theApp.dsKopfdaten.Reset(null);
                 Globals.theApp.dsKopfdaten.Index = iIndex;
+                bClosed = false;
                 if (!bAuto || strType == "_Auto_Ende")
                 {
                     ClassAppBase.FileCopy(Globals.inidatei, Path.Combine(Globals.backuppath, Path.GetFileName(Globals.inidatei)), true);
@@ -107,6 +111,13 @@ namespace Rundholz
             }
             catch (Exception)
             {
+                if (bClosed)
+                {
+                    Globals.theApp.OpenConnection();
+                    Globals.theApp.dsEinstellungen.Reset(null);
+                    Globals.theApp.dsKopfdaten.Reset(null);
+                    Globals.theApp.dsKopfdaten.Index = iIndex;
+                }
                 ClassAppBase.formFullMessage.HideFullMessage();
                 Globals.theApp.ShowMessageOk(Globals.theApp.GetKonfigString("Allgemein", "Zugriff auf Verzeichnis 'xxx' nicht möglich!").Replace("xxx", Globals.backuppath));
             }
