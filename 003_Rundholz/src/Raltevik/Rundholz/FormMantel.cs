@@ -63,7 +63,7 @@ namespace Rundholz
                             }
                         }
                     }
-                    else if (tb.DbField.Name != "GKL" || Globals.iHS_Gruppe[Globals.theApp.TextOffset(Globals.tcHS, Field("HS_HAUPT").strVal)] != 6)
+                    else if (tb.DbField.Name != "GKL" || Globals.theApp.TextOffset(Globals.tcHS, Field("HS_HAUPT").strVal) < 0 || Globals.iHS_Gruppe[Globals.theApp.TextOffset(Globals.tcHS, Field("HS_HAUPT").strVal)] != 6)
                     {
                         if (tb.FieldTest == TestFlags.CorrectFill)
                         {
