@@ -1034,7 +1034,7 @@ namespace Rundholz
                 tbFM.SetValue(((long)((float)(Globals.theApp.ConvertToLong(this.Field("RM").lVal)) * (float)(Globals.theApp.ConvertToLong(this.Field("UFakt").lVal)) / 100f + 0.5)));
 
                 // Sortenvorschlag
-                if (Globals.node_konfig.SelectSingleNode("Daten").SelectSingleNode("Holzdaten").SelectSingleNode("Holzsorten").SelectNodes("Holzsorte") != null)
+                if ((lastfield == "HA" || (lastfield == "HS" && this.Field("HS").GetNoSpacesValue() == this.Field("HS_HAUPT").GetNoSpacesValue())) && Globals.node_konfig.SelectSingleNode("Daten").SelectSingleNode("Holzdaten").SelectSingleNode("Holzsorten").SelectNodes("Holzsorte") != null)
                 {
                     XmlNodeList holzeinheiten = Globals.node_konfig.SelectSingleNode("Daten").SelectSingleNode("Holzdaten").SelectSingleNode("Holzsorten").SelectNodes("Holzsorte");
                     for (int j = 0; j < holzeinheiten.Count; j++)
