@@ -60,6 +60,7 @@ namespace Rundholz
                 else
                     System.Threading.Thread.Sleep(1000);
 
+            bool found = false;
             if (ftp.IsConnected)
             {
                 try
@@ -73,7 +74,8 @@ namespace Rundholz
                     }
                     ftp.RemoteDirectory = r;
                     string p = ftp.GetFileList(false);
-                    if (p.Contains(source))
+                    found = p.Contains(source);
+                    if (found)
                         ftp.GetFile(source, dest, true);
                 }
                 catch (Exception)
@@ -83,7 +85,7 @@ namespace Rundholz
                 }
                 ftp.Disconnect();
             }
-            return true;
+            return found;
         }
 
         public void btKonfig_Click(object sender, System.EventArgs e)
