@@ -16,7 +16,7 @@ namespace Rundholz
 			SektionsdatenDataset dsData = new SektionsdatenDataset();
 			dsData.TableName = "SV_TEMP";
 			
-			dsData.ExecSql("select * from Sektionsdaten where ID_FILE = " + Globals.theApp.id_File + " and ID_TYPE = 2 AND (HA_Proz <> 100 OR GKL_Proz <> 100) order by identity_id");
+			dsData.ExecSql("select * from Sektionsdaten where ID_FILE = " + Globals.theApp.id_File + " and ID_TYPE = 2" + strWhereHoehe + " AND (HA_Proz <> 100 OR GKL_Proz <> 100) order by identity_id");
 			
 			Globals.theApp.dsSektionsdaten.ExecSql("select sum(STUECK) as STK, HA, HS, GKL, STKL, sum(RM) as RM, sum(FM) as FM from " + Globals.theApp.dsSektionsdaten.TableName + " where ID_FILE = " + Globals.theApp.id_File + " and ID_TYPE = 2" + strWhereHoehe + " AND HA_Proz = 100 AND GKL_Proz = 100 group by HA, HS, GKL, STKL order by HA, HS, GKL, STKL");
 
