@@ -230,6 +230,9 @@ namespace Rundholz
                         }
                     }
                 }
+                int iAbstand = btHolzdaten.Left - btLoeschen.Left;
+                btSchichtholz.Left = btHolzdaten.Left + iAbstand;
+                btHoehen.Left = btSchichtholz.Left + iAbstand;
                 if (!btHolzdaten.Visible)
                 {
                     btHoehen.Left = btSchichtholz.Left;
