@@ -90,10 +90,13 @@ namespace Rundholz
                                 System.Xml.XmlNode nodePhotoName = xmldoc.CreateNode(System.Xml.XmlNodeType.Element, "Dateiname", "");
                                 nodePhotoName.InnerText = fi.Name;
                                 System.Xml.XmlNode nodePhotoValue = xmldoc.CreateNode(System.Xml.XmlNodeType.Element, "FotoString", "");
-                                System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(fi.FullName);
-                                System.IO.MemoryStream strBits = new System.IO.MemoryStream();
-                                bitmap.Save(strBits, System.Drawing.Imaging.ImageFormat.Jpeg);      
-                                byte[] arrImage = strBits.ToArray();
+                                byte[] arrImage;
+                                using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(fi.FullName))
+                                using (System.IO.MemoryStream strBits = new System.IO.MemoryStream())
+                                {
+                                    bitmap.Save(strBits, System.Drawing.Imaging.ImageFormat.Jpeg);      
+                                    arrImage = strBits.ToArray();
+                                }
                                 string photo = System.Convert.ToBase64String(arrImage);
                                 nodePhotoValue.InnerText = photo;
                                 
