@@ -983,8 +983,11 @@ namespace Rundholz
                                 }
 
                                 // ENTRINDUNG
-                                int newlines_entr = (Globals.tcENTR_Lang.Length - 1) / iMaxIndex + 1;
-                                Keyboards.keyb_vorbelentr = new ClassKeyboard(this, 0, (int)iDefaultHeight - KeyHeightFunction - Keyboards.keyb_empty.Height, (int)iDefaultWidth, KeyHeightFunction, spezial_keys1, Globals.tcENTR_Lang, Globals.tcENTR, "tbENTR", iMaxIndex, newlines_entr, Keyboards.keyb_empty);
+                                if (Globals.tcENTR != null)
+                                {
+                                    int newlines_entr = (Globals.tcENTR_Lang.Length - 1) / iMaxIndex + 1;
+                                    Keyboards.keyb_vorbelentr = new ClassKeyboard(this, 0, (int)iDefaultHeight - KeyHeightFunction - Keyboards.keyb_empty.Height, (int)iDefaultWidth, KeyHeightFunction, spezial_keys1, Globals.tcENTR_Lang, Globals.tcENTR, "tbENTR", iMaxIndex, newlines_entr, Keyboards.keyb_empty);
+                                }
                             }
                             if (lh == 8)
                             {
@@ -1007,8 +1010,11 @@ namespace Rundholz
                                 }
 
                                 // ENTRINDUNG
-                                int newlines_entr = (Globals.tcENTR_Lang.Length - 1) / iMaxIndex + 1;
-                                Keyboards.keyb_hoeheberentr = new ClassKeyboard(this, 0, (int)iDefaultHeight - KeyHeightFunction - Keyboards.keyb_empty.Height, (int)iDefaultWidth, KeyHeightFunction, spezial_keys1, Globals.tcENTR_Lang, Globals.tcENTR, "tbENTR", iMaxIndex, newlines_entr, Keyboards.keyb_empty);
+                                if (Globals.tcENTR != null)
+                                {
+                                    int newlines_entr = (Globals.tcENTR_Lang.Length - 1) / iMaxIndex + 1;
+                                    Keyboards.keyb_hoeheberentr = new ClassKeyboard(this, 0, (int)iDefaultHeight - KeyHeightFunction - Keyboards.keyb_empty.Height, (int)iDefaultWidth, KeyHeightFunction, spezial_keys1, Globals.tcENTR_Lang, Globals.tcENTR, "tbENTR", iMaxIndex, newlines_entr, Keyboards.keyb_empty);
+                                }
                             }
 
                             for (i = 0; i < spezial_keys3.Length; i++)
