@@ -104,7 +104,7 @@ namespace Rundholz
 						{
 							Globals.tcGKL_Haupt[x] = this.tbGKL.Text;
 							Globals.theApp.SaveGklFav(3);
-							Globals.theApp.FillHauptKb("tbGKL", Globals.tcGKL_Haupt, Keyboards.keyb_rund, this);
+							Globals.theApp.FillHauptKb("tbGKL", Globals.tcGKL_Haupt, Keyboards.keyb_mantel, this);
 							Globals.theApp.FillFav(3, Keyboards.keyb_mantelfav, this);
 							this.lbFavoriten.Text = Globals.theApp.GetKonfigString("Holzdaten", "Bitte zu ändernde Taste wählen!");
 							this.tbFav.Keyboard = Keyboards.keyb_mantelfav;
