@@ -173,13 +173,24 @@ namespace Rundholz
 												return;
 											}
 
-											if (Globals.fotoexportpath.ToLower().Contains("smb://"))
+											try
 											{
-												Globals.theApp.CopyFileToSmb(fiJpg.FullName, Globals.fotoexportpath);
+												if (Globals.fotoexportpath.ToLower().Contains("smb://"))
+												{
+													Globals.theApp.CopyFileToSmb(fiJpg.FullName, Globals.fotoexportpath);
+												}
+												else
+												{
+													fiJpg.CopyTo(System.IO.Path.Combine(Globals.fotoexportpath, fiJpg.Name), true);
+												}
 											}
-											else
+											catch (Exception ex)
 											{
-												fiJpg.CopyTo(System.IO.Path.Combine(Globals.fotoexportpath, fiJpg.Name), true);
+												((ClassApp)Globals.theApp).ShowWaitCursor(false);
+												((ClassApp)Globals.theApp).ShowMessageOk(ex.Message);
+												Globals.theApp.dsKopfdaten.Reset(null);
+												InitDialog();
+												return;
 											}
 										}
 									}
@@ -376,7 +387,7 @@ namespace Rundholz
 								return;
 							}
 						}
-						if (Globals.exportpath != Globals.programpath)
+						if (Globals.exportpath != Globals.temppath)
 						{
 							System.IO.File.Delete(exportPath);
 						}
