@@ -491,7 +491,7 @@ namespace Rundholz
                             }
                             if (arrList != null)
                             {
-                                if (Globals.tcAUSWAHL != null && Globals.tcAUSWAHL.Length > 0)
+                                if (arrList.Length > 0)
                                 {
                                     if (Globals.theApp.TextOffset(arrList, tb.DbField.GetFormatedValue()) == -1 || tb.DbField.IsEmpty)
                                     {
