@@ -1,789 +1,479 @@
-using System;
-using System.Windows.Forms;
-using System.Xml;
+using Resco.Controls.OutlookControls;
 using Resco.Controls.SmartGrid;
-using System.IO;
-using System.Drawing;
 using Sense;
 using ValidationType = Sense.ValidationType;
-using System.Drawing.Imaging;
-using System.Threading;
-using GeoFramework.Gps;
-using OpenNETCF.Net.Ftp;
+using Alignment = Resco.Controls.SmartGrid.Alignment;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Xml;
 
 namespace Rundholz
 {
-    public partial class FormSelFile : Sense.FormKeyb
-    {
-
-
-        // *************   Timer 1    ********************** //
-
-        private void timer1_Tick(object sender, EventArgs e)
-        {
-            timer1.Enabled = false;
-
-            try
-            {
-                // Link erstellen, wenn nicht vorhanden
-                ClassAppBase.FileMove("\\Mobile Rundholz-NG.lnk", "\\Windows\\AutoStart\\Mobile Rundholz-NG.lnk");
-            }
-            catch { }
-
-            if (DateTime.Now.Ticks < Globals.theApp.dtBuildDate.Ticks )
-            {
-                Globals.theApp.ShowMessageOk(Globals.theApp.GetKonfigString("Allgemein", "Systemdatum/-zeit falsch!"));
-                // Demo-Modus
-                Globals.theApp.SwitchToForm(null);
-                return;
-            }
-            Globals.theApp.CheckDatum(1, 0);
-           
-            if (Globals .bLocationSensor == false && bFirst )
-            {
-                // Start GPS init
-                bFirst = false;
-                if (Globals.theApp.iGPS == 1 || Globals.theApp.iGPS == 2)
-                {
-                    if (Globals.theApp.bGpsDetected)
-                    {
-                        if (Globals.theApp.GpsDevice.State == GeoFramework.Gps.ExecutionState.Started)
-                            Globals.theApp.GpsDevice.Stop();
-                        if (Globals.theApp.GpsDevice.State != GeoFramework.Gps.ExecutionState.Started)
-                        {
-                            try
-                            {
-                                Globals.theApp.GpsDevice.Start();
-                                if (Globals.theApp.iGPS == 2)
-                                {
-                                    Globals.theApp.GpsDevice.Stop();
-                                }
-                            }
-                            catch (Exception)
-                            {
-                                Globals.theApp.ShowMessageOk(Globals.theApp.GetKonfigString("Allgemein",
-                                    "Fehler: kein GPS-Programm-Port im System konfiguriert!"));
-                                    Globals.theApp.bGpsPortNotSet = true;
-                            }
-                        }
-                    }
-                }
-            }
-
-            Globals.theApp.CheckLicense();
-            int iRes;
-            iRes = Globals.theApp.ShowDemo();
-            if (iRes == 2)
-            {
-                Globals.theApp.SwitchToForm("FormMain");
-                return;
-            }
-            if (iRes == 1)
-            {
-                Globals.theApp.SwitchToForm("FormEinstellungen", 5);
-                return;
-            }
-
-            if (Globals.theApp.bGeoViewer &&
-                Globals.geoviewererror != null &&
-                Globals.geoviewererror.Contains("Demoversion"))
-            {
-                if (Globals.geoviewererror == "Demoversion (Demo-Zeitraum abgelaufen)")
-                {
-                    if (Globals.theApp.ShowMessageYesNo("GeoViewer: " +
-                        Globals.theApp.GetKonfigString("Einstellungen", "Demo-Zeitraum abgelaufen, bitte erwerben sie eine Vollversion!"),
-                        Globals.theApp.GetKonfigString("Einstellungen", "Aktivieren"),
-                        Globals.theApp.GetKonfigString("Allgemein", "Abbruch")) == DialogResult.Yes)
-                    {
-                        Globals.theApp.SwitchToForm("FormEinstellungen", 13);
-                        return;
-                    }
-                    Globals.theApp.bGeoViewer = false;
-                }
-                else if (Globals.geoviewererror != "Demoversion")
-                {
-                    if (!Globals.showdemoonceadaygeoviewer)
-                    {
-                        if (Globals.theApp.ConvertToInt(Globals.geoviewerdays) > 2)
-                        {
-                            return;
-                        }
-                    }
-                    Globals.showdemoonceadaygeoviewer = false;
-                    if (Globals.theApp.ShowMessageYesNo("GeoViewer: " +
-                        Globals.theApp.GetKonfigString("Einstellungen", "Sie arbeiten mit einer Demoversion! Demo-Zeitraum: xxx Tag(e)").Replace("xxx", Globals.geoviewerdays),
-                        Globals.theApp.GetKonfigString("Einstellungen", "Aktivieren"),
-                        Globals.theApp.GetKonfigString("Einstellungen", "Fortsetzen")) == DialogResult.Yes)
-                    {
-                        Globals.theApp.SwitchToForm("FormEinstellungen", 13);
-                        return;
-                    }
-                }
-            }
-
-            if (!Globals.showbackuponce)
-            {
-                // Check Sicherungspfad beim ersten Aufruf
-                if (!Directory.Exists(Globals.backuppath))
-                {
-                    Globals.theApp.ShowMessageOk(Globals.theApp.GetKonfigString("Allgemein", "Zugriff auf Verzeichnis 'xxx' nicht möglich!").Replace("xxx", Globals.backuppath));
-                }
-            }
-            Globals.showbackuponce = true;
-
-        }
-
-        // *********   Button Anlegen/Löschen    ********* //
-
-        protected override void btDel_Click(object sender, EventArgs e)
-        {
-            // Alle an-/ aus
-            if (bSelectionsmodus)
-            {
-                bool bAllSet = true;
-                for (int i = 0; i < m_bArray.GetLength(0); i++)
-                {
-                    if (m_bArray[i] == false)
-                    {
-                        bAllSet = false;
-                    }
-                }
-                for (int i = 0; i < m_bArray.GetLength(0); i++)
-                {
-                    m_bArray[i] = !bAllSet;
-                }
-                gridFiles.UpdateLayout();
-                return;
-            }
-            btLoeschen_Click(sender, e);
-
-
-
-        }
-
-        // -----------  Tastenzuweisungen --------------- //
-
-        private MyButton GetButton(string strTaste)
-        {
-            switch (strTaste)
-            {
-                case "Liste-Neu":
-                    return btNeu;
-                case "Liste-Modell":
-                    return btModell;
-                case "Liste-Löschen":
-                    return btLoeschen;
-                case "Liste-Summe":
-                    return btSumme;
-                case "Listenkopf1":
-                    return btListendaten;
-                case "Listenkopf2":
-                    return btKopf2;
-                case "Listenkopf3":
-                    return btKopf3;
-                case "Listenkopf4":
-                    return btKopf4;
-                case "Listenkopf5":
-                    return btKopf5;
-                case "Listenkopf6":
-                    return btKopf6;
-                case "Rundholz":
-                    return btHolzdaten;
-                case "Schichtholz":
-                    return btSchichtholz;
-                case "Mantel-Über":
-                    return btMantel;
-                case "Sektions-Über":
-                    return btHoehen;
-                case "Los-Über":
-                    return btLose;
-                case "Polter-Über":
-                    if (Globals.bPolterListe)
-                    {
-                        return btPolter;
-                    }
-                    break;
-                case "WO-Übersicht":
-                    return btWaldorte;
-                case "NF-Übersicht":
-                    return btNummernfolgen;
-                case "Vorbeleg-Über":
-                    return btVorbel;
-                case "Vorschau/Ausdruck":
-                    return btAusdruck;
-                case "Ausdruck-Serie":
-                    return btAusdruckAuswahl;
-                case "DÜ-Senden":
-                    return btSenden;
-                case "DÜ-Empfangen":
-                    return btEmpfangen;
-                case "DÜ-Markieren":
-                    return btDueMark;
-                case "GIS-Einzel":
-                    if (Globals.theApp.bGeoViewer)
-                    {
-                        return btGisEinzel;
-                    }
-                    break;
-                case "GIS-Alle":
-                    if (Globals.theApp.bGeoViewer)
-                    {
-                        return btGisAlle;
-                    }
-                    break;
-                case "GIS-Abfuhrkarte":
-                    if (Globals.theApp.bGeoViewer)
-                    {
-                        return btGisAbfuhrkarte;
-                    }
-                    break;
-                case "Datensicherung":
-                    return btBackup;
-                case "Datenwiederherstellung":
-                    return btRestore;
-                case "Konfiguration-Empfangen":
-                    return btKonfig;
-                case "Kontakte-Empfangen":
-                    return btKontakte;
-                default:
-                    if ((strTaste + "       ").Substring(0, 6).ToLower() == "addon_")
-                    {
-                        return list_buttons[list_addons.IndexOf(strTaste.ToLower())];
-                    }
-                    break;
-            }
-            return null;
-        }
-
-        private void KonfigTabs()
-        {
-            // Konfiguration der Tabs und Tasten
-
-            btTab1.Visible = btTab2.Visible = btTab3.Visible = btTab4.Visible = btTab5.Visible = btTab6.Visible =
-                btTab7.Visible = btTab8.Visible = btTab9.Visible = false;
-
-            XmlNode node = Globals.node_konfig.SelectSingleNode("Oberflaeche").SelectSingleNode("Auswahl").SelectSingleNode("Listen-Auswahl");
-            XmlNode node2 = node.SelectSingleNode("Menue");
-            node_kartenreiter_liste_tab = node2.SelectNodes("Tab");
-
-            int iX = 0;
-            int iY = btTab1.Top;
-            for (int i = 0; i < node_kartenreiter_liste_tab.Count; i++)
-            {
-                MyButton btTab = null;
-                switch (i)
-                {
-                    case 0: btTab = btTab1; break;
-                    case 1: btTab = btTab2; break;
-                    case 2: btTab = btTab3; break;
-                    case 3: btTab = btTab4; break;
-                    case 4: btTab = btTab5; break;
-                    case 5: btTab = btTab6; break;
-                    case 6: btTab = btTab7; break;
-                    case 7: btTab = btTab8; break;
-                    case 8: btTab = btTab9; break;
-                    default: break;
-                }
-                if (iX + (int) (Globals.theApp.iDefaultWidth * Globals.theApp.ConvertToDouble(node_kartenreiter_liste_tab[i].SelectSingleNode("Breite").InnerText) / 1000) >
-                    Globals.theApp.iDefaultWidth)
-                {
-                    iX = 0;
-                    iY -= btTab.Height;
-                    gridFiles.Height -= btTab.Height;
-                }
-                if (node_kartenreiter_liste_tab.Count == 1)
-                {
-                    touchPanel1.Visible = false;
-                    gridFiles.Height += btTab.Height;
-                }
-                else
-                {
-                    btTab.Visible = true;
-                }
-
-                // um 3 Pixel nach rechts verschoben
-                btTab.Text = node_kartenreiter_liste_tab[i].SelectSingleNode("Text").InnerText;
-                btTab.Bounds = new Rectangle(iX + (int)(3 * Globals.theApp.fFactorX), iY, 
-                    (int)(Globals.theApp.iDefaultWidth * Globals.theApp.ConvertToDouble(node_kartenreiter_liste_tab[i].SelectSingleNode("Breite").InnerText) / 1000 - 6),
-                    btTab.Height);
-
-                iX += (int)(Globals.theApp.iDefaultWidth * Globals.theApp.ConvertToDouble(node_kartenreiter_liste_tab[i].SelectSingleNode("Breite").InnerText) / 1000);
-
-                // Tasten prüfen
-                XmlNodeList nodelist = node_kartenreiter_liste_tab[i].SelectNodes("Taste");
-
-                for (int j = 0; j < nodelist.Count; j++)
-                {
-                    XmlNode node_key = nodelist[j].SelectSingleNode("Funktion");
-                    string strTaste = node_key.InnerText;
-                    if ((strTaste + "       ").Substring(0, 6).ToLower() == "addon_")
-                    {
-                        list_addons.Add(strTaste.ToLower());
-                        MyButton btAddOn = new MyButton();
-                        btAddOn.ImageDefault = Keyboards.bmpPrinter;
-                        btAddOn.Active = true;
-                        btAddOn.BackgroundOpacity = 0.5;
-                        btAddOn.BorderColor = Color.Transparent;
-                        btAddOn.BorderCornerSize = 10;
-                        btAddOn.BorderStyle = Resco.Controls.RescoBorderStyle.InactiveBorderBig;
-                        btAddOn.DialogResult = DialogResult.OK;
-                        btAddOn.FocusedBorderColor = Color.Transparent;
-                        btAddOn.Font = new Font("Tahoma", 9F, FontStyle.Bold);
-                        btAddOn.ImageAlignment = Resco.Controls.OutlookControls.Alignment.TopCenter;
-                        btAddOn.Location = new System.Drawing.Point(25, 469);
-                        btAddOn.Name = strTaste;
-                        btAddOn.PressedBackColor = Color.DimGray;
-                        btAddOn.PressedBorderColor = Color.Transparent;
-                        btAddOn.Size = new System.Drawing.Size(71, 72);
-                        btAddOn.StretchImage = true;
-                        btAddOn.Style = 2;
-                        btAddOn.TabIndex = 31;
-                        btAddOn.TabStop = false;
-                        btAddOn.Text = strTaste;
-                        btAddOn.TextAlignment = Resco.Controls.OutlookControls.Alignment.BottomCenter;
-                        btAddOn.VistaButtonInflate = new Size(0, 0);
-                        btAddOn.Click += btAddOn_Click;
-                        // Damit diese Funktion auch bei Zoom verfügbar ist!
-                        Controls.Add(btAddOn);
-                        list_buttons.Add(btAddOn);
-                    }
-                }
-
-            }
-        }
-
-
-        // ************ GIS Auswertung **************** //
-
-        private void btGisEinzel_Click(object sender, EventArgs e)
-        {
-            if (SetFile())
-            {
-                if (Globals.theApp.formSelPolter == null) Globals.theApp.formSelPolter = new FormSelPolter(Globals.theApp, 0);
-                Globals.theApp.dsPolterdaten.Reset("ID_FILE = " + Globals.theApp.id_File);
-                Globals.theApp.formSelPolter.GisAlle(true, false, false);
-            }
-        }
-
-        private void btGisAlle_Click(object sender, EventArgs e)
-        {
-            if (Globals.theApp.formSelPolter == null) Globals.theApp.formSelPolter = new FormSelPolter(Globals.theApp, 0);
-            Globals.theApp.dsPolterdaten.Reset(null );
-            Globals.theApp.formSelPolter.GisAlle(true, false, false);
-        }
-
-        private void btGisAbfuhrkarte_Click(object sender, EventArgs e)
-        {
-            if (Globals.theApp.formGeoViewer.strCaption == "basis")
-            {
-                Globals.theApp.ShowMessageOk(Globals.theApp.GetKonfigString("Polterauswahl",
-                    "Für diese Funktion wird Lizenz GeoViewer-Plus benötigt, es ist aber nur GeoViewer-Basis lizenziert!"));
-                return;
-            }
-            if (SetFile())
-            {
-                if (Globals.theApp.formSelPolter == null) Globals.theApp.formSelPolter = new FormSelPolter(Globals.theApp, 0);
-                Globals.theApp.dsPolterdaten.Reset("ID_FILE = " + Globals.theApp.id_File);
-                Globals.theApp.formSelPolter.GisAlle(true, false, true);
-            }
-        }
-
-
-
-        // ************* Importieren ***************** //
-
-
-        public bool ImportFile(string xml)
-        {
-            Globals.theApp.ShowWaitCursor(true);
-            try
-            {
-                XmlDocument doc = new XmlDocument();
-                wo_konv = new long?[0, 2];
-                doc.LoadXml(xml);
-                XmlNode node0 = doc.SelectSingleNode("Liste");
-                
-                if (node0.SelectSingleNode("Kopfdaten") == null)
-                {
-                    Globals.theApp.ShowWaitCursor(false);
-                    Globals.theApp.ShowMessageOk("Kopfdaten fehlen!");
-                    return false;
-                }
-
-
-                ImportTable(Globals.theApp.dsKopfdaten, node0.SelectSingleNode("Kopfdaten"), null, 0);
-                Globals.theApp.dsKopfdaten.Update();
-
-                // Kontrolle, ob Liste mit gleicher UUID oder Listennummer schon da ist ==> akt. versuchter Import abbrechen 
-                int current_idx = Globals.theApp.dsKopfdaten.Index;
-                string strNewUUID = Globals.theApp.dsKopfdaten.Load("UUID").GetFormatedValue();
-                string strNewListe = Globals.theApp.dsKopfdaten.Load("LISTE").GetNoSpacesValue();
-                Globals.theApp.dsKopfdaten.MoveFirst();
-                while (!Globals.theApp.dsKopfdaten.Eof)
-                {
-                    if (Globals.theApp.dsKopfdaten.Index != current_idx)
-                    {
-                        if ((Globals.theApp.dsKopfdaten.Load("UUID").GetFormatedValue() == strNewUUID) ||
-                            (Globals.theApp.dsKopfdaten.Load("LISTE").GetNoSpacesValue() == strNewListe))
-                        {
-                            Globals.theApp.ShowWaitCursor(false);
-                            Globals.theApp.dsKopfdaten.Index = current_idx;
-                            Globals.theApp.ShowMessageOk(Globals.theApp.GetKonfigString("Listenauswahl", "Liste 'xxx' existiert bereits, daher Import nicht möglich!").Replace("xxx",
-                                Globals.theApp.dsKopfdaten.Load("LISTE").GetNoSpacesValue()));
-                            Globals.theApp.dsKopfdaten.DeleteDs();
-                            return false;
-                        }
-                    }
-                    Globals.theApp.dsKopfdaten.MoveNext();
-                }
-                Globals.theApp.dsKopfdaten.Index = current_idx;
-
-                long? id = Globals.theApp.dsKopfdaten.Identity;
-
-                XmlNode nodeLosdaten = node0.SelectSingleNode("Losdaten");
-                if (nodeLosdaten != null)
-                {
-                    Globals.theApp.dsLosdaten.Reset(null);
-                    for (int i = 0; i < nodeLosdaten.SelectNodes("Los").Count; i++)
-                    {
-                        ImportTable(Globals.theApp.dsLosdaten, nodeLosdaten.SelectNodes("Los")[i], id, (long)i);
-                    }
-                    Globals.theApp.dsLosdaten.Update();
-                }
-
-                XmlNode nodePolterdaten = node0.SelectSingleNode("Polterdaten");
-                if (nodePolterdaten != null)
-                {
-                    Globals.theApp.dsPolterdaten.Reset(null);
-                    for (int i = 0; i < nodePolterdaten.SelectNodes("Polter").Count; i++)
-                    {
-                        ImportTable(Globals.theApp.dsPolterdaten, nodePolterdaten.SelectNodes("Polter")[i], id, (long)i);
-                    }
-                    Globals.theApp.dsPolterdaten.Update();
-                }
-                XmlNode nodeWaldortdaten = node0.SelectSingleNode("Waldortdaten");
-                if (nodeWaldortdaten != null)
-                {
-                    wo_konv = new long?[nodeWaldortdaten.SelectNodes("Waldort").Count, 2];
-                    Globals.theApp.dsWaldortdaten.Reset(null);
-                    for (int i = 0; i < nodeWaldortdaten.SelectNodes("Waldort").Count; i++)
-                    {
-                        ImportTable(Globals.theApp.dsWaldortdaten, nodeWaldortdaten.SelectNodes("Waldort")[i], id, (long)i);
-                    }
-                    Globals.theApp.dsWaldortdaten.Update();
-                }
-
-                XmlNode nodeNF = node0.SelectSingleNode("NF_Daten");
-                if (nodeNF != null)
-                {
-                    Globals.theApp.dsNFdaten.Reset(null);
-                    for (int i = 0; i < nodeNF.SelectNodes("Nummernfolge").Count; i++)
-                    {
-                        ImportTable(Globals.theApp.dsNFdaten, nodeNF.SelectNodes("Nummernfolge")[i], id, (long)i);
-                    }
-                    Globals.theApp.dsNFdaten.Update();
-                }
-
-                XmlNode nodeHolzdaten = node0.SelectSingleNode("Holzdaten");
-                if (nodeHolzdaten != null)
-                {
-                    Globals.theApp.dsHolzdaten.Reset(null);
-                    for (int i = 0; i < nodeHolzdaten.SelectNodes("Holz").Count; i++)
-                    {
-                        ImportTable(Globals.theApp.dsHolzdaten, nodeHolzdaten.SelectNodes("Holz")[i], id, (long)i);
-                    }
-                    Globals.theApp.dsHolzdaten.Update();
-                }
-
-                XmlNode nodeMantel = node0.SelectSingleNode("Manteldaten");
-                if (nodeMantel != null)
-                {
-                    Globals.theApp.dsManteldaten.Reset(null);
-                    for (int i = 0; i < nodeMantel.SelectNodes("Mantelvermessung").Count; i++)
-                    {
-                        ImportTable(Globals.theApp.dsManteldaten, nodeMantel.SelectNodes("Mantelvermessung")[i], id, (long)i);
-                    }
-                    Globals.theApp.dsManteldaten.Update();
-                }
-
-                XmlNode nodeSektion = node0.SelectSingleNode("Sektionsdaten");
-                if (nodeSektion != null)
-                {
-                    Globals.theApp.dsSektionsdaten.Reset(null);
-                    for (int i = 0; i < nodeSektion.SelectNodes("Sektionsvermessung").Count; i++)
-                    {
-                        ImportTable(Globals.theApp.dsSektionsdaten, nodeSektion.SelectNodes("Sektionsvermessung")[i], id, (long)i);
-                    }
-                    Globals.theApp.dsSektionsdaten.Update();
-                }
-
-                XmlNode nodeVorbel = node0.SelectSingleNode("Vorbeldaten");
-                if (nodeVorbel != null)
-                {
-                    Globals.theApp.dsVorbeldaten.Reset(null);
-                    for (int i = 0; i < nodeVorbel.SelectNodes("Vorbelegung").Count; i++)
-                    {
-                        ImportTable(Globals.theApp.dsVorbeldaten, nodeVorbel.SelectNodes("Vorbelegung")[i], id, (long)i);
-                    }
-                    Globals.theApp.dsVorbeldaten.Update();
-                }
-
-                XmlNode nodePreise = node0.SelectSingleNode("Preisdaten");
-                if (nodePreise != null)
-                {
-                    Globals.theApp.dsPreisdaten.Reset(null);
-                    for (int i = 0; i < nodePreise.SelectNodes("Preise").Count; i++)
-                    {
-                        ImportTable(Globals.theApp.dsPreisdaten, nodePreise.SelectNodes("Preise")[i], id, (long)i);
-                    }
-                    Globals.theApp.dsPreisdaten.Update();
-                }
-
-            }
-            catch (Exception e)
-            {
-                Globals.theApp.ShowWaitCursor(false);
-                Globals.theApp.ShowMessageOk(e.Message);
-                return false;
-            }
-            Globals.theApp.ShowWaitCursor(false);
-            return true;
-        }
-
-        private void ImportTable(ClassDbDataset dataset, XmlNode node, long? id, long idx)
-        {
-            dataset.MoveLast();
-            dataset.MoveNext();
-            dataset.ClearFields();
-            if (id != null)
-            {
-                dataset.Field("ID_FILE").lVal = id;
-            }
-            // Felder zuordnen
-            foreach (XmlNode subnode in node)
-            {
-                if (subnode.HasChildNodes)
-                {
-                    if (subnode.FirstChild.NodeType != XmlNodeType.Text) continue;
-                    for (int i = 0; i < dataset.Fields.Length; i++)
-                    {
-                        string s = dataset.Fields[i].Name;
-                        if (s == subnode.Name)
-                        {
-                            if (s != "ID_FILE")
-                            {
-                                if (dataset.Fields[i].Type == ValidationType.String)
-                                {
-                                    if (subnode.InnerText.Length > dataset.Field(s).Length)
-                                    {
-                                        subnode.InnerText = subnode.InnerText.Substring(0, dataset.Field(s).Length);
-                                    }
-                                    dataset.Field(s).strVal = (subnode.InnerText);
-                                }
-                                if (dataset.Fields[i].Type == ValidationType.Long)
-                                {
-                                    dataset.Field(s).lVal = (long)(Globals.theApp.ConvertToDouble(subnode.InnerText)
-                                        * Math.Pow(10,
-                                        (double)dataset.Fields[i].After) + 0.5);
-                                }
-                                if (s == "WO_ID")
-                                {
-                                    for (int j = 0; j < wo_konv.GetLength(0); j++)
-                                    {
-                                        if (dataset.Field("WO_ID").lVal == wo_konv[j, 0])
-                                        {
-                                            dataset.Field("WO_ID").lVal = wo_konv[j, 1];
-                                            break;
-                                        }
-                                    }
-                                }
-                            }
-                        }
-                    }
-                }
-            }
-            dataset.SaveDsNoUpdate();
-            if (node.Name == "Waldort")
-            {
-                dataset.Update();
-                wo_konv[idx, 0] = Globals.theApp.ConvertToLong(node.SelectSingleNode("identity_id").InnerText);
-                wo_konv[idx, 1] = dataset.Identity;
-            }
-            // Felder bei Untertabellen zuordnen
-            if (node.Name == "Mantelvermessung")
-            {
-                XmlNode nodeProbe = node.SelectSingleNode("Probestaemme");
-                if (nodeProbe != null)
-                {
-                    for (int i = 0; i < nodeProbe.SelectNodes("Probe").Count; i++)
-                    {
-                        ImportTable(Globals.theApp.dsManteldaten, nodeProbe.SelectNodes("Probe")[i], id, (long)i);
-                    }
-                }
-                XmlNode nodeSumme = node.SelectSingleNode("Summensaetze");
-                if (nodeSumme != null)
-                {
-                    for (int i = 0; i < nodeSumme.SelectNodes("Summe").Count; i++)
-                    {
-                        ImportTable(Globals.theApp.dsManteldaten, nodeSumme.SelectNodes("Summe")[i], id, (long)i);
-                    }
-                }
-            }
-            if (node.Name == "Sektionsvermessung")
-            {
-                XmlNode nodeHoeh = node.SelectSingleNode("Sektionen");
-                if (nodeHoeh != null)
-                {
-                    for (int i = 0; i < nodeHoeh.SelectNodes("Hoehe").Count; i++)
-                    {
-                        ImportTable(Globals.theApp.dsSektionsdaten, nodeHoeh.SelectNodes("Hoehe")[i], id, (long)i);
-                    }
-                }
-            }
-        }
-
-
-        // ------------- Auswahl der Liste ------------------ //
-
-        private void gridFiles_Paint(object sender, PaintEventArgs e)
-        {
-            if (iLeftGps > -1)
-            {
-                int iWidth;
-                if (gridFiles.ColumnHeaderHeight < iWidthGps)
-                {
-                    iWidth = gridFiles.ColumnHeaderHeight - 4;
-                }
-                else
-                {
-                    iWidth = iWidthGps - 4;
-                }
-
-                Rectangle rectdest = new Rectangle(iLeftGps + (iWidthGps - iWidth) / 2,
-                    (gridFiles.ColumnHeaderHeight - iWidth) / 2,
-                    iWidth, iWidth);
-                // Bild anzeigen
-                ImageAttributes imgattr = new ImageAttributes();
-                Color clrTrans = Keyboards.bmpKarte.GetPixel(0, 0);
-                imgattr.SetColorKey(clrTrans, clrTrans);
-
-                e.Graphics.DrawImage(Keyboards.bmpKarte, rectdest, 0, 0,
-                    Keyboards.bmpKarte.Width, Keyboards.bmpKarte.Height, GraphicsUnit.Pixel, imgattr);
-            }
-        }
-
-        private void gridFiles_CustomizeCell(object sender, CustomizeCellEventArgs e)
-        {
-            if (bSelectionsmodus)
-            {
-                int iZeile = e.Cell.RowIndex;
-                if (iZeile >= 0)
-                {
-                    if (m_bArray[iZeile] == true)
-                    {
-                        e.Cell.Style = gridFiles.SelektionStyle;
-                    }
-                }
-            }
-
-            if (e.Cell.Text == "✓")
-            {
-                // Haken
-                Resco.Controls.SmartGrid.Style style = e.Cell.Style.Clone();
-                style.Font = new Font("Wingdings", style.Font.Size * 1.25f, style.Font.Style);
-                e.Cell.Style = style;
-                e.Cell.Text = ((char)252).ToString();
-            }
-        }
-
-        private void gridFiles_CellClick(object sender, CellEventArgs e)
-        {
-            if (bSelectionsmodus)
-            {
-                m_bArray[e.Cell.RowIndex] = !m_bArray[e.Cell.RowIndex];
-                gridFiles.UpdateLayout();
-                // Zeilenauswahl wieder löschen
-                gridFiles.ActiveRowIndex = -1;
-            }
-        }
-
-
-        # region Sicherung
-
-        private void btBackup_Click(object sender, EventArgs e)
-        {
-            if (Globals.theApp.ShowMessageYesNo2(Globals.theApp.GetKonfigString("Einstellungen", "Manuelle Datensicherung durchführen?"),
-                Globals.theApp.GetKonfigString("Allgemein", "OK"), Globals.theApp.GetKonfigString("Allgemein", "Abbruch")) == DialogResult.Yes)
-            {
-                Globals.theApp.Sichern(false, "");            // manuell
-            }
-        }
-
-        private void btRestore_Click(object sender, EventArgs e)
-        {
-            if (!Globals.theApp.CheckRestore()) return;
-            FormRestore formRestore = new FormRestore(Globals.theApp.GetKonfigString("Einstellungen", "Auswahl Datensicherungen"));
-            if ((formRestore.SetApp(Globals.theApp)))
-            {
-                // Form SetApp ok
-                formRestore.ShowDialog();
-            }
-            this.InitDialog();
-        }
-
-
-
-        #endregion
-
-
-        // ********* Ftp-Upload-Funktion ******** //
-
-        public void FtpUpload(string dest, string source)
-        {
-            // Ftp Verbindung aufbauen
-            FTP m_ftp = new FTP(Globals.ftpServer);
-            m_ftp.ResponseReceived += new FTPResponseHandler(m_ftp_ResponseReceived);
-            m_ftp.Connected += new FTPConnectedHandler(m_ftp_Connected);
-
-            m_ftp.BeginConnect(Globals.ftpUsername, Globals.ftpPassword);
-
-            int i;
-            for (i = 0; i < 10; i++)
-            {
-                if (m_ftp.IsConnected) break;
-                Thread.Sleep(1000);
-            }
-
-            // Prüfe Verzeichnis, ggf. wechseln
-            string remoteDir = null;
-            int iPos = dest.LastIndexOf('/');
-            if (iPos > 0)
-            {
-                remoteDir = dest.Substring(0, iPos);
-                dest = dest.Substring(iPos + 1, dest.Length - iPos - 1);
-            }
-            m_ftp.RemoteDirectory = remoteDir;
-
-            // Dateiübertragung durchführen
-            FileStream fs = File.OpenRead(source);
-            try
-            {
-                m_ftp.BufferSize = 2048;
-                m_ftp.SendFile(fs, dest);
-            }
-            catch
-            {
-                fs.Close();
-                throw new Exception("Fehler bei der Übertragung.\r\n" + dest);
-            }
-            fs.Close();
-
-            // Disconnect
-            m_ftp.Disconnect();
-
-        }
-
-
-
-    }
+	public partial class FormSelFile : FormKeyb
+	{
+		private XmlNodeList node_auswahl_liste_felder;
+		private bool bSelectionsmodus;
+		public bool[] m_bArray = null;
+		private int iHeightDiff;
+		private int iWidthGps;
+		private int iLeftGps = -1;
+		private bool bFirst = true;
+		private string label;
+
+		public int iPage;
+		public XmlNodeList node_kartenreiter_liste_tab;
+		private long?[,] wo_konv;
+		private List<string> list_addons = new List<string>();
+
+		private IContainer components;
+		private MyGrid gridFiles;
+		private Resco.Controls.CommonControls.TouchPanel touchPanel1;
+		private MyButton btSumme;
+		private MyButton btLoeschen;
+		private Column columnDue;
+		private Column columnDatum;
+		private Column columnZusatz;
+		private MyButton btModell;
+		private MyButton btNeu;
+		private MyButton btTab1;
+		private MyButton btTab2;
+		private MyButton btTab3;
+		private MyButton btTab4;
+		private MyButton btTab5;
+		private MyButton btTab6;
+		private MyButton btLose;
+		private MyButton btPolter;
+		private MyButton btNummernfolgen;
+		private MyButton btWaldorte;
+		private MyButton btVorbel;
+		public MyButton btAusdruck;
+		public MyButton btAusdruckAuswahl;
+		private MyButton btGps;
+		private MyButton btPreis;
+		private MyButton btSenden;
+		private MyButton btEmpfangen;
+		private MyButton btDueMark;
+		public MyButton btKopf2;
+		public MyButton btKopf3;
+		public MyButton btKopf4;
+		public MyButton btKopf5;
+		public MyButton btKopf6;
+		public Column columnListe;
+		private ButtonKeyb btEnde;
+		private ButtonKeyb btAnfang;
+		private Timer timer1;
+		public MyButton btListendaten;
+		private MyButton btTab7;
+		private MyButton btTab8;
+		private MyButton btTab9;
+		public MyButton btHolzdaten;
+		public MyButton btMantel;
+		public MyButton btHoehen;
+		public MyButton btSchichtholz;
+		private MyButton btGisAlle;
+		private MyButton btGisEinzel;
+		private MyButton btGisAbfuhrkarte;
+		private MyButton btBackup;
+		private MyButton btRestore;
+		private MyButton btKonfig;
+		private MyButton btKontakte;
+		private List<MyButton> list_buttons = new List<MyButton>();
+
+		private MyButton btEmail;
+		private MyButton btEmailZip;
+
+		public FormSelFile(ClassAppBase app, int theme) : base(app, theme)
+		{
+			InitializeComponent();
+			base.ShowCloseButton = Globals.theApp.bShowClose;
+			iconForm.BackgroundImage = (Image)(object)Keyboards.bmpOpen;
+			((ImageButton)btHoehen).ImageDefault = (Image)(object)Keyboards.bmpWood;
+			((ImageButton)btMantel).ImageDefault = (Image)(object)Keyboards.bmpWood;
+			((ImageButton)btHolzdaten).ImageDefault = (Image)(object)Keyboards.bmpWood;
+			((ImageButton)btSchichtholz).ImageDefault = (Image)(object)Keyboards.bmpWood;
+			((ImageButton)btSumme).ImageDefault = (Image)(object)Keyboards.bmpInfo;
+			((ImageButton)btNeu).ImageDefault = (Image)(object)Keyboards.bmpNew;
+			((ImageButton)btListendaten).ImageDefault = (Image)(object)Keyboards.bmpOpen;
+			((ImageButton)btVorbel).ImageDefault = (Image)(object)Keyboards.bmpDefault;
+			((ImageButton)btWaldorte).ImageDefault = (Image)(object)Keyboards.bmpDefault;
+			((ImageButton)btPolter).ImageDefault = (Image)(object)Keyboards.bmpDefault;
+			((ImageButton)btNummernfolgen).ImageDefault = (Image)(object)Keyboards.bmpDefault;
+			((ImageButton)btLose).ImageDefault = (Image)(object)Keyboards.bmpDefault;
+			((ImageButton)btLoeschen).ImageDefault = (Image)(object)Keyboards.bmpDelete;
+			((ImageButton)btKopf2).ImageDefault = (Image)(object)Keyboards.bmpAddress;
+			((ImageButton)btKopf3).ImageDefault = (Image)(object)Keyboards.bmpAddress;
+			((ImageButton)btKopf5).ImageDefault = (Image)(object)Keyboards.bmpAuswahl;
+			((ImageButton)btKopf6).ImageDefault = (Image)(object)Keyboards.bmpContract;
+			((ImageButton)btAusdruck).ImageDefault = (Image)(object)Keyboards.bmpPrint_preview;
+			((ImageButton)btAusdruckAuswahl).ImageDefault = (Image)(object)Keyboards.bmpPrinter;
+			((ImageButton)btGisAlle).ImageDefault = (Image)(object)Keyboards.bmpKarte;
+			((ImageButton)btGisEinzel).ImageDefault = (Image)(object)Keyboards.bmpKarte;
+			((ImageButton)btGisAbfuhrkarte).ImageDefault = (Image)(object)Keyboards.bmpKarte;
+			((ImageButton)btPreis).ImageDefault = (Image)(object)Keyboards.bmpPreiseingabe;
+			((ImageButton)btBackup).ImageDefault = (Image)(object)Keyboards.bmpBackup;
+			((ImageButton)btRestore).ImageDefault = (Image)(object)Keyboards.bmpRestore;
+			((ImageButton)btKonfig).ImageDefault = (Image)(object)Keyboards.bmpKonfigEmpfangen;
+			((ImageButton)btKontakte).ImageDefault = (Image)(object)Keyboards.bmpKontakteEmpfangen;
+			((ImageButton)btGps).ImageDefault = (Image)(object)Keyboards.bmpGps;
+			((ImageButton)btDueMark).ImageDefault = (Image)(object)Keyboards.bmpMark_transfer;
+			((ImageButton)btSenden).ImageDefault = (Image)(object)Keyboards.bmpUpload;
+			((ImageButton)btEmpfangen).ImageDefault = (Image)(object)Keyboards.bmpDownload;
+
+			if (this.theApp.orientation == ClassAppBase.Orientation.Landscape)
+			{
+				((Control)gridFiles).Bounds = new Rectangle(10, 45, 1004, 320 - Globals.iFixHeight);
+
+				btTab1.Bounds = new Rectangle(10, 375 - Globals.iFixHeight, 163, 55);
+				btTab2.Bounds = new Rectangle(178, 375 - Globals.iFixHeight, 163, 55);
+				btTab3.Bounds = new Rectangle(346, 375 - Globals.iFixHeight, 163, 55);
+				btTab4.Bounds = new Rectangle(514, 375 - Globals.iFixHeight, 163, 55);
+				btTab5.Bounds = new Rectangle(682, 375 - Globals.iFixHeight, 163, 55);
+				btTab6.Bounds = new Rectangle(850, 375 - Globals.iFixHeight, 163, 55);
+				btTab7.Bounds = new Rectangle(850, 375 - Globals.iFixHeight, 163, 55);
+				btTab8.Bounds = new Rectangle(850, 375 - Globals.iFixHeight, 163, 55);
+				btTab9.Bounds = new Rectangle(850, 375 - Globals.iFixHeight, 163, 55);
+				((Control)touchPanel1).Bounds = new Rectangle(0, 424 - Globals.iFixHeight, 1024, 10);
+				btNeu.Bounds = new Rectangle(30, 435 - Globals.iFixHeight, 125, 125);
+				btModell.Bounds = new Rectangle(198, 435 - Globals.iFixHeight, 125, 125);
+				btLoeschen.Bounds = new Rectangle(366, 435 - Globals.iFixHeight, 125, 125);
+				btSumme.Bounds = new Rectangle(534, 435 - Globals.iFixHeight, 125, 125);
+				btListendaten.Bounds = new Rectangle(30, 435 - Globals.iFixHeight, 125, 125);
+				btKopf2.Bounds = new Rectangle(198, 435 - Globals.iFixHeight, 125, 125);
+				btKopf3.Bounds = new Rectangle(366, 435 - Globals.iFixHeight, 125, 125);
+				btKopf4.Bounds = new Rectangle(534, 435 - Globals.iFixHeight, 125, 125);
+				btKopf5.Bounds = new Rectangle(702, 435 - Globals.iFixHeight, 125, 125);
+				btKopf6.Bounds = new Rectangle(870, 435 - Globals.iFixHeight, 125, 125);
+				
+				btHolzdaten.Bounds = new Rectangle(30, 435 - Globals.iFixHeight, 125, 125);
+				btSchichtholz.Bounds = new Rectangle(198, 435 - Globals.iFixHeight, 125, 125);
+				btMantel.Bounds = new Rectangle(366, 435 - Globals.iFixHeight, 125, 125);
+				btHoehen.Bounds = new Rectangle(534, 435 - Globals.iFixHeight, 125, 125);
+
+				btLose.Bounds = new Rectangle(30, 435 - Globals.iFixHeight, 125, 125);
+				btPolter.Bounds = new Rectangle(198, 435 - Globals.iFixHeight, 125, 125);
+				btNummernfolgen.Bounds = new Rectangle(198, 435 - Globals.iFixHeight, 125, 125);
+				btWaldorte.Bounds = new Rectangle(366, 435 - Globals.iFixHeight, 125, 125);
+				btVorbel.Bounds = new Rectangle(534, 435 - Globals.iFixHeight, 125, 125);
+
+				btAusdruck.Bounds = new Rectangle(30, 435 - Globals.iFixHeight, 125, 125);
+				btAusdruckAuswahl.Bounds = new Rectangle(30, 435 - Globals.iFixHeight, 125, 125);
+				btGps.Bounds = new Rectangle(198, 435 - Globals.iFixHeight, 125, 125);
+				btPreis.Bounds = new Rectangle(366, 435 - Globals.iFixHeight, 125, 125);
+
+				btSenden.Bounds = new Rectangle(30, 435 - Globals.iFixHeight, 125, 125);
+				btEmpfangen.Bounds = new Rectangle(198, 435 - Globals.iFixHeight, 125, 125);
+				btDueMark.Bounds = new Rectangle(366, 435 - Globals.iFixHeight, 125, 125);
+
+				btGisEinzel.Bounds = new Rectangle(30, 435 - Globals.iFixHeight, 125, 125);
+				btGisAlle.Bounds = new Rectangle(198, 435 - Globals.iFixHeight, 125, 125);
+				btGisAbfuhrkarte.Bounds = new Rectangle(198, 435 - Globals.iFixHeight, 125, 125);
+			}
+			else
+			{
+				((Control)gridFiles).Bounds = new Rectangle(5, 55, 590, 620);
+
+				btTab1.Bounds = new Rectangle(10, 685, 90, 87);
+				btTab2.Bounds = new Rectangle(108, 685, 90, 87);
+				btTab3.Bounds = new Rectangle(206, 685, 90, 87);
+				btTab4.Bounds = new Rectangle(304, 685, 90, 87);
+				btTab5.Bounds = new Rectangle(402, 685, 90, 87);
+				btTab6.Bounds = new Rectangle(500, 685, 90, 87);
+				btTab7.Bounds = new Rectangle(500, 685, 90, 87);
+				btTab8.Bounds = new Rectangle(500, 685, 90, 87);
+				btTab9.Bounds = new Rectangle(500, 685, 90, 87);
+				((Control)touchPanel1).Bounds = new Rectangle(0, 764, 600, 8);
+				btSumme.Bounds = new Rectangle(0, 775, 120, 150);
+				btLoeschen.Bounds = new Rectangle(120, 775, 120, 150);
+				btModell.Bounds = new Rectangle(240, 775, 120, 150);
+				btNeu.Bounds = new Rectangle(360, 775, 120, 150);
+				btListendaten.Bounds = new Rectangle(0, 775, 120, 150);
+				btKopf2.Bounds = new Rectangle(0, 775, 120, 150);
+				btKopf3.Bounds = new Rectangle(120, 775, 120, 150);
+				btKopf4.Bounds = new Rectangle(240, 775, 120, 150);
+				btKopf5.Bounds = new Rectangle(360, 775, 120, 150);
+				btKopf6.Bounds = new Rectangle(480, 775, 120, 150);
+
+				btHolzdaten.Bounds = new Rectangle(0, 775, 120, 150);
+				btSchichtholz.Bounds = new Rectangle(0, 775, 120, 150);
+				btMantel.Bounds = new Rectangle(240, 775, 120, 150);
+				btHoehen.Bounds = new Rectangle(480, 775, 120, 150);
+
+				btLose.Bounds = new Rectangle(0, 775, 120, 150);
+				btPolter.Bounds = new Rectangle(120, 775, 120, 150);
+				btNummernfolgen.Bounds = new Rectangle(120, 775, 120, 150);
+				btWaldorte.Bounds = new Rectangle(240, 775, 120, 150);
+				btVorbel.Bounds = new Rectangle(360, 775, 120, 150);
+
+				btAusdruck.Bounds = new Rectangle(0, 775, 120, 150);
+				btAusdruckAuswahl.Bounds = new Rectangle(0, 775, 120, 150);
+				btGps.Bounds = new Rectangle(120, 775, 120, 150);
+				btPreis.Bounds = new Rectangle(240, 775, 120, 150);
+
+				btSenden.Bounds = new Rectangle(0, 775, 120, 150);
+				btEmpfangen.Bounds = new Rectangle(120, 775, 120, 150);
+				btDueMark.Bounds = new Rectangle(480, 775, 120, 150);
+
+				btGisEinzel.Bounds = new Rectangle(0, 775, 120, 150);
+				btGisAlle.Bounds = new Rectangle(120, 775, 120, 150);
+				btGisAbfuhrkarte.Bounds = new Rectangle(120, 775, 120, 150);
+			}
+
+			((Control)touchPanel1).Tag = "1";
+			KonfigTabs();
+		}
+
+		public override void InitDialog()
+		{
+			base.InitDialog();
+			if (Globals.theApp.oldForm == Globals.theApp.formGeoViewer) return;
+			if (bSelectionsmodus)
+				base.SetKeyboard(Keyboards.keyb_empty_selektion);
+			else
+				base.SetKeyboard(Keyboards.keyb_empty_auswahl);
+
+			Globals.theApp.id_File = Globals.theApp.ConvertToLong(Globals.theApp.ReadKonfig("SEL_FILE"));
+			Globals.theApp.bIsBenutzerfuerung = false;
+
+			string sBorder = null;
+			string sMarkAll = null;
+			Globals.theApp.KonfigGrid(1, gridFiles, ref node_auswahl_liste_felder, ref sBorder, ref sMarkAll);
+			label = sMarkAll;
+			if (bSelectionsmodus)
+			{
+				m_bArray = new bool[Globals.theApp.dsKopfdaten.RecordCount];
+				for (int x = 0; x < m_bArray.GetLength(0); x++)
+					m_bArray[x] = false;
+
+				if (bSelectionsmodus && gridFiles.ActiveRowIndex != -1)
+					m_bArray[gridFiles.ActiveRowIndex] = true;
+			}
+
+			gridFiles.Rows.Clear();
+			gridFiles.Columns.Clear();
+
+			int iCol = 0;
+
+			for (int i = 0; i < node_auswahl_liste_felder.Count; i++)
+			{
+				Resco.Controls.SmartGrid.Column column1 = new Column();
+				column1.HeaderText = theApp.GetKonfigString(null, node_auswahl_liste_felder[i].SelectSingleNode("Ueberschrift").InnerText);
+				column1.HeaderStyle = "HeaderStyle";
+				column1.Width = column1.MinimumWidth = (int)(((Control)gridFiles).Width * theApp.ConvertToDouble(node_auswahl_liste_felder[i].SelectSingleNode("Breite").InnerText) / 1000.0 + 0.5);
+				column1.Alignment = Alignment.MiddleCenter;
+
+				if (node_auswahl_liste_felder[i].SelectSingleNode("Ausrichtung").InnerText != "")
+				{
+					if (node_auswahl_liste_felder[i].SelectSingleNode("Ausrichtung").InnerText == "links")
+						column1.Alignment = Alignment.MiddleLeft;
+					else if (node_auswahl_liste_felder[i].SelectSingleNode("Ausrichtung").InnerText == "rechts")
+						column1.Alignment = Alignment.MiddleRight;
+					else if (node_auswahl_liste_felder[i].SelectSingleNode("Ausrichtung").InnerText == "mittig")
+						column1.Alignment = Alignment.MiddleCenter;
+				}
+
+				if (i == node_auswahl_liste_felder.Count - 1)
+					column1.AutoSizeColumnMode = AutoSizeColumnMode.Fill;
+
+				if (sBorder == "Aus")
+				{
+					column1.GridLine = false;
+				}
+				else if (sBorder == "Spalte")
+				{
+					column1.GridLine = true;
+				}
+				else if (sBorder == "Zeile")
+				{
+					column1.GridLine = false;
+				}
+				else
+				{
+					column1.GridLine = true;
+				}
+
+				column1.CustomizeCells = true;
+
+				if (node_auswahl_liste_felder[i].SelectSingleNode("Name").InnerText == "GPS-Flag" && column1.HeaderText == "")
+				{
+					iLeftGps = iCol;
+					iWidthGps = column1.Width;
+				}
+
+				iCol += column1.Width;
+
+				gridFiles.Columns.Add(column1);
+			}
+
+			((Control)gridFiles).Visible = false;
+
+			Globals.theApp.dsKopfdaten.MoveFirst();
+			while (!Globals.theApp.dsKopfdaten.Eof)
+			{
+				string[] sArray = new string[node_auswahl_liste_felder.Count];
+
+				for (int i = 0; i < node_auswahl_liste_felder.Count; i++)
+				{
+					if (node_auswahl_liste_felder[i].SelectSingleNode("Name").InnerText == "GPS-Flag")
+					{
+						if (Globals.theApp.dsKopfdaten.Load("LATITUDE").IsEmpty)
+							sArray[i] = "";
+						else
+							sArray[i] = "✓";
+					}
+					else if (node_auswahl_liste_felder[i].SelectSingleNode("Name").InnerText == "DU_MARK")
+					{
+						switch (Globals.theApp.dsKopfdaten.Load("DU_MARK").GetNoSpacesValue())
+						{
+							case "":
+								sArray[i] = "";
+								break;
+							case "N":
+							case "A":
+								sArray[i] = "✓";
+								break;
+						}
+						if (sArray[i] == "" && Globals.theApp.dsKopfdaten.Load("DU_ANZAHL").lVal > 0)
+							sArray[i] = Globals.theApp.dsKopfdaten.Load("DU_ANZAHL").GetNoSpacesValue();
+					}
+					else
+					{
+						sArray[i] = Globals.theApp.dsKopfdaten.Load(node_auswahl_liste_felder[i].SelectSingleNode("Name").InnerText).GetNoSpacesValue();
+					}
+				}
+
+				Resco.Controls.SmartGrid.Row row = new Row(sArray);
+				row.Height = gridFiles.RowHeight;
+				gridFiles.Rows.Add(row);
+
+				if (!bSelectionsmodus)
+				{
+					if (Globals.theApp.id_File == Globals.theApp.dsKopfdaten.Identity) gridFiles.ActiveRowIndex = gridFiles.Rows.Count - 1;
+				}
+				Globals.theApp.dsKopfdaten.MoveNext();
+			}
+			((Control)gridFiles).Visible = true;
+			((Control)gridFiles).Refresh();
+
+			if (!bSelectionsmodus)
+			{
+				if (Globals.theApp.id_File == -1 && gridFiles.Rows.Count > 0)
+				{
+					gridFiles.ActiveRowIndex = 0;
+				}
+			}
+			((Control)gridFiles).Focus();
+			((Control)lbHeader).Text = label + " (" + Globals.theApp.dsKopfdaten.RecordCount + ")";
+
+			ShowPage(iPage);
+
+			timer1.Enabled = true;
+		}
+
+		public override void btClose_Click(object sender, EventArgs e)
+		{
+			if (bSelectionsmodus)
+			{
+				bSelectionsmodus = false;
+				((Control)gridFiles).Height -= this.iHeightDiff;
+				InitDialog();
+				return;
+			}
+
+			Globals.theApp.SwitchToForm("FormMain");
+		}
+
+		public override void btEnter_Click(object sender, EventArgs e)
+		{
+			if (bSelectionsmodus)
+			{
+				bool b_empty = true;
+				for (int i = 0; i < m_bArray.GetLength(0); i++)
+					if (m_bArray[i]) b_empty = false;
+
+				if (b_empty)
+				{
+					theApp.ShowMessageOk(theApp.GetKonfigString("Listenauswahl", "Funktion nicht möglich, da keine Liste markiert!"));
+					return;
+				}
+
+				bSelectionsmodus = false;
+				((Control)gridFiles).Height -= this.iHeightDiff;
+
+				Globals.theApp.SwitchToForm("FormAusdrMenu", 1);
+				return;
+			}
+
+			if (this.SetFile())
+			{
+				Globals.theApp.id_Los = 0;
+				Globals.theApp.id_Kopf = 1;
+				Globals.theApp.SwitchToForm("FormKopf");
+			}
+		}
+
+		private bool SetFile()
+		{			
+			if (Globals.theApp.dsKopfdaten.RecordCount > 0 && gridFiles.ActiveRowIndex > -1)
+			{
+				Globals.theApp.dsKopfdaten.Index = gridFiles.ActiveRowIndex;
+				Globals.theApp.dsKopfdaten.Read();
+				Globals.theApp.id_File = Globals.theApp.dsKopfdaten.Identity;
+				Globals.theApp.WriteKonfig("SEL_FILE", Globals.theApp.id_File);
+
+				if (Globals.theApp.dsKopfdaten.Load("HNRSET").GetNoSpacesValue() == "Durch")
+					Globals.theApp.lHolznummer = Globals.theApp.ConvertToLong(Globals.theApp.ReadKonfig("HNR_LAST"));
+				else if (Globals.theApp.dsKopfdaten.Load("HNRSET").GetNoSpacesValue() == "Los")
+					Globals.theApp.lHolznummer = 0;
+				else
+					Globals.theApp.lHolznummer = Globals.theApp.ConvertToLong(Globals.theApp.dsKopfdaten.Load("HNR_LAST").lVal);
+
+				Globals.theApp.lHnrOn = (long)Globals.theApp.ConvertToInt(Globals.theApp.dsKopfdaten.Field("HNR_ON").lVal);
+
+				return true;
+			}
+
+			if (Globals.theApp.dsKopfdaten.RecordCount == 0)
+			{
+				if (theApp.ShowMessageYesNo(theApp.GetKonfigString("Listenauswahl", "Es wird nun eine neue Liste angelegt!"), theApp.GetKonfigString("Allgemein", "OK"), theApp.GetKonfigString("Allgemein", "Abbruch")) == DialogResult.Yes)
+				{
+					btNeu_Click(null, null);
+				}
+				return false;
+			}
+			else
+			{
+				theApp.ShowMessageOk(theApp.GetKonfigString("Listenauswahl", "Funktion nicht möglich, da keine Liste markiert!"));
+				return false;
+			}
+		}
+
+		private void HideButtons()
+		{
+			((Control)btSumme).Visible = ((Control)btLoeschen).Visible = ((Control)btModell).Visible = ((Control)btNeu).Visible = false;
+			((Control)btListendaten).Visible = ((Control)btKopf2).Visible = ((Control)btKopf3).Visible = ((Control)btKopf4).Visible = ((Control)btKopf5).Visible = ((Control)btKopf6).Visible = false;
+			((Control)btHolzdaten).Visible = ((Control)btSchichtholz).Visible = ((Control)btMantel).Visible = ((Control)btHoehen).Visible = false;
+			((Control)btLose).Visible = ((Control)btPolter).Visible = ((Control)btNummernfolgen).Visible = ((Control)btWaldorte).Visible = ((Control)btVorbel).Visible = false;
+			((Control)btAusdruck).Visible = ((Control)btAusdruckAuswahl).Visible = ((Control)btGps).Visible = ((Control)btPreis).Visible = false;
+			((Control)btSenden).Visible = ((Control)btEmpfangen).Visible = ((Control)btDueMark).Visible = ((Control)btEmail).Visible = ((Control)btEmailZip).Visible = false;
+			((Control)btGisAlle).Visible = ((Control)btGisEinzel).Visible = ((Control)btGisAbfuhrkarte).Visible = false;
+			((Control)btBackup).Visible = ((Control)btRestore).Visible = false;
+			((Control)btKonfig).Visible = ((Control)btKontakte).Visible = false;
+
+			foreach(MyButton button in list_buttons)
+			{
+				((Control)button).Visible = false;
+			}
+		}
+
+		public void KongigButtons()
+		{
+			for (int j_tab_config = 0; j_tab_config < node_kartenreiter_liste_tab.Count; j_tab_config++)
+				ShowPage(j_tab_config);
+
+			iPage = 0;
+		}
+	}
 }

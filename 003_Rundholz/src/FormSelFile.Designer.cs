@@ -1,4 +1,4 @@
-// Designer-Teil der Listen-Auswahl: erzeugt die Steuerelemente, deren Felder in Rundholz_cf3/FormSelFile.cs stehen
+// Designer-Teil der Listen-Auswahl: erzeugt die Steuerelemente, deren Felder in FormSelFile.cs stehen
 using System;
 using System.Drawing;
 using System.Windows.Forms;
