@@ -1,4 +1,4 @@
-// Tasten der Vorschau, die InitializeComponent (Rundholz/FormEvalDisp.cs) verdrahtet: Los blättern, Seite blättern,
+// Tasten der Vorschau, die InitializeComponent (FormEvalDisp.Designer.cs) verdrahtet: Los blättern, Seite blättern,
 // Preiseingabe und Ausdruck-Menü
 using System;
 using Sense;
