@@ -10,7 +10,7 @@ namespace Rundholz.Tests
 	[Collection("GlobalsDb")]
 	public class DatabaseTests : IDisposable
 	{
-		// wie die Datasets in Module/DataTables.cs
+		// wie die Datasets in DataTables.cs
 		class TestDataset : ClassDbDataset
 		{
 			public TestDataset()

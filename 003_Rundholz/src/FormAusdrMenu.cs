@@ -1,4 +1,4 @@
-// Code-Teil des Ausdruck-Menüs (Designer-Teil: LanneVio/AusdruckMenu.cs): die Tasten wählen aus, was gedruckt wird
+// Code-Teil des Ausdruck-Menüs (Designer-Teil: FormAusdrMenu.Designer.cs): die Tasten wählen aus, was gedruckt wird
 // (b...-Schalter, von FormEvalDisp vorbelegt), und öffnen die Eingaben für Nummern, Texte, Zu-/Abschläge und Drucker
 using System;
 using System.Drawing;
