@@ -114,7 +114,7 @@ namespace Rundholz
             btDeaktivieren.Bounds = new Rectangle(panelTop.Width - (int)(205 * Globals.theApp.fFactorX), panelTop.Bottom + 1, (int)(200 * Globals.theApp.fFactorX), Globals.theApp.iKopfFeldHoehe - 2);
             btDeaktivieren.Text = Globals.theApp.GetKonfigString("Einstellungen", "Lizenz entfernen");
 
-            if (((ClassAppBase)Globals.theApp).orientation == ClassAppBase.Orientation.Horizontal)
+            if (Globals.theApp.orientation == ClassAppBase.Orientation.Horizontal)
             {
                 lbLOS.Bounds = new Rectangle(0, panelTop.Bottom, panelTop.Width / 10, Globals.theApp.iKopfFeldHoehe);
                 tbLOS.Bounds = new Rectangle(lbLOS.Right, panelTop.Bottom, panelTop.Width / 8, Globals.theApp.iKopfFeldHoehe);
@@ -202,7 +202,7 @@ namespace Rundholz
 
             }
 
-            if (((ClassAppBase)Globals.theApp).orientation == ClassAppBase.Orientation.Horizontal)
+            if (Globals.theApp.orientation == ClassAppBase.Orientation.Horizontal)
             {
 
                 iHalberAbstand = (Int32)((5.5 * Globals.theApp.fFactorY) + 0.5);
@@ -309,7 +309,7 @@ namespace Rundholz
             tbZuAbName.Bounds = new Rectangle(lbZuAbAktiv.Right, panelTop.Bottom + Globals.theApp.iKopfFeldHoehe * 3, panelTop.Width - lbZuAbAktiv.Right, Globals.theApp.iKopfFeldHoehe);
             lbZuAbWert.Bounds = new Rectangle(0, panelTop.Bottom + Globals.theApp.iKopfFeldHoehe * 4, panelTop.Width / 5, Globals.theApp.iKopfFeldHoehe);
             tbZuAbVorzeichen.Bounds = new Rectangle(lbZuAbWert.Right, panelTop.Bottom + Globals.theApp.iKopfFeldHoehe * 4, Globals.theApp.iKopfFeldHoehe + 5, Globals.theApp.iKopfFeldHoehe);
-            if (((ClassAppBase)Globals.theApp).orientation == ClassAppBase.Orientation.Horizontal)
+            if (Globals.theApp.orientation == ClassAppBase.Orientation.Horizontal)
             {
                 tbZuAbWert.Bounds = new Rectangle(tbZuAbVorzeichen.Right, panelTop.Bottom + Globals.theApp.iKopfFeldHoehe * 4, panelTop.Width / 10, Globals.theApp.iKopfFeldHoehe);
                 tbZuAbBerechnung.Bounds = new Rectangle(tbZuAbWert.Right, panelTop.Bottom + Globals.theApp.iKopfFeldHoehe * 4, panelTop.Width / 8, Globals.theApp.iKopfFeldHoehe);
@@ -336,7 +336,7 @@ namespace Rundholz
             lbAusdruckVariante.Bounds = new Rectangle(0, panelTop.Bottom + Globals.theApp.iKopfFeldHoehe * 5, panelTop.Width / 4, Globals.theApp.iKopfFeldHoehe);
             tbAusdruckVariante.Bounds = new Rectangle(lbAusdruckVariante.Right, panelTop.Bottom + Globals.theApp.iKopfFeldHoehe * 5, panelTop.Width - lbAusdruckVariante.Right, Globals.theApp.iKopfFeldHoehe);
 
-            if (((ClassAppBase)Globals.theApp).orientation == ClassAppBase.Orientation.Horizontal)
+            if (Globals.theApp.orientation == ClassAppBase.Orientation.Horizontal)
             {
                 lbAusdruckPolterdaten.Bounds = new Rectangle(0, panelTop.Bottom + Globals.theApp.iKopfFeldHoehe * 6, panelTop.Width / 4, Globals.theApp.iKopfFeldHoehe);
             }

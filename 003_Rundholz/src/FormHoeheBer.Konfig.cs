@@ -75,23 +75,23 @@ namespace Rundholz
                 XmlNodeList node_felder = node_zeile.SelectNodes("Feld");
                 int intAbstand = 0;
 
-                y = (int)(((ClassAppBase)Globals.theApp).iDefaultHeight * ((ClassAppBase)Globals.theApp).ConvertToDouble(node_hoehe.InnerText) / 1000); // ConvertToDouble eingebaut, sonst Absturz da "" -> 0
+                y = (int)(Globals.theApp.iDefaultHeight * Globals.theApp.ConvertToDouble(node_hoehe.InnerText) / 1000); // ConvertToDouble eingebaut, sonst Absturz da "" -> 0
                 // skaliert zur ScreenGröße
-                y = (int)(y * ((ClassAppBase)Globals.theApp).fFactorY);
+                y = (int)(y * Globals.theApp.fFactorY);
                 // positioniert untereinander
                 x = ((Panel)panelTop).Bottom;
 
                 // flexible Zeilenpositionierung anhand der Zeilenhöhe
                 int zeilenhoehe = y;
-                for (int pos = 1; pos < ((ClassAppBase)Globals.theApp).ConvertToInt(node_position.InnerText); pos++)
+                for (int pos = 1; pos < Globals.theApp.ConvertToInt(node_position.InnerText); pos++)
                 {
                     for (int zeilen_count = 0; zeilen_count < node_rundholz_eingabezeilen.SelectNodes("Zeile").Count; zeilen_count++)
                     {
-                        if (((ClassAppBase)Globals.theApp).ConvertToInt(node_rundholz_eingabezeilen.SelectNodes("Zeile")[zeilen_count].SelectSingleNode("Position").InnerText) <= pos)
+                        if (Globals.theApp.ConvertToInt(node_rundholz_eingabezeilen.SelectNodes("Zeile")[zeilen_count].SelectSingleNode("Position").InnerText) <= pos)
                         {
-                            zeilenhoehe = (int)(((ClassAppBase)Globals.theApp).iDefaultHeight * ((ClassAppBase)Globals.theApp).ConvertToDouble(node_rundholz_eingabezeilen.SelectNodes("Zeile")[zeilen_count].SelectSingleNode("Zeilenhoehe").InnerText) / 1000);
+                            zeilenhoehe = (int)(Globals.theApp.iDefaultHeight * Globals.theApp.ConvertToDouble(node_rundholz_eingabezeilen.SelectNodes("Zeile")[zeilen_count].SelectSingleNode("Zeilenhoehe").InnerText) / 1000);
                             // skaliert zur ScreenGröße
-                            zeilenhoehe = (int)(zeilenhoehe * ((ClassAppBase)Globals.theApp).fFactorY);
+                            zeilenhoehe = (int)(zeilenhoehe * Globals.theApp.fFactorY);
                         }
                     }
                     // Position der Zeile im Eingabeformular
@@ -108,23 +108,23 @@ namespace Rundholz
 
                     text_box.TabIndex = intTabIndex++;
 
-                    if (id_Seite == ((ClassAppBase)Globals.theApp).ConvertToInt(node_ebene.InnerText))
+                    if (id_Seite == Globals.theApp.ConvertToInt(node_ebene.InnerText))
                     {
                         if (label != null)
                         {
                             // Faktor der Bildschirmgröße in die Schriftgröße einrechnen
-                            float fSchriftgroesse_ueb = ((ClassAppBase)Globals.theApp).ConvertToInt(node_felder[n].SelectSingleNode("Ueberschrift").SelectSingleNode("Schriftgroesse").InnerText) * ((ClassAppBase)Globals.theApp).fFactorFont;
+                            float fSchriftgroesse_ueb = Globals.theApp.ConvertToInt(node_felder[n].SelectSingleNode("Ueberschrift").SelectSingleNode("Schriftgroesse").InnerText) * Globals.theApp.fFactorFont;
                             fSchriftgroesse_ueb = fSchriftgroesse_ueb * 0.6f;
-                            label.Font = new System.Drawing.Font(((ClassAppBase)Globals.theApp).FontGeneral, (float)fSchriftgroesse_ueb, System.Drawing.FontStyle.Bold);
+                            label.Font = new System.Drawing.Font(Globals.theApp.FontGeneral, (float)fSchriftgroesse_ueb, System.Drawing.FontStyle.Bold);
                             label.ForeColor = label.DisabledForeColor = label.PressedForeColor = ClassAppBase.GetColor(node_felder[n].SelectSingleNode("Ueberschrift").SelectSingleNode("Schriftfarbe").InnerText);
                             label.BackColor = label.FocusedBackColor = label.PressedBackColor = ClassAppBase.GetColor(node_felder[n].SelectSingleNode("Ueberschrift").SelectSingleNode("Hintergrundfarbe").InnerText);
                             label.Text = node_felder[n].SelectSingleNode("Ueberschrift").SelectSingleNode("Text").InnerText;
                         }
 
                         // Faktor der Bildschirmgröße in die Schriftgröße einrechnen
-                        float fSchriftgroesse_feld = ((ClassAppBase)Globals.theApp).ConvertToInt(node_felder[n].SelectSingleNode("Eingabefeld").SelectSingleNode("Schriftgroesse").InnerText) * ((ClassAppBase)Globals.theApp).fFactorFont;
+                        float fSchriftgroesse_feld = Globals.theApp.ConvertToInt(node_felder[n].SelectSingleNode("Eingabefeld").SelectSingleNode("Schriftgroesse").InnerText) * Globals.theApp.fFactorFont;
                         fSchriftgroesse_feld = fSchriftgroesse_feld * 0.6f;
-                        text_box.Font = new System.Drawing.Font(((ClassAppBase)Globals.theApp).FontGeneral, (float)fSchriftgroesse_feld, System.Drawing.FontStyle.Bold);
+                        text_box.Font = new System.Drawing.Font(Globals.theApp.FontGeneral, (float)fSchriftgroesse_feld, System.Drawing.FontStyle.Bold);
                         text_box.ForeColor = text_box.DisabledForeColor = ClassAppBase.GetColor(node_felder[n].SelectSingleNode("Eingabefeld").SelectSingleNode("Schriftfarbe").InnerText);
                         if (node_felder[n].SelectSingleNode("Eingabefeld").SelectSingleNode("Hintergrundfarbe").InnerText != "")
                         {
@@ -177,10 +177,10 @@ namespace Rundholz
                         }
 
                         // Feldbreite skaliert
-                        int intWidthLabel = (int)(((ClassAppBase)Globals.theApp).iDefaultWidth * ((ClassAppBase)Globals.theApp).ConvertToDouble(node_felder[n].SelectSingleNode("Ueberschrift").SelectSingleNode("Breite").InnerText) / 1000 + 0.5);
-                        intWidthLabel = (int)(intWidthLabel * ((ClassAppBase)Globals.theApp).fFactorX);
-                        int intWidthText = (int)(((ClassAppBase)Globals.theApp).iDefaultWidth * ((ClassAppBase)Globals.theApp).ConvertToDouble(node_felder[n].SelectSingleNode("Eingabefeld").SelectSingleNode("Breite").InnerText) / 1000 + 0.5);
-                        intWidthText = (int)(intWidthText * ((ClassAppBase)Globals.theApp).fFactorX);
+                        int intWidthLabel = (int)(Globals.theApp.iDefaultWidth * Globals.theApp.ConvertToDouble(node_felder[n].SelectSingleNode("Ueberschrift").SelectSingleNode("Breite").InnerText) / 1000 + 0.5);
+                        intWidthLabel = (int)(intWidthLabel * Globals.theApp.fFactorX);
+                        int intWidthText = (int)(Globals.theApp.iDefaultWidth * Globals.theApp.ConvertToDouble(node_felder[n].SelectSingleNode("Eingabefeld").SelectSingleNode("Breite").InnerText) / 1000 + 0.5);
+                        intWidthText = (int)(intWidthText * Globals.theApp.fFactorX);
 
                         if (label != null)
                         {
@@ -192,7 +192,7 @@ namespace Rundholz
                     }
 
                     // auf beide Bereiche ausdehnen, wo vorher die Eingabefelder nicht angepasst wurden die Koordinaten
-                    if (text_box.Page == (uint)PagesDb.NoPage || id_Seite == ((ClassAppBase)Globals.theApp).ConvertToInt(node_ebene.InnerText))
+                    if (text_box.Page == (uint)PagesDb.NoPage || id_Seite == Globals.theApp.ConvertToInt(node_ebene.InnerText))
                     {
                         if (node_ebene.InnerText == "1")
                         {

@@ -10,16 +10,16 @@ namespace Rundholz
 		private void ChangeDSType(bool bCalc)
 		{
 			//Kopf:
-			if ((m_HA_Offset = ((ClassAkt)Globals.theApp).TextOffset(Globals.tcHA, Field("HA").strVal)) == -1) { m_HA_Offset = 0; }
+			if ((m_HA_Offset = Globals.theApp.TextOffset(Globals.tcHA, Field("HA").strVal)) == -1) { m_HA_Offset = 0; }
 			if ((m_HS_Offset = Globals.theApp.HS_Offset(Field("HS").strVal, idType)) == -1) { m_HS_Offset = Globals.theApp.HS_Offset(Field("HS_HAUPT").strVal, idType); }
 			if (m_HS_Offset == -1) { m_HS_Offset = 0; }
-			m_STKL_P_Offset = ((ClassAkt)Globals.theApp).TextOffset(Globals.tcSTKL_KB, Field("STKL").strVal);
-			m_STKL_H_Offset = ((ClassAkt)Globals.theApp).TextOffset(Globals.tcSTKL_H, Field("STKL").strVal);
-			if ((m_ENTR_Offset = ((ClassAkt)Globals.theApp).TextOffset(Globals.tcENTR, Field("ENTR").strVal)) == -1) { m_ENTR_Offset = 0; }
+			m_STKL_P_Offset = Globals.theApp.TextOffset(Globals.tcSTKL_KB, Field("STKL").strVal);
+			m_STKL_H_Offset = Globals.theApp.TextOffset(Globals.tcSTKL_H, Field("STKL").strVal);
+			if ((m_ENTR_Offset = Globals.theApp.TextOffset(Globals.tcENTR, Field("ENTR").strVal)) == -1) { m_ENTR_Offset = 0; }
 
 			byte bType = Globals.iHS_Type[m_HS_Offset];
 			byte bGruppe = Globals.iHS_Gruppe[m_HS_Offset];
-			byte bSchaetz = (byte)((ClassAkt)Globals.theApp).ConvertToInt(Field("Schaetz").lVal);
+			byte bSchaetz = (byte)Globals.theApp.ConvertToInt(Field("Schaetz").lVal);
 
 			if (bType == m_bType && bGruppe == m_bGruppe
 				&& Field("HS_HAUPT").IsEmpty == false && bSchaetz == m_bSchaetz
@@ -118,7 +118,7 @@ namespace Rundholz
 			switch (bType)
 			{
 				case 1:
-					if (Dataset.Eof && ((ClassAkt)Globals.theApp).ConvertToInt(Field("KLST_N").lVal) == 0) { tbSTUECK.SetValue(1); }
+					if (Dataset.Eof && Globals.theApp.ConvertToInt(Field("KLST_N").lVal) == 0) { tbSTUECK.SetValue(1); }
 					SetCentralFieldRund();
 					CentralField.Focus();
 					break;
@@ -133,7 +133,7 @@ namespace Rundholz
 
 		private void SetCentralFieldRund()
 		{
-			if (((ClassAkt)Globals.theApp).ConvertToInt(Field("Schaetz").lVal) == 0)
+			if (Globals.theApp.ConvertToInt(Field("Schaetz").lVal) == 0)
 			{
 				//=> Messung
 				tbFM.ReadOnly = true; tbDM.ReadOnly = false;
@@ -142,9 +142,9 @@ namespace Rundholz
 				tbSTKL.Enabled = bStklEnabled;
 				if (Dataset.Eof)
 				{
-					if (Globals.theApp.lHnrOn != ((ClassAkt)Globals.theApp).ConvertToInt(Globals.theApp.dsKopfdaten.Load("HNR_ON").lVal))
+					if (Globals.theApp.lHnrOn != Globals.theApp.ConvertToInt(Globals.theApp.dsKopfdaten.Load("HNR_ON").lVal))
 					{
-						Globals.theApp.lHnrOn = (long)((ClassAkt)Globals.theApp).ConvertToInt(Globals.theApp.dsKopfdaten.Load("HNR_ON").lVal);
+						Globals.theApp.lHnrOn = (long)Globals.theApp.ConvertToInt(Globals.theApp.dsKopfdaten.Load("HNR_ON").lVal);
 						if (Globals.theApp.lHnrOn == 0)
 						{
 							if (Globals.theApp.lHolznummer != null
@@ -167,11 +167,11 @@ namespace Rundholz
 				if (Dataset.Eof) { Globals.theApp.lHnrOn = 1; tbHNr.SetValue(0); }
 				CentralField = tbFM;
 			}
-			if (((ClassAkt)Globals.theApp).ConvertToInt(Globals.theApp.ReadKonfig("KLUPPE")) == 1)
+			if (Globals.theApp.ConvertToInt(Globals.theApp.ReadKonfig("KLUPPE")) == 1)
 			{
 				tbDM.BackColor = Color.Red;
 			}
-			m_bSchaetz = (byte)((ClassAkt)Globals.theApp).ConvertToInt(Field("Schaetz").lVal);
+			m_bSchaetz = (byte)Globals.theApp.ConvertToInt(Field("Schaetz").lVal);
 			Calc("HNr");
 		}
 
@@ -179,12 +179,12 @@ namespace Rundholz
 		{
 			if (bSuche == true)
 			{
-				((ClassAkt)Globals.theApp).PlayHard(); 
+				Globals.theApp.PlayHard(); 
 				return;
 			}
 			if (bFavoriten == true)
 			{
-				((ClassAkt)Globals.theApp).PlayHard();
+				Globals.theApp.PlayHard();
 				return;
 			}
 			if (Dataset.Eof == false)
@@ -212,12 +212,12 @@ namespace Rundholz
 		{
 			if (bSuche == true)
 			{
-				((ClassAkt)Globals.theApp).PlayHard(); 
+				Globals.theApp.PlayHard(); 
 				return;
 			}
 			if (bFavoriten == true)
 			{
-				((ClassAkt)Globals.theApp).PlayHard();
+				Globals.theApp.PlayHard();
 				return;
 			}
 			if (Dataset.Bof == false)

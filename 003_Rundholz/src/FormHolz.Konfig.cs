@@ -80,7 +80,7 @@ namespace Rundholz
 			this.lbDateTime.Left = this.iLeft1;
 			this.progressBar1.Left = this.iLeft2;
 
-			if (((ClassAppBase)Globals.theApp).bFullScreen == true)
+			if (Globals.theApp.bFullScreen == true)
 			{
 				// Schalter Minimieren
 				if (node_anzeige_minimieren.InnerText == "0")
@@ -103,7 +103,7 @@ namespace Rundholz
 				this.progressBar1.Visible = false;
 
 				if (this.btMin.Visible == false)
-					this.lbDateTime.Left = ((ClassAppBase)Globals.theApp).iWidth - this.lbDateTime.Width - (int)(10f * ((ClassAppBase)Globals.theApp).fFactorX);
+					this.lbDateTime.Left = Globals.theApp.iWidth - this.lbDateTime.Width - (int)(10f * Globals.theApp.fFactorX);
 				else
 					this.lbDateTime.Left += this.progressBar1.Width;
 			}
@@ -135,7 +135,7 @@ namespace Rundholz
 
 			for (int i = 0; i < this.node_rundholz_eingabezeilen.SelectNodes("Zeile").Count; i++)
 			{
-				if (((ClassAppBase)Globals.theApp).ConvertToInt(this.node_rundholz_eingabezeilen.SelectNodes("Zeile")[i].SelectSingleNode("Grid").InnerText) > 0)
+				if (Globals.theApp.ConvertToInt(this.node_rundholz_eingabezeilen.SelectNodes("Zeile")[i].SelectSingleNode("Grid").InnerText) > 0)
 					count_gridPrev++;
 			}
 
@@ -151,7 +151,7 @@ namespace Rundholz
 
 			for (int i = 0; i < this.node_rundholz_eingabezeilen.SelectNodes("Zeile").Count; i++)
 			{
-				int intRow = ((ClassAppBase)Globals.theApp).ConvertToInt(this.node_rundholz_eingabezeilen.SelectNodes("Zeile")[i].SelectSingleNode("Grid").InnerText);
+				int intRow = Globals.theApp.ConvertToInt(this.node_rundholz_eingabezeilen.SelectNodes("Zeile")[i].SelectSingleNode("Grid").InnerText);
 				if (intRow > 0)
 				{
 					this.gridPrev[count_gridPrev] = new MyGrid(this.theApp);
@@ -188,8 +188,8 @@ namespace Rundholz
 					XmlNode node_tabelle_gittervis = node_tabelle.SelectSingleNode("Gitter-Anzeige");
 
 					this.gridPrev[count_gridPrev].Left = 0;
-					this.gridPrev[count_gridPrev].Width = (int)(((ClassAppBase)Globals.theApp).iDefaultWidth * this.theApp.fFactorX);
-					this.gridPrev[count_gridPrev].Height = (int)(((ClassAppBase)Globals.theApp).iDefaultHeight * ((ClassAppBase)Globals.theApp).ConvertToDouble(node_hoehe.InnerText) / 1000);
+					this.gridPrev[count_gridPrev].Width = (int)(Globals.theApp.iDefaultWidth * this.theApp.fFactorX);
+					this.gridPrev[count_gridPrev].Height = (int)(Globals.theApp.iDefaultHeight * Globals.theApp.ConvertToDouble(node_hoehe.InnerText) / 1000);
 					this.gridPrev[count_gridPrev].Height = (int)(this.gridPrev[count_gridPrev].Height * this.theApp.fFactorY);
 
 					if (this.panelTop.Visible == true)
@@ -199,28 +199,28 @@ namespace Rundholz
 
 					this.gridPrev[count_gridPrev].Bounds = new Rectangle(this.gridPrev[count_gridPrev].Left, this.gridPrev[count_gridPrev].Top, this.gridPrev[count_gridPrev].Width, this.gridPrev[count_gridPrev].Height);
 
-					this.gridPrev[count_gridPrev].ColumnHeaderHeight = (int)(((ClassAppBase)Globals.theApp).iDefaultHeight * ((ClassAppBase)Globals.theApp).ConvertToDouble(node_header_hoehe.InnerText) / 1000);
+					this.gridPrev[count_gridPrev].ColumnHeaderHeight = (int)(Globals.theApp.iDefaultHeight * Globals.theApp.ConvertToDouble(node_header_hoehe.InnerText) / 1000);
 					this.gridPrev[count_gridPrev].ColumnHeaderHeight = (int)(this.gridPrev[count_gridPrev].ColumnHeaderHeight * this.theApp.fFactorY);
-					float ffont = ((ClassAppBase)Globals.theApp).ConvertToInt(node_header_font.InnerText) * ((ClassAppBase)Globals.theApp).fFactorFont;
+					float ffont = Globals.theApp.ConvertToInt(node_header_font.InnerText) * Globals.theApp.fFactorFont;
 					ffont = ffont * 0.6f;
-					this.gridPrev[count_gridPrev].HeaderStyle.Font = new System.Drawing.Font(((ClassAppBase)Globals.theApp).FontGeneral, (float)(ffont), FontStyle.Bold);
+					this.gridPrev[count_gridPrev].HeaderStyle.Font = new System.Drawing.Font(Globals.theApp.FontGeneral, (float)(ffont), FontStyle.Bold);
 					this.gridPrev[count_gridPrev].HeaderStyle.ForeColor = Sense.ClassAppBase.GetColor(node_header_forecolor.InnerText);
 					this.gridPrev[count_gridPrev].HeaderStyle.BackColor = Sense.ClassAppBase.GetColor(node_header_backcolor.InnerText);
 					this.gridPrev[count_gridPrev].HeaderGridLineColor = Sense.ClassAppBase.GetColor(node_header_forecolor.InnerText);
 					this.gridPrev[count_gridPrev].Rows.Clear();
-					this.gridPrev[count_gridPrev].RowHeight = (int)(((ClassAppBase)Globals.theApp).iDefaultHeight * ((ClassAppBase)Globals.theApp).ConvertToDouble(node_tabelle_hoehe.InnerText) / 1000);
+					this.gridPrev[count_gridPrev].RowHeight = (int)(Globals.theApp.iDefaultHeight * Globals.theApp.ConvertToDouble(node_tabelle_hoehe.InnerText) / 1000);
 					this.gridPrev[count_gridPrev].RowHeight = (int)(this.gridPrev[count_gridPrev].RowHeight * this.theApp.fFactorY);
 
-					for (int k = 0; k < ((ClassAppBase)Globals.theApp).ConvertToInt(node_tabelle_zeilen.InnerText); k++)
+					for (int k = 0; k < Globals.theApp.ConvertToInt(node_tabelle_zeilen.InnerText); k++)
 					{
 						Row new_row1 = new Row();
 						new_row1.Height = this.gridPrev[count_gridPrev].RowHeight;
 						this.gridPrev[count_gridPrev].Rows.Add(new_row1);
 					}
 
-					ffont = ((ClassAppBase)Globals.theApp).ConvertToInt(node_tabelle_font.InnerText) * ((ClassAppBase)Globals.theApp).fFactorFont;
+					ffont = Globals.theApp.ConvertToInt(node_tabelle_font.InnerText) * Globals.theApp.fFactorFont;
 					ffont = ffont * 0.6f;
-					this.gridPrev[count_gridPrev].Font = new System.Drawing.Font(((ClassAppBase)Globals.theApp).FontGeneral, (float)(ffont), FontStyle.Bold);
+					this.gridPrev[count_gridPrev].Font = new System.Drawing.Font(Globals.theApp.FontGeneral, (float)(ffont), FontStyle.Bold);
 					this.gridPrev[count_gridPrev].ForeColor = Sense.ClassAppBase.GetColor(node_tabelle_forecolor.InnerText);
 					this.gridPrev[count_gridPrev].AlternatingForeColor = Sense.ClassAppBase.GetColor(node_tabelle_forecolor.InnerText);
 					this.gridPrev[count_gridPrev].BackColor = Sense.ClassAppBase.GetColor(node_tabelle_backcolor.InnerText);
@@ -291,7 +291,7 @@ namespace Rundholz
 			int nextTop = 0;
 			int nextHeight = 0;
 			count_gridPrev = 0;
-			int hKopf = this.gridPrev.Length > 0 ? this.gridPrev[0].ColumnHeaderHeight : list_grids.Count == 0 ? 0 : (int)((int)(((ClassAppBase)Globals.theApp).iDefaultHeight * ((ClassAppBase)Globals.theApp).ConvertToDouble(list_grids[0].SelectSingleNode("Ueberschriften").SelectSingleNode("Hoehe").InnerText) / 1000) * this.theApp.fFactorY);
+			int hKopf = this.gridPrev.Length > 0 ? this.gridPrev[0].ColumnHeaderHeight : list_grids.Count == 0 ? 0 : (int)((int)(Globals.theApp.iDefaultHeight * Globals.theApp.ConvertToDouble(list_grids[0].SelectSingleNode("Ueberschriften").SelectSingleNode("Hoehe").InnerText) / 1000) * this.theApp.fFactorY);
 
 			for (int i = 0; i < this.node_rundholz_eingabezeilen.SelectNodes("Zeile").Count; i++)
 			{
@@ -302,8 +302,8 @@ namespace Rundholz
 				XmlNodeList list_fields = node_row.SelectNodes("Feld");
 				int zaehlerhoehe = 0;
 
-				nextHeight = (int)(((ClassAppBase)Globals.theApp).iDefaultHeight * ((ClassAppBase)Globals.theApp).ConvertToDouble(node_rowheight.InnerText) / 1000);
-				nextHeight = (int)(nextHeight * ((ClassAppBase)Globals.theApp).fFactorY);
+				nextHeight = (int)(Globals.theApp.iDefaultHeight * Globals.theApp.ConvertToDouble(node_rowheight.InnerText) / 1000);
+				nextHeight = (int)(nextHeight * Globals.theApp.fFactorY);
 
 				if (this.panelTop.Visible == true)
 					nextTop = this.panelTop.Height;
@@ -312,20 +312,20 @@ namespace Rundholz
 
 				// Ober- und Unterabstand von Grids
 				int rsum = nextHeight;
-				for (int k = 1; k < ((ClassAppBase)Globals.theApp).ConvertToInt(node_position.InnerText); k++)
+				for (int k = 1; k < Globals.theApp.ConvertToInt(node_position.InnerText); k++)
 				{
 					int rowsum = 0;
 					for (int m = 0; m < this.node_rundholz_eingabezeilen.SelectNodes("Zeile").Count; m++)
 					{
-						if (((ClassAppBase)Globals.theApp).ConvertToInt(this.node_rundholz_eingabezeilen.SelectNodes("Zeile")[m].SelectSingleNode("Position").InnerText) <= k)
+						if (Globals.theApp.ConvertToInt(this.node_rundholz_eingabezeilen.SelectNodes("Zeile")[m].SelectSingleNode("Position").InnerText) <= k)
 						{
-							rsum = (int)(((ClassAppBase)Globals.theApp).iDefaultHeight * ((ClassAppBase)Globals.theApp).ConvertToDouble(this.node_rundholz_eingabezeilen.SelectNodes("Zeile")[m].SelectSingleNode("Zeilenhoehe").InnerText) / 1000);
-							rsum = (int)(rsum * ((ClassAppBase)Globals.theApp).fFactorY);
+							rsum = (int)(Globals.theApp.iDefaultHeight * Globals.theApp.ConvertToDouble(this.node_rundholz_eingabezeilen.SelectNodes("Zeile")[m].SelectSingleNode("Zeilenhoehe").InnerText) / 1000);
+							rsum = (int)(rsum * Globals.theApp.fFactorY);
 							int intRow2 = 0;
 							if (this.node_rundholz_eingabezeilen.SelectNodes("Zeile")[m].SelectSingleNode("Grid").InnerText == "nein")
 								intRow2 = -1;
 							else
-								intRow2 = ((ClassAppBase)Globals.theApp).ConvertToInt(this.node_rundholz_eingabezeilen.SelectNodes("Zeile")[m].SelectSingleNode("Grid").InnerText);
+								intRow2 = Globals.theApp.ConvertToInt(this.node_rundholz_eingabezeilen.SelectNodes("Zeile")[m].SelectSingleNode("Grid").InnerText);
 
 							if (intRow2 > 0)
 							{
@@ -342,7 +342,7 @@ namespace Rundholz
 				if (this.node_rundholz_eingabezeilen.SelectNodes("Zeile")[i].SelectSingleNode("Grid").InnerText == "nein")
 					intRow3 = -1;
 				else
-					intRow3 = ((ClassAppBase)Globals.theApp).ConvertToInt(this.node_rundholz_eingabezeilen.SelectNodes("Zeile")[i].SelectSingleNode("Grid").InnerText);
+					intRow3 = Globals.theApp.ConvertToInt(this.node_rundholz_eingabezeilen.SelectNodes("Zeile")[i].SelectSingleNode("Grid").InnerText);
 
 				if (intRow3 > 0)
 				{
@@ -368,7 +368,7 @@ namespace Rundholz
 
 						if (k < list_fields.Count - 1)
 						{
-							col_rundholz.Width = (int)(((ClassAppBase)Globals.theApp).iDefaultWidth * ((ClassAppBase)Globals.theApp).ConvertToDouble(list_fields[k].SelectSingleNode("Eingabefeld").SelectSingleNode("Breite").InnerText) / 1000 + 0.5);
+							col_rundholz.Width = (int)(Globals.theApp.iDefaultWidth * Globals.theApp.ConvertToDouble(list_fields[k].SelectSingleNode("Eingabefeld").SelectSingleNode("Breite").InnerText) / 1000 + 0.5);
 							col_rundholz.Width = col_rundholz.MinimumWidth = (int)(col_rundholz.Width * this.theApp.fFactorX + 0.5);
 						}
 						else
@@ -412,17 +412,17 @@ namespace Rundholz
 
 					if (new_label != null)
 					{
-						ffont = ((ClassAppBase)Globals.theApp).ConvertToInt(list_fields[k].SelectSingleNode("Ueberschrift").SelectSingleNode("Schriftgroesse").InnerText) * ((ClassAppBase)Globals.theApp).fFactorFont;
+						ffont = Globals.theApp.ConvertToInt(list_fields[k].SelectSingleNode("Ueberschrift").SelectSingleNode("Schriftgroesse").InnerText) * Globals.theApp.fFactorFont;
 						ffont = ffont * 0.6f;
-						new_label.Font = new System.Drawing.Font(((ClassAppBase)Globals.theApp).FontGeneral, (float)(ffont), FontStyle.Bold);
+						new_label.Font = new System.Drawing.Font(Globals.theApp.FontGeneral, (float)(ffont), FontStyle.Bold);
 						new_label.ForeColor = new_label.DisabledForeColor = new_label.PressedForeColor = Sense.ClassAppBase.GetColor(list_fields[k].SelectSingleNode("Ueberschrift").SelectSingleNode("Schriftfarbe").InnerText);
 						new_label.BackColor = new_label.FocusedBackColor = new_label.PressedBackColor = Sense.ClassAppBase.GetColor(list_fields[k].SelectSingleNode("Ueberschrift").SelectSingleNode("Hintergrundfarbe").InnerText);
 						new_label.Text = list_fields[k].SelectSingleNode("Ueberschrift").SelectSingleNode("Text").InnerText;
 					}
 
-					ffont = ((ClassAppBase)Globals.theApp).ConvertToInt(list_fields[k].SelectSingleNode("Eingabefeld").SelectSingleNode("Schriftgroesse").InnerText) * ((ClassAppBase)Globals.theApp).fFactorFont;
+					ffont = Globals.theApp.ConvertToInt(list_fields[k].SelectSingleNode("Eingabefeld").SelectSingleNode("Schriftgroesse").InnerText) * Globals.theApp.fFactorFont;
 					ffont = ffont * 0.6f;
-					new_textbox.Font = new System.Drawing.Font(((ClassAppBase)Globals.theApp).FontGeneral, (float)(ffont), FontStyle.Bold);
+					new_textbox.Font = new System.Drawing.Font(Globals.theApp.FontGeneral, (float)(ffont), FontStyle.Bold);
 					new_textbox.ForeColor = new_textbox.DisabledForeColor = Sense.ClassAppBase.GetColor(list_fields[k].SelectSingleNode("Eingabefeld").SelectSingleNode("Schriftfarbe").InnerText);
 					if (list_fields[k].SelectSingleNode("Eingabefeld").SelectSingleNode("Hintergrundfarbe").InnerText != "")
 						new_textbox.BackColor = Sense.ClassAppBase.GetColor(list_fields[k].SelectSingleNode("Eingabefeld").SelectSingleNode("Hintergrundfarbe").InnerText);
@@ -466,10 +466,10 @@ namespace Rundholz
 					if (node_pageid.InnerText == "4")
 						new_textbox.Page = 8u;
 
-					int rowWidth = (int)(((ClassAppBase)Globals.theApp).iDefaultWidth * ((ClassAppBase)Globals.theApp).ConvertToDouble(list_fields[k].SelectSingleNode("Ueberschrift").SelectSingleNode("Breite").InnerText) / 1000 + 0.5);
-					rowWidth = (int)(rowWidth * ((ClassAppBase)Globals.theApp).fFactorX + 0.5);
-					int fieldWidth = (int)(((ClassAppBase)Globals.theApp).iDefaultWidth * ((ClassAppBase)Globals.theApp).ConvertToDouble(list_fields[k].SelectSingleNode("Eingabefeld").SelectSingleNode("Breite").InnerText) / 1000 + 0.5);
-					fieldWidth = (int)(fieldWidth * ((ClassAppBase)Globals.theApp).fFactorX + 0.5);
+					int rowWidth = (int)(Globals.theApp.iDefaultWidth * Globals.theApp.ConvertToDouble(list_fields[k].SelectSingleNode("Ueberschrift").SelectSingleNode("Breite").InnerText) / 1000 + 0.5);
+					rowWidth = (int)(rowWidth * Globals.theApp.fFactorX + 0.5);
+					int fieldWidth = (int)(Globals.theApp.iDefaultWidth * Globals.theApp.ConvertToDouble(list_fields[k].SelectSingleNode("Eingabefeld").SelectSingleNode("Breite").InnerText) / 1000 + 0.5);
+					fieldWidth = (int)(fieldWidth * Globals.theApp.fFactorX + 0.5);
 
 					if (new_label != null && intRow3 == -1)
 					{

@@ -597,9 +597,9 @@ namespace Rundholz
 			Globals.theApp.FillKluppeEinAus(Keyboards.keyb_mantel, this);
 			Globals.theApp.FillKluppeEinAus(Keyboards.keyb_manteletc, this);
 			if (Globals.theApp.ConvertToInt(Globals.theApp.ReadKonfig("KLUPPE")) == 0) 
-				((ClassAppBase)Globals.theApp).ShowMessageOk(((ClassAppBase)Globals.theApp).GetKonfigString ("Einstellungen", "Kluppen-Modus ausgeschaltet!"));
+				Globals.theApp.ShowMessageOk(Globals.theApp.GetKonfigString ("Einstellungen", "Kluppen-Modus ausgeschaltet!"));
 			else
-				((ClassAppBase)Globals.theApp).ShowMessageOk(((ClassAppBase)Globals.theApp).GetKonfigString ("Einstellungen", "Kluppen-Modus aktiviert!"));
+				Globals.theApp.ShowMessageOk(Globals.theApp.GetKonfigString ("Einstellungen", "Kluppen-Modus aktiviert!"));
 			
 			SetKluppe();
 		}

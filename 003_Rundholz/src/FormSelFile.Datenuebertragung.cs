@@ -18,7 +18,7 @@ namespace Rundholz
 		private void Due(bool bEmail, bool zip)
 		{
 
-			((ClassApp)Globals.theApp).ShowWaitCursor(true);
+			Globals.theApp.ShowWaitCursor(true);
 
 			int count_mark = 0;
 
@@ -48,8 +48,8 @@ namespace Rundholz
 					}
 					catch (Exception ex)
 					{
-						((ClassApp)Globals.theApp).ShowWaitCursor(false);
-						((ClassApp)Globals.theApp).ShowMessageOk(ex.Message);
+						Globals.theApp.ShowWaitCursor(false);
+						Globals.theApp.ShowMessageOk(ex.Message);
 						Globals.theApp.dsKopfdaten.Reset(null);
 						InitDialog();
 						return;
@@ -93,7 +93,7 @@ namespace Rundholz
 					xmlDocNew.DocumentElement.InsertBefore(newAttr, xmlDocNew.DocumentElement.FirstChild);
 
 					newAttr = xmlDocNew.CreateNode(XmlNodeType.Element, "Version", "");
-					newAttr.InnerText = ((ClassApp)Globals.theApp).GetAssemblyVersion();
+					newAttr.InnerText = Globals.theApp.GetAssemblyVersion();
 					xmlDocNew.DocumentElement.InsertBefore(newAttr, xmlDocNew.DocumentElement.FirstChild);
 
 					string exportPath;
@@ -127,8 +127,8 @@ namespace Rundholz
 						}
 						catch
 						{
-							((ClassApp)Globals.theApp).ShowWaitCursor(false);
-							((ClassApp)Globals.theApp).ShowMessageOk(((ClassApp)Globals.theApp).GetKonfigString("Listenauswahl", "Fehler: Verzeichnis 'xxx' konnte nicht erstellt werden!").Replace("xxx", Globals.exportpath));
+							Globals.theApp.ShowWaitCursor(false);
+							Globals.theApp.ShowMessageOk(Globals.theApp.GetKonfigString("Listenauswahl", "Fehler: Verzeichnis 'xxx' konnte nicht erstellt werden!").Replace("xxx", Globals.exportpath));
 							Globals.theApp.dsKopfdaten.Reset(null);
 							InitDialog();
 							return;
@@ -166,8 +166,8 @@ namespace Rundholz
 											}
 											catch
 											{
-												((ClassApp)Globals.theApp).ShowWaitCursor(false);
-												((ClassApp)Globals.theApp).ShowMessageOk(((ClassApp)Globals.theApp).GetKonfigString("Listenauswahl", "Fehler: Verzeichnis 'xxx' konnte nicht erstellt werden!").Replace("xxx", Globals.fotoexportpath));
+												Globals.theApp.ShowWaitCursor(false);
+												Globals.theApp.ShowMessageOk(Globals.theApp.GetKonfigString("Listenauswahl", "Fehler: Verzeichnis 'xxx' konnte nicht erstellt werden!").Replace("xxx", Globals.fotoexportpath));
 												Globals.theApp.dsKopfdaten.Reset(null);
 												InitDialog();
 												return;
@@ -186,8 +186,8 @@ namespace Rundholz
 											}
 											catch (Exception ex)
 											{
-												((ClassApp)Globals.theApp).ShowWaitCursor(false);
-												((ClassApp)Globals.theApp).ShowMessageOk(ex.Message);
+												Globals.theApp.ShowWaitCursor(false);
+												Globals.theApp.ShowMessageOk(ex.Message);
 												Globals.theApp.dsKopfdaten.Reset(null);
 												InitDialog();
 												return;
@@ -215,8 +215,8 @@ namespace Rundholz
 								}
 								catch (Exception)
 								{
-									((ClassApp)Globals.theApp).ShowWaitCursor(false);
-									((ClassApp)Globals.theApp).ShowMessageOk(((ClassApp)Globals.theApp).GetKonfigString("Listenauswahl", "Fehler: Verzeichnis 'xxx' konnte nicht erstellt werden!").Replace("xxx", Globals.exportpath2));
+									Globals.theApp.ShowWaitCursor(false);
+									Globals.theApp.ShowMessageOk(Globals.theApp.GetKonfigString("Listenauswahl", "Fehler: Verzeichnis 'xxx' konnte nicht erstellt werden!").Replace("xxx", Globals.exportpath2));
 									Globals.theApp.dsKopfdaten.Reset(null);
 									InitDialog();
 									return;
@@ -238,8 +238,8 @@ namespace Rundholz
 						}
 						catch (Exception)
 						{
-							((ClassApp)Globals.theApp).ShowWaitCursor(false);
-							((ClassApp)Globals.theApp).ShowMessageOk(((ClassApp)Globals.theApp).GetKonfigString("Listenauswahl", "DÜ-Kopie nicht möglich, da kein Zugriff auf Export2-Verzeichnis!"));
+							Globals.theApp.ShowWaitCursor(false);
+							Globals.theApp.ShowMessageOk(Globals.theApp.GetKonfigString("Listenauswahl", "DÜ-Kopie nicht möglich, da kein Zugriff auf Export2-Verzeichnis!"));
 							Globals.theApp.dsKopfdaten.Reset(null);
 							InitDialog();
 							return;
@@ -340,8 +340,8 @@ namespace Rundholz
 							catch (Exception ex)
 							{
 								System.IO.File.Delete(exportPath);
-								((ClassApp)Globals.theApp).ShowWaitCursor(false);
-								((ClassApp)Globals.theApp).ShowMessageOk(ex.Message);
+								Globals.theApp.ShowWaitCursor(false);
+								Globals.theApp.ShowMessageOk(ex.Message);
 								Globals.theApp.dsKopfdaten.Reset(null);
 								InitDialog();
 								return;
@@ -366,23 +366,23 @@ namespace Rundholz
 
 								if (!uploadSuccess)
 								{
-									((ClassApp)Globals.theApp).ShowWaitCursor(false);
+									Globals.theApp.ShowWaitCursor(false);
 
 									if (strReturn == "")
 									{
-										strReturn = ((ClassApp)Globals.theApp).GetKonfigString("Listenauswahl", "Upload fehlgeschlagen (keine Fehlerbeschreibung von Netlogistik erhalten)");
+										strReturn = Globals.theApp.GetKonfigString("Listenauswahl", "Upload fehlgeschlagen (keine Fehlerbeschreibung von Netlogistik erhalten)");
 
 									}
 
-									((ClassApp)Globals.theApp).ShowMessageOk("Netlogistik: " + strReturn);
+									Globals.theApp.ShowMessageOk("Netlogistik: " + strReturn);
 									InitDialog();
 									return;
 								}
 							}
 							catch (Exception ex)
 							{
-								((ClassApp)Globals.theApp).ShowWaitCursor(false);
-								((ClassApp)Globals.theApp).ShowMessageOk(ex.Message);
+								Globals.theApp.ShowWaitCursor(false);
+								Globals.theApp.ShowMessageOk(ex.Message);
 								InitDialog();
 								return;
 							}
@@ -395,12 +395,12 @@ namespace Rundholz
 
 					Globals.theApp.dsKopfdaten.Read();
 					Globals.theApp.dsKopfdaten.Field("DU_MARK").strVal = "";
-					Globals.theApp.dsKopfdaten.Field("DU_ANZAHL").lVal = ((ClassApp)Globals.theApp).ConvertToInt(Globals.theApp.dsKopfdaten.Field("DU_ANZAHL").lVal) + 1;
-					if (((ClassApp)Globals.theApp).ConvertToInt(Globals.theApp.dsKopfdaten.Field("DU_STAT").lVal) == 0)
+					Globals.theApp.dsKopfdaten.Field("DU_ANZAHL").lVal = Globals.theApp.ConvertToInt(Globals.theApp.dsKopfdaten.Field("DU_ANZAHL").lVal) + 1;
+					if (Globals.theApp.ConvertToInt(Globals.theApp.dsKopfdaten.Field("DU_STAT").lVal) == 0)
 					{
 						Globals.theApp.dsKopfdaten.Field("DU_STAT").lVal = 1;
 					}
-					else if (((ClassApp)Globals.theApp).ConvertToInt(Globals.theApp.dsKopfdaten.Field("DU_STAT").lVal) == 2)
+					else if (Globals.theApp.ConvertToInt(Globals.theApp.dsKopfdaten.Field("DU_STAT").lVal) == 2)
 					{
 						Globals.theApp.dsKopfdaten.Field("DU_STAT").lVal = 3;
 					}
@@ -411,28 +411,28 @@ namespace Rundholz
 				Globals.theApp.dsKopfdaten.MoveNext();
 			}
 
-			((ClassApp)Globals.theApp).ShowWaitCursor(false);
+			Globals.theApp.ShowWaitCursor(false);
 			if (!bEmail)
 			{
 
 				if (count_mark == 0)
 				{
-					((ClassApp)Globals.theApp).ShowMessageOk(((ClassApp)Globals.theApp).GetKonfigString("Listenauswahl", "Bitte zuerst Liste zur DÜ markieren!"));
+					Globals.theApp.ShowMessageOk(Globals.theApp.GetKonfigString("Listenauswahl", "Bitte zuerst Liste zur DÜ markieren!"));
 				}
 				else
 				{
 
 					if (Globals.bNetlogistikDue)
 					{
-						((ClassApp)Globals.theApp).ShowMessageOk(((ClassApp)Globals.theApp).GetKonfigString("Listenauswahl", "Netlogistik-Upload erfolgreich abgeschlossen!"));
+						Globals.theApp.ShowMessageOk(Globals.theApp.GetKonfigString("Listenauswahl", "Netlogistik-Upload erfolgreich abgeschlossen!"));
 					}
 					else if (Globals.bFtpDue)
 					{
-						((ClassApp)Globals.theApp).ShowMessageOk(((ClassApp)Globals.theApp).GetKonfigString("Listenauswahl", "FTP-Upload erfolgreich abgeschlossen!"));
+						Globals.theApp.ShowMessageOk(Globals.theApp.GetKonfigString("Listenauswahl", "FTP-Upload erfolgreich abgeschlossen!"));
 					}
 					else
 					{
-						((ClassApp)Globals.theApp).ShowMessageOk(((ClassApp)Globals.theApp).GetKonfigString("Listenauswahl", "DÜ erfolgreich abgeschlossen!"));
+						Globals.theApp.ShowMessageOk(Globals.theApp.GetKonfigString("Listenauswahl", "DÜ erfolgreich abgeschlossen!"));
 					}
 
 				}
@@ -485,18 +485,18 @@ namespace Rundholz
 
 						if (importsuccess)
 						{
-							((ClassApp)Globals.theApp).ShowMessageOk(((ClassApp)Globals.theApp).GetKonfigString("Listenauswahl", "Import abgeschlossen!"));
+							Globals.theApp.ShowMessageOk(Globals.theApp.GetKonfigString("Listenauswahl", "Import abgeschlossen!"));
 						}
 
 					}
 					catch (Exception ex)
 					{
-						((ClassApp)Globals.theApp).ShowMessageOk(ex.Message);
+						Globals.theApp.ShowMessageOk(ex.Message);
 					}
 				}
 				else
 				{
-					((ClassApp)Globals.theApp).ShowMessageOk(((ClassApp)Globals.theApp).GetKonfigString("Allgemein", "Zugriff auf Verzeichnis 'xxx' nicht möglich!").Replace("xxx", Globals.importpath));
+					Globals.theApp.ShowMessageOk(Globals.theApp.GetKonfigString("Allgemein", "Zugriff auf Verzeichnis 'xxx' nicht möglich!").Replace("xxx", Globals.importpath));
 				}
 
 				InitDialog();
@@ -517,15 +517,15 @@ namespace Rundholz
 
 					if (Globals.theApp.dsLosdaten.Load("DU_MARK").GetNoSpacesValue() != "")
 					{
-						((ClassApp)Globals.theApp).ShowMessageOk(((ClassApp)Globals.theApp).GetKonfigString("Listenauswahl", "Mindestens ein Los ist zur DÜ markiert! Das Markieren der Liste ist nicht möglich!"));
+						Globals.theApp.ShowMessageOk(Globals.theApp.GetKonfigString("Listenauswahl", "Mindestens ein Los ist zur DÜ markiert! Das Markieren der Liste ist nicht möglich!"));
 						gridFiles.Focus();
 						return;
 					}
 
 
-					if (((ClassApp)Globals.theApp).ConvertToInt(Globals.theApp.dsLosdaten.Load("DU_ANZAHL").lVal) > 0)
+					if (Globals.theApp.ConvertToInt(Globals.theApp.dsLosdaten.Load("DU_ANZAHL").lVal) > 0)
 					{
-						((ClassApp)Globals.theApp).ShowMessageOk(((ClassApp)Globals.theApp).GetKonfigString("Listenauswahl", "DÜ nicht möglich da bereits ein Los einzeln übertragen wurde!"));
+						Globals.theApp.ShowMessageOk(Globals.theApp.GetKonfigString("Listenauswahl", "DÜ nicht möglich da bereits ein Los einzeln übertragen wurde!"));
 						gridFiles.Focus();
 						return;
 					}
@@ -547,7 +547,7 @@ namespace Rundholz
 					{
 
 
-						DialogResult dresult = ((ClassApp)Globals.theApp).ShowMessage3Buttons(((ClassApp)Globals.theApp).GetKonfigString("Listenauswahl", "Bitte wählen Sie die Art der DÜ: ALLE Eingaben oder nur NEUE Eingaben übertragen?"), ((ClassApp)Globals.theApp).GetKonfigString("Listenauswahl", "Alle"), ((ClassApp)Globals.theApp).GetKonfigString("Listenauswahl", "Neue"), ((ClassApp)Globals.theApp).GetKonfigString("Allgemein", "Abbruch"), 0);
+						DialogResult dresult = Globals.theApp.ShowMessage3Buttons(Globals.theApp.GetKonfigString("Listenauswahl", "Bitte wählen Sie die Art der DÜ: ALLE Eingaben oder nur NEUE Eingaben übertragen?"), Globals.theApp.GetKonfigString("Listenauswahl", "Alle"), Globals.theApp.GetKonfigString("Listenauswahl", "Neue"), Globals.theApp.GetKonfigString("Allgemein", "Abbruch"), 0);
 						if (dresult == DialogResult.Yes) due_mark_select = 1;
 						if (dresult == DialogResult.No) due_mark_select = 2;
 						if (dresult == DialogResult.Cancel) due_mark_select = 3;
@@ -568,7 +568,7 @@ namespace Rundholz
 						else
 							exportDueMark = "N";
 
-						if ((!ExportDataExists(Globals.theApp.dsHolzdaten, exportDueMark, "")) && (!ExportDataExists(Globals.theApp.dsManteldaten, exportDueMark, "")) && (!ExportDataExists(Globals.theApp.dsSektionsdaten, exportDueMark, "")) && (((ClassApp)Globals.theApp).ShowMessageYesNo(((ClassApp)Globals.theApp).GetKonfigString("Listenauswahl", "Keine Holzdaten vorhanden. Trotzdem zur DÜ markieren?")) == DialogResult.No))
+						if ((!ExportDataExists(Globals.theApp.dsHolzdaten, exportDueMark, "")) && (!ExportDataExists(Globals.theApp.dsManteldaten, exportDueMark, "")) && (!ExportDataExists(Globals.theApp.dsSektionsdaten, exportDueMark, "")) && (Globals.theApp.ShowMessageYesNo(Globals.theApp.GetKonfigString("Listenauswahl", "Keine Holzdaten vorhanden. Trotzdem zur DÜ markieren?")) == DialogResult.No))
 						{
 							gridFiles.Focus();
 							return;
