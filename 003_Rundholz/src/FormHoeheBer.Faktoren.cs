@@ -136,7 +136,7 @@ namespace Rundholz
 		/* Die Gesamtlänge mit Anzahl-sektionen errechnen: Faktor ermitteln */
 		private void FindUmrFaktor()
 		{
-			bool b = false;
+			bool bGefunden = false;
 			// repeat all Holzsorten below Holzsorten node
 			XmlNodeList nl = Globals.node_konfig.SelectSingleNode("Daten").SelectSingleNode("Holzdaten").SelectSingleNode("Holzsorten").SelectNodes("Holzsorte");
 			if (nl != null)
@@ -155,7 +155,7 @@ namespace Rundholz
 								    && Globals.theApp.ConvertToLong(Field("AHL").lVal) >= Globals.theApp.ConvertToInt(nl1[j].SelectSingleNode("AHLvon").InnerText.Replace(",", "").Replace(".", ""))
 									&& Globals.theApp.ConvertToLong(Field("AHL").lVal) <= Globals.theApp.ConvertToInt(nl1[j].SelectSingleNode("AHLbis").InnerText.Replace(",", "").Replace(".", ""))) {
 									tbUFakt.SetValue(Globals.theApp.ConvertToLong(nl1[j].SelectSingleNode("Wert").InnerText.Replace(",", "").Replace(".", "")));
-									b = true;
+									bGefunden = true;
 									break;
 								}
 							}
@@ -163,7 +163,7 @@ namespace Rundholz
 					}
 				}
 			}
-			if (!b)
+			if (!bGefunden)
 			{
 				long lHA1 = 0; long lHA2 = 0; long lHA3 = 0;
 				if (!Field("HA").IsEmpty)

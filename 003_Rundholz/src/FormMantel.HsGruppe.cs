@@ -32,21 +32,21 @@ namespace Rundholz
 			{
 				this.m_ENTR_Offset = 0;
 			}
-			int num = 0;
+			int iHS_Index = 0;
 			for (int i = 0; i < Globals.tcHS.Length; i++)
 			{
 				if (Globals.tcHS[i].Trim() == base.Field("HS_HAUPT").GetNoSpacesValue() && Globals.iHS_Type[i] == 1)
 				{
-					num = i;
+					iHS_Index = i;
 				}
 			}
-			byte b = Globals.iHS_Gruppe[num];
-			if (b == this.m_bGruppe)
+			byte bGruppe = Globals.iHS_Gruppe[iHS_Index];
+			if (bGruppe == this.m_bGruppe)
 			{
 				return;
 			}
-			this.m_bGruppe = b;
-			int num2 = 0;
+			this.m_bGruppe = bGruppe;
+			int iKB_Index = 0;
 			for (int j = 0; j < Globals.tcGKL.Length; j++)
 			{
 				if (j < Globals.tcGKL_Haupt.Length)
@@ -54,26 +54,26 @@ namespace Rundholz
 					Globals.tcGKL_Haupt[j] = "   ";
 				}
 				Globals.tcGKL_KB[j] = "   ";
-				if (b == 7 && Globals.iGKL_IL[j] == 1)
+				if (bGruppe == 7 && Globals.iGKL_IL[j] == 1)
 				{
-					if (num2 < Globals.tcGKL_Haupt.Length)
+					if (iKB_Index < Globals.tcGKL_Haupt.Length)
 					{
-						Globals.tcGKL_Haupt[num2] = Globals.tcGKL[j];
+						Globals.tcGKL_Haupt[iKB_Index] = Globals.tcGKL[j];
 					}
-					Globals.tcGKL_KB[num2++] = Globals.tcGKL[j];
+					Globals.tcGKL_KB[iKB_Index++] = Globals.tcGKL[j];
 				}
-				if (b != 7 && Globals.iGKL_R[j] == 1)
+				if (bGruppe != 7 && Globals.iGKL_R[j] == 1)
 				{
-					if (num2 < Globals.tcGKL_Haupt.Length)
+					if (iKB_Index < Globals.tcGKL_Haupt.Length)
 					{
-						Globals.tcGKL_Haupt[num2] = Globals.tcGKL[j];
+						Globals.tcGKL_Haupt[iKB_Index] = Globals.tcGKL[j];
 					}
-					Globals.tcGKL_KB[num2++] = Globals.tcGKL[j];
+					Globals.tcGKL_KB[iKB_Index++] = Globals.tcGKL[j];
 				}
 			}
 			Globals.theApp.FillFav(3, Keyboards.keyb_mantelfav, this);
 			Globals.theApp.FillHauptKb("tbGKL", Globals.tcGKL_Haupt, Keyboards.keyb_mantel, this);
-			if (b == 4)
+			if (bGruppe == 4)
 			{
 				for (int k = 0; k < Globals.tcSTKL.Length; k++)
 				{
@@ -86,15 +86,15 @@ namespace Rundholz
 			}
 			else
 			{
-				num2 = 0;
+				iKB_Index = 0;
 				for (int l = 0; l < Globals.tcSTKL.Length; l++)
 				{
 					if (Globals.bSTKL_Gruppe[l] == 1)
 					{
-						Globals.tcSTKL_KB[num2++] = Globals.tcSTKL[l];
+						Globals.tcSTKL_KB[iKB_Index++] = Globals.tcSTKL[l];
 					}
 				}
-				for (int m = num2; m < Globals.tcSTKL.Length; m++)
+				for (int m = iKB_Index; m < Globals.tcSTKL.Length; m++)
 				{
 					Globals.tcSTKL_KB[m] = "";
 				}

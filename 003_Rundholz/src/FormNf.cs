@@ -193,8 +193,8 @@ namespace Rundholz
             this.tbNF2.Page = 0x8000;
             this.tbNF3.Page = 0x8000;
             this.tbNF4.Page = 0x8000;
-            int num = 0;
-            int num2 = 1;
+            int iTab = 0;
+            int iSeite = 1;
             for (int i = 0; i < Globals.theApp.node_kopfdaten_nummernfolgen.SelectNodes("Seite").Count; i++)
             {
                 int top = this.panelTop.Height;
@@ -209,10 +209,10 @@ namespace Rundholz
                     this.GetField(ref label, ref db, name);
                     if (db != null)
                     {
-                        int num6;
-                        int num7;
+                        int iUeberBreite;
+                        int iFeldBreite;
                         db.ReadOnly = false;    // konfiguriertes Feld: Eingabe frei (Seitenbit 'kein Edit' gilt nur bis hier)
-                        db.TabIndex = num++;
+                        db.TabIndex = iTab++;
                         if (Globals.theApp.ConvertToInt(list[j].SelectSingleNode("Stellen").InnerText) > 0)
                         {
                             db.MaxLength = Globals.theApp.ConvertToInt(list[j].SelectSingleNode("Stellen").InnerText);
@@ -253,7 +253,7 @@ namespace Rundholz
                         {
                             db.FieldPreset = false;
                         }
-                        switch (num2)
+                        switch (iSeite)
                         {
                             case 1:
                                 db.Page = 1;
@@ -319,17 +319,17 @@ namespace Rundholz
                                 db.Page = 0x8000;
                                 break;
                         }
-                        num6 = (int)(((Globals.theApp.iDefaultWidth * Globals.theApp.ConvertToDouble(list[j].SelectSingleNode("UeberBreite").InnerText)) / 1000.0) + 0.5);
-                        num6 = (int)(num6 * Globals.theApp.fFactorX);
-                        num7 = (int)((Globals.theApp.iDefaultWidth * Globals.theApp.ConvertToDouble(list[j].SelectSingleNode("FeldBreite").InnerText)) / 1000.0 + 0.5);
-                        num7 = (int)(num7 * Globals.theApp.fFactorX);
+                        iUeberBreite = (int)(((Globals.theApp.iDefaultWidth * Globals.theApp.ConvertToDouble(list[j].SelectSingleNode("UeberBreite").InnerText)) / 1000.0) + 0.5);
+                        iUeberBreite = (int)(iUeberBreite * Globals.theApp.fFactorX);
+                        iFeldBreite = (int)((Globals.theApp.iDefaultWidth * Globals.theApp.ConvertToDouble(list[j].SelectSingleNode("FeldBreite").InnerText)) / 1000.0 + 0.5);
+                        iFeldBreite = (int)(iFeldBreite * Globals.theApp.fFactorX);
                         if (label != null)
                         {
-                            label.Bounds = new Rectangle(left, top, num6, Globals.theApp.iKopfFeldHoehe);
-                            left += num6;
+                            label.Bounds = new Rectangle(left, top, iUeberBreite, Globals.theApp.iKopfFeldHoehe);
+                            left += iUeberBreite;
                         }
-                        db.Bounds = new Rectangle(left, top, num7, Globals.theApp.iKopfFeldHoehe);
-                        left += num7;
+                        db.Bounds = new Rectangle(left, top, iFeldBreite, Globals.theApp.iKopfFeldHoehe);
+                        left += iFeldBreite;
                         if (list[j].SelectSingleNode("CR").InnerText == "True")
                         {
                             top += Globals.theApp.iKopfFeldHoehe;
@@ -338,14 +338,14 @@ namespace Rundholz
                         left += (int)(((((Globals.theApp.iDefaultWidth * Globals.theApp.ConvertToDouble(list[j].SelectSingleNode("Abstand").InnerText)) / 1000.0) * Globals.theApp.fFactorX) + 0.5));
                     }
                 }
-                num2++;
+                iSeite++;
             }
         }
 
         public override void FieldEntered(string lastfield)
         {
-            int num = Globals.theApp.ConvertToInt(lastfield.Replace("NF", ""));
-            if (num > 0)
+            int ifld = Globals.theApp.ConvertToInt(lastfield.Replace("NF", ""));
+            if (ifld > 0)
             {
                 this.FillAuswahl(lastfield);
                 string str = "tb" + lastfield;
@@ -817,19 +817,17 @@ namespace Rundholz
             {
                 for (int i = 1; i < 10; i++)
                 {
-                    bool flag = false;
+                    bool bVorhanden = false;
                     base.Dataset.MoveFirst();
                     while (!base.Dataset.Eof)
                     {
-                        long? lVal = base.Dataset.Load("NF").lVal;
-                        long num = i;
-                        if (((lVal.GetValueOrDefault() == num) && lVal.HasValue) && lVal.HasValue)
+                        if (base.Dataset.Load("NF").lVal == i)
                         {
-                            flag = true;
+                            bVorhanden = true;
                         }
                         base.Dataset.MoveNext();
                     }
-                    if (!flag)
+                    if (!bVorhanden)
                     {
                         this.tbNF.SetValue((long)i);
                         break;

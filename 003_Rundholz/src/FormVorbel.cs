@@ -2635,7 +2635,7 @@ namespace Rundholz
 			if (m_HS_Offset == -1)
 				m_HS_Offset = 0;
 
-			byte b = Globals.iHS_Gruppe[m_HS_Offset];
+			byte bGruppe = Globals.iHS_Gruppe[m_HS_Offset];
 
 			int iWo = 0;
 			for (int i = 0; i < Globals.tcGKL.Length; i++)
@@ -2645,13 +2645,13 @@ namespace Rundholz
 				Globals.tcGKL_KB[i] = "   ";
 				if (idType == 1 ) // rundholz
 				{
-					if (b == 0x07 && Globals.iGKL_IL[i] == 0x01)
+					if (bGruppe == 0x07 && Globals.iGKL_IL[i] == 0x01)
 					{
 						if(iWo < Globals.tcGKL_Haupt.Length)
 						Globals.tcGKL_Haupt[iWo] = Globals.tcGKL[i];
 						Globals.tcGKL_KB[iWo++] = Globals.tcGKL[i];
 					}
-					if (b != 0x07 && Globals.iGKL_R[i] == 0x01)
+					if (bGruppe != 0x07 && Globals.iGKL_R[i] == 0x01)
 					{
 						if(iWo < Globals.tcGKL_Haupt.Length)
 						Globals.tcGKL_Haupt[iWo] = Globals.tcGKL[i];
@@ -2660,13 +2660,13 @@ namespace Rundholz
 				}
 				if (idType == 2 ) // schichtholz
 				{
-					if (b == 0x02 && Globals.iGKL_S[i] == 0x01)
+					if (bGruppe == 0x02 && Globals.iGKL_S[i] == 0x01)
 					{
 						if(iWo < Globals.tcGKL_Haupt.Length)
 						Globals.tcGKL_Haupt[iWo] = Globals.tcGKL[i];
 						Globals.tcGKL_KB[iWo++] = Globals.tcGKL[i];
 					}
-					if (b == 0x08 && Globals.iGKL_LAS[i] == 0x01)
+					if (bGruppe == 0x08 && Globals.iGKL_LAS[i] == 0x01)
 					{
 						if(iWo < Globals.tcGKL_Haupt.Length)
 						Globals.tcGKL_Haupt[iWo] = Globals.tcGKL[i];
