@@ -588,12 +588,12 @@ namespace Sense
 		}
 
 		// OK
-		public void InsertDs()
+		public bool InsertDs()
 		{
 			if (Eof)
 			{
 				SaveDs();
-				return;
+				return true;
 			}
 
 			string          backupCommand = adapter.SelectCommand.CommandText;
@@ -601,7 +601,10 @@ namespace Sense
 			Nullable<long>	identityLast  = Identity;
 
 			// rename
-			ExecuteNonQuery("sp_rename '" + TableName + "', 'TempInsert'");
+			if (!ExecuteNonQuery("sp_rename '" + TableName + "', 'TempInsert'"))
+			{
+				return false;
+			}
 			// create
 			Reset(null);
 			// copy values
@@ -617,21 +620,30 @@ namespace Sense
 			}
 			qry += ", (identity_id + 1) AS identity_id";
 
-			ExecuteNonQuery("INSERT INTO " + TableName + " SELECT * FROM TempInsert WHERE identity_id <= " + identityLast);
-			ExecuteNonQuery("INSERT INTO " + TableName + " SELECT " + qry + " FROM TempInsert WHERE identity_id >= " + identityLast);
+			bool copied = ExecuteNonQuery("INSERT INTO " + TableName + " SELECT * FROM TempInsert WHERE identity_id <= " + identityLast)
+				&& ExecuteNonQuery("INSERT INTO " + TableName + " SELECT " + qry + " FROM TempInsert WHERE identity_id >= " + identityLast);
 
 			// force identity ++
 			ExecuteNonQuery("SET IDENTITY_INSERT " + TableName + " OFF");
-			ExecuteNonQuery("DROP TABLE TempInsert");
-			Reset(null);
-			MoveLast();
-			ExecuteNonQuery("ALTER TABLE " + TableName + " ALTER COLUMN identity_id IDENTITY (" + (Identity + 1) + ", 1)");
+			if (copied)
+			{
+				ExecuteNonQuery("DROP TABLE TempInsert");
+				Reset(null);
+				MoveLast();
+				ExecuteNonQuery("ALTER TABLE " + TableName + " ALTER COLUMN identity_id IDENTITY (" + (Identity + 1) + ", 1)");
+			}
+			else
+			{	// copy failed: restore the old table
+				ExecuteNonQuery("DROP TABLE " + TableName);
+				ExecuteNonQuery("sp_rename 'TempInsert', '" + TableName + "'");
+			}
 
 			Release();
 			adapter = new SqlCeDataAdapter(backupCommand,  GlobalsDb.conn);
 			builder = new SqlCeCommandBuilder(adapter);
 			FillTable();
 			index = tempIndex;
+			return copied;
 		}
 
 		// OK
@@ -901,7 +913,7 @@ namespace Sense
 		}
 
 		// OK
-		public void ExecuteNonQuery(string sqlCommand)
+		public bool ExecuteNonQuery(string sqlCommand)
 		{
 			using (SqlCeCommand sa = GlobalsDb.conn.CreateCommand())
 			{
@@ -913,8 +925,10 @@ namespace Sense
 				catch (Exception e)
 				{
 					System.Windows.Forms.MessageBox.Show(e.Message);
+					return false;
 				}
 			}
+			return true;
 		}
 	}
 }

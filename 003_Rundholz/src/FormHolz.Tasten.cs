@@ -114,8 +114,9 @@ namespace Rundholz
                             Dataset.MovePrev(); Dataset.Read(); Dataset.MoveNext();
 
                             Globals.theApp.ShowWaitCursor(true);
-                            Dataset.InsertDs();
+                            bool bEingefuegt = Dataset.InsertDs();
                             Globals.theApp.ShowWaitCursor(false);
+                            if (!bEingefuegt) return;
 
                             Field("KLST_N").lVal = 2;
                             tbKLST_A.SetValue("F");
@@ -153,8 +154,9 @@ namespace Rundholz
                             Dataset.MovePrev(); Dataset.Read(); Dataset.MoveNext();
 
                             Globals.theApp.ShowWaitCursor(true);
-                            Dataset.InsertDs();
+                            bool bEingefuegt = Dataset.InsertDs();
                             Globals.theApp.ShowWaitCursor(false);
+                            if (!bEingefuegt) return;
 
                             Field("KLST_N").lVal = 3;
                             tbKLST_A.SetValue("F");
