@@ -379,8 +379,8 @@ namespace Rundholz
                     try
                     {
                         Globals.theApp.ShowWaitCursor(true);
-                        BasicHttpBinding customBinding = new BasicHttpBinding();
                         EndpointAddress ea = new EndpointAddress(Globals.netlogistikServer);
+                        BasicHttpBinding customBinding = new BasicHttpBinding(ea.Uri.Scheme == Uri.UriSchemeHttps ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None);
                         customBinding.MaxReceivedMessageSize = 10000000;
                         ServiceClient client = new ServiceClient(customBinding, ea);
                         string strErr = "";

@@ -354,8 +354,8 @@ namespace Rundholz
 							// Upload...
 							try
 							{
-								BasicHttpBinding binding = new BasicHttpBinding();
 								EndpointAddress endpointAddress = new EndpointAddress(Globals.netlogistikServer);
+								BasicHttpBinding binding = new BasicHttpBinding(endpointAddress.Uri.Scheme == Uri.UriSchemeHttps ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None);
 								ServiceClient serviceClient = new ServiceClient(binding, endpointAddress);
 
 								string strReturn = "";

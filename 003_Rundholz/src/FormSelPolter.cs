@@ -959,8 +959,8 @@ namespace Rundholz
 					{
 						try
 						{
-							BasicHttpBinding binding = new BasicHttpBinding();
 							EndpointAddress address = new EndpointAddress(Globals.netlogistikServer);
+							BasicHttpBinding binding = new BasicHttpBinding(address.Uri.Scheme == Uri.UriSchemeHttps ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None);
 							binding.MaxReceivedMessageSize = 10000000;
 							ServiceClient proxy = new ServiceClient(binding, address);
 							string strAuftrag = "";

@@ -14,7 +14,7 @@ public class ServiceClient : CFClientBase<IService>, IService
 
     private static readonly string[] Operations = new string[] { "UploadPolter", "GetPolterList", "GetListe" };
 
-    public static EndpointAddress EndpointAddress = new EndpointAddress("http://polterservice.example/PolterUploadServiceDemo/Service.svc");
+    public static EndpointAddress EndpointAddress = new EndpointAddress("https://polterservice.example/PolterUploadServiceDemo/Service.svc");
 
     public ServiceClient() : this(CreateDefaultBinding(), EndpointAddress)
     {
@@ -78,7 +78,7 @@ public class ServiceClient : CFClientBase<IService>, IService
     {
         CustomBinding binding = new CustomBinding();
         binding.Elements.Add(new TextMessageEncodingBindingElement(MessageVersion.Soap11, Encoding.UTF8));
-        binding.Elements.Add(new HttpTransportBindingElement());
+        binding.Elements.Add(new HttpsTransportBindingElement());
         return binding;
     }
 
